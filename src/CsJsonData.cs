@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// 配置
 /// </summary>
-public enum CsActionType
+public enum StepActionType
 {
 	/// <summary>
 	/// 基础动作

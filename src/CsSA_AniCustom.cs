@@ -7,7 +7,7 @@ public class CsSA_AniCustom : CsStepActionInfo {
 	
 	public override int GetActionType()
 	{
-		return (int)StepActionType.CustomAni;
+		return (int)StepActionType.AniCustom;
 	}
 
 	/// <summary>

@@ -7,7 +7,7 @@ public class CsSA_AniCustomGroup : CsStepActionInfo {
 	
 	public override int GetActionType()
 	{
-		return (int)StepActionType.CustomAniGroup;
+		return (int)StepActionType.AniCustomGroup;
 	}
 
 	/// <summary>

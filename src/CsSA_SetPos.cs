@@ -19,7 +19,7 @@ public class CsSA_SetPos : CsStepActionInfo {
 	
 	public override int GetActionType()
 	{
-		return (int)StepActionType.SetRolePos;
+		return (int)StepActionType.SetPos;
 	}
 
 	/// <summary>

@@ -7,7 +7,7 @@ public class CsSA_WalkHeight : CsStepActionInfo {
 
     public override int GetActionType()
     {
-        return (int)StepActionType.WalkHeigtht;
+        return (int)StepActionType.WalkHeight;
     }
 
     public int GetRole()

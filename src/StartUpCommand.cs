@@ -42,6 +42,10 @@ public class StartUpCommand : ControllerCommand
 		AppFacade.Instance.AddManager<GameManager>(LuaFramework.ManagerName.Game);
         AppFacade.Instance.AddManager<RendererDepthMgr>(LuaFramework.ManagerName.RendererDepth);
         AppFacade.Instance.AddManager<UnityAdsManager>(ManagerName.UnityAds);
+        AppFacade.Instance.AddManager<PlayFabManager>(ManagerName.PlayFab);
+        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
+        AppFacade.Instance.AddManager<ResourceManagerAsyn>(ManagerName.ResourceAsyn);
+        AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
 
         // StartUp runs only after every AddManager call above, so all those names are already
         // registered.

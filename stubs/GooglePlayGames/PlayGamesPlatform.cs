@@ -1,0 +1,88 @@
+// Stand-in for Google Play Games sign-in (no Play services): the local player signs in on a later frame.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+using GooglePlayGames.BasicApi;
+
+namespace GooglePlayGames.BasicApi
+{
+    public struct PlayGamesClientConfiguration
+    {
+        public string[] Scopes;
+        public bool RequestServerAuthCode;
+
+        public class Builder
+        {
+            List<string> m_scopes = new List<string>();
+            bool m_authCode;
+
+            public Builder AddOauthScope(string scope) { m_scopes.Add(scope); return this; }
+            public Builder RequestServerAuthCode(bool forceRefresh) { m_authCode = true; return this; }
+            public PlayGamesClientConfiguration Build() { return new PlayGamesClientConfiguration { Scopes = m_scopes.ToArray(), RequestServerAuthCode = m_authCode }; }
+        }
+    }
+}
+
+namespace GooglePlayGames
+{
+    public class PlayGamesPlatform : ISocialPlatform, ILocalUser
+    {
+        // Answers sign-in requests on the next frame.
+        class SignInDispatcher : MonoBehaviour
+        {
+            public readonly Queue<Action> Pending = new Queue<Action>();
+            void Update()
+            {
+                for (int n = Pending.Count; n > 0 && Pending.Count > 0; n--)
+                    Pending.Dequeue()();
+            }
+        }
+
+        static PlayGamesPlatform s_instance;
+        static SignInDispatcher s_dispatcher;
+
+        public static bool DebugLogEnabled;
+        public static PlayGamesClientConfiguration Configuration { get; private set; }
+
+        // A fresh platform per engine run (the dispatcher goes with the scene objects).
+        public static PlayGamesPlatform Instance
+        {
+            get
+            {
+                if (s_dispatcher == null)
+                {
+                    GameObject go = new GameObject("PlayGamesSignIn");
+                    UnityEngine.Object.DontDestroyOnLoad(go);
+                    s_dispatcher = go.AddComponent<SignInDispatcher>();
+                    s_instance = new PlayGamesPlatform();
+                }
+                return s_instance;
+            }
+        }
+
+        public static void InitializeInstance(PlayGamesClientConfiguration configuration) { Configuration = configuration; }
+
+        public static PlayGamesPlatform Activate()
+        {
+            Social.Active = Instance;
+            return Instance;
+        }
+
+        public ILocalUser localUser { get { return this; } }
+        public bool authenticated { get; private set; }
+        public string id { get { return authenticated ? Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "g" + SystemInfo.deviceUniqueIdentifier : string.Empty; } }
+        public string userName { get { return id; } }
+
+        public void Authenticate(Action<bool, string> callback)
+        {
+            s_dispatcher.Pending.Enqueue(() =>
+            {
+                authenticated = true;
+                if (DebugLogEnabled)
+                    Debug.Log("Play Games: signed in as " + id);
+                callback?.Invoke(true, null);
+            });
+        }
+    }
+}

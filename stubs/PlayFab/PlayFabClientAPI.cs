@@ -1,0 +1,318 @@
+// Stand-in for the PlayFab SDK's client API: answers on a later frame from an in-memory record (no backend).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+using PlayFab.ClientModels;
+using UnityEngine;
+
+namespace PlayFab
+{
+    public static class PlayFabClientAPI
+    {
+        class Player
+        {
+            public string Id, Name, Avatar, PushToken;
+            public uint DataVersion;
+            public Dictionary<string, string> Data = new Dictionary<string, string>();
+            public Dictionary<string, int> Stats = new Dictionary<string, int>();
+            public List<string> Friends = new List<string>();
+        }
+        class Group
+        {
+            public Dictionary<string, SharedGroupDataRecord> Data = new Dictionary<string, SharedGroupDataRecord>();
+            public List<string> Members = new List<string>();
+        }
+        class Fail : Exception
+        {
+            public PlayFabErrorCode Code;
+            public Fail(PlayFabErrorCode code, string message) : base(message) { Code = code; }
+        }
+
+        // Answers arrive in call order on the next Update of this object, as the SDK's HTTP queue does.
+        class PlayFabHttp : MonoBehaviour
+        {
+            public readonly Queue<Action> Pending = new Queue<Action>();
+            void Update()
+            {
+                for (int n = Pending.Count; n > 0 && Pending.Count > 0; n--)
+                    Pending.Dequeue()();
+            }
+        }
+
+        static readonly Dictionary<string, Player> s_players = new Dictionary<string, Player>();
+        static readonly Dictionary<string, string> s_accounts = new Dictionary<string, string>();
+        static readonly Dictionary<string, Group> s_groups = new Dictionary<string, Group>();
+        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true };
+        static PlayFabHttp s_http;
+        static Player s_current;
+
+        /// <summary>Title data as set on the backend (empty unless a test fills it).</summary>
+        public static readonly Dictionary<string, string> TitleData = new Dictionary<string, string>();
+        /// <summary>Billing: receipts are unpaid unless a test sets this.</summary>
+        public static bool AcceptReceipts;
+
+        public static bool IsClientLoggedIn() { return s_current != null; }
+        public static void ForgetAllCredentials() { s_current = null; }
+
+        static void Send<T>(string api, bool needsLogin, Func<T> work, Action<T> resultCallback, Action<PlayFabError> errorCallback, object customData) where T : PlayFabResultCommon
+        {
+            if (s_http == null)
+            {
+                GameObject go = new GameObject("PlayFabHttp");
+                UnityEngine.Object.DontDestroyOnLoad(go);
+                s_http = go.AddComponent<PlayFabHttp>();
+            }
+            s_http.Pending.Enqueue(() =>
+            {
+                T result;
+                try
+                {
+                    if (needsLogin && s_current == null)
+                        throw new Fail(PlayFabErrorCode.NotAuthenticated, "Must be logged in to call this method");
+                    result = work();
+                }
+                catch (Fail f)
+                {
+                    errorCallback?.Invoke(new PlayFabError { ApiEndpoint = "/Client/" + api, Error = f.Code, ErrorMessage = f.Message, CustomData = customData });
+                    return;
+                }
+                result.CustomData = customData;
+                result.JsonResponse = JsonSerializer.Serialize(result, result.GetType(), s_json);
+                resultCallback?.Invoke(result);
+            });
+        }
+
+        static LoginResult Login(string kind, string id, bool create)
+        {
+            string key = kind + ":" + id;
+            bool created = false;
+            if (!s_accounts.TryGetValue(key, out string playFabId))
+            {
+                if (!create)
+                    throw new Fail(PlayFabErrorCode.AccountNotFound, "User not found");
+                playFabId = (s_players.Count + 1).ToString("X16");
+                s_players[playFabId] = new Player { Id = playFabId };
+                s_accounts[key] = playFabId;
+                created = true;
+            }
+            s_current = s_players[playFabId];
+            return new LoginResult { PlayFabId = playFabId, SessionTicket = playFabId + "-" + Guid.NewGuid().ToString("N"), NewlyCreated = created };
+        }
+
+        static T Link<T>(string kind, string id, bool force) where T : PlayFabResultCommon, new()
+        {
+            string key = kind + ":" + id;
+            if (s_accounts.TryGetValue(key, out string owner) && owner != s_current.Id && !force)
+                throw new Fail(PlayFabErrorCode.LinkedAccountAlreadyClaimed, "Account already linked to another player");
+            s_accounts[key] = s_current.Id;
+            return new T();
+        }
+
+        static T Unlink<T>(string kind) where T : PlayFabResultCommon, new()
+        {
+            foreach (string key in s_accounts.Where(a => a.Key.StartsWith(kind + ":") && a.Value == s_current.Id).Select(a => a.Key).ToList())
+                s_accounts.Remove(key);
+            return new T();
+        }
+
+        static Player Find(string playFabId)
+        {
+            if (playFabId == null)
+                return s_current;
+            if (!s_players.TryGetValue(playFabId, out Player p))
+                throw new Fail(PlayFabErrorCode.AccountNotFound, "User not found");
+            return p;
+        }
+
+        static PlayerProfileModel Profile(Player p)
+        {
+            return new PlayerProfileModel { PlayerId = p.Id, DisplayName = p.Name, AvatarUrl = p.Avatar };
+        }
+
+        static void Apply<V>(Dictionary<string, V> data, Dictionary<string, string> set, List<string> remove, Func<string, V> make)
+        {
+            if (set != null)
+                foreach (var kv in set)
+                    data[kv.Key] = make(kv.Value);
+            if (remove != null)
+                foreach (string key in remove)
+                    data.Remove(key);
+        }
+
+        public static void LoginWithCustomID(LoginWithCustomIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithCustomID", false, () => Login("CustomId", request.CustomId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        public static void LoginWithFacebook(LoginWithFacebookRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithFacebook", false, () => Login("Facebook", request.AccessToken, request.CreateAccount), resultCallback, errorCallback, customData); }
+        public static void LoginWithIOSDeviceID(LoginWithIOSDeviceIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithIOSDeviceID", false, () => Login("IOSDevice", request.DeviceId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        public static void LoginWithGameCenter(LoginWithGameCenterRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithGameCenter", false, () => Login("GameCenter", request.PlayerId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        public static void LoginWithAndroidDeviceID(LoginWithAndroidDeviceIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithAndroidDeviceID", false, () => Login("AndroidDevice", request.AndroidDeviceId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        public static void LoginWithGoogleAccount(LoginWithGoogleAccountRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LoginWithGoogleAccount", false, () => Login("Google", request.ServerAuthCode, request.CreateAccount), resultCallback, errorCallback, customData); }
+
+        public static void LinkFacebookAccount(LinkFacebookAccountRequest request, Action<LinkFacebookAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LinkFacebookAccount", true, () => Link<LinkFacebookAccountResult>("Facebook", request.AccessToken, request.ForceLink), resultCallback, errorCallback, customData); }
+        public static void LinkGameCenterAccount(LinkGameCenterAccountRequest request, Action<LinkGameCenterAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LinkGameCenterAccount", true, () => Link<LinkGameCenterAccountResult>("GameCenter", request.GameCenterId, request.ForceLink), resultCallback, errorCallback, customData); }
+        public static void LinkGoogleAccount(LinkGoogleAccountRequest request, Action<LinkGoogleAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("LinkGoogleAccount", true, () => Link<LinkGoogleAccountResult>("Google", request.ServerAuthCode, request.ForceLink), resultCallback, errorCallback, customData); }
+        public static void UnlinkFacebookAccount(UnlinkFacebookAccountRequest request, Action<UnlinkFacebookAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("UnlinkFacebookAccount", true, () => Unlink<UnlinkFacebookAccountResult>("Facebook"), resultCallback, errorCallback, customData); }
+        public static void UnlinkGameCenterAccount(UnlinkGameCenterAccountRequest request, Action<UnlinkGameCenterAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("UnlinkGameCenterAccount", true, () => Unlink<UnlinkGameCenterAccountResult>("GameCenter"), resultCallback, errorCallback, customData); }
+        public static void UnlinkGoogleAccount(UnlinkGoogleAccountRequest request, Action<UnlinkGoogleAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("UnlinkGoogleAccount", true, () => Unlink<UnlinkGoogleAccountResult>("Google"), resultCallback, errorCallback, customData); }
+
+        public static void GetPlayerProfile(GetPlayerProfileRequest request, Action<GetPlayerProfileResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("GetPlayerProfile", true, () => new GetPlayerProfileResult { PlayerProfile = Profile(Find(request.PlayFabId)) }, resultCallback, errorCallback, customData); }
+
+        public static void UpdateAvatarUrl(UpdateAvatarUrlRequest request, Action<EmptyResponse> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("UpdateAvatarUrl", true, () => { s_current.Avatar = request.ImageUrl; return new EmptyResponse(); }, resultCallback, errorCallback, customData); }
+
+        public static void UpdateUserTitleDisplayName(UpdateUserTitleDisplayNameRequest request, Action<UpdateUserTitleDisplayNameResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("UpdateUserTitleDisplayName", true, () =>
+            {
+                if (string.IsNullOrEmpty(request.DisplayName))
+                    throw new Fail(PlayFabErrorCode.InvalidParams, "DisplayName is required");
+                s_current.Name = request.DisplayName;
+                return new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void GetUserData(GetUserDataRequest request, Action<GetUserDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("GetUserData", true, () =>
+            {
+                Player p = Find(request.PlayFabId);
+                return new GetUserDataResult
+                {
+                    DataVersion = p.DataVersion,
+                    Data = p.Data.Where(kv => request.Keys == null || request.Keys.Contains(kv.Key)).ToDictionary(kv => kv.Key, kv => new UserDataRecord { Value = kv.Value }),
+                };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void UpdateUserData(UpdateUserDataRequest request, Action<UpdateUserDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("UpdateUserData", true, () =>
+            {
+                Apply(s_current.Data, request.Data, request.KeysToRemove, v => v);
+                return new UpdateUserDataResult { DataVersion = ++s_current.DataVersion };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void GetSharedGroupData(GetSharedGroupDataRequest request, Action<GetSharedGroupDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("GetSharedGroupData", true, () =>
+            {
+                if (!s_groups.TryGetValue(request.SharedGroupId ?? "", out Group g))
+                    throw new Fail(PlayFabErrorCode.SharedGroupNotFound, "SharedGroup not found");
+                return new GetSharedGroupDataResult
+                {
+                    Data = g.Data.Where(kv => request.Keys == null || request.Keys.Contains(kv.Key)).ToDictionary(kv => kv.Key, kv => kv.Value),
+                    Members = request.GetMembers ? new List<string>(g.Members) : null,
+                };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void UpdateSharedGroupData(UpdateSharedGroupDataRequest request, Action<UpdateSharedGroupDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("UpdateSharedGroupData", true, () =>
+            {
+                if (string.IsNullOrEmpty(request.SharedGroupId))
+                    throw new Fail(PlayFabErrorCode.InvalidParams, "SharedGroupId is required");
+                if (!s_groups.TryGetValue(request.SharedGroupId, out Group g))
+                    s_groups[request.SharedGroupId] = g = new Group();
+                if (!g.Members.Contains(s_current.Id))
+                    g.Members.Add(s_current.Id);
+                Apply(g.Data, request.Data, request.KeysToRemove, v => new SharedGroupDataRecord { Value = v, LastUpdatedBy = s_current.Id });
+                return new UpdateSharedGroupDataResult();
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void AddFriend(AddFriendRequest request, Action<AddFriendResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("AddFriend", true, () =>
+            {
+                Player friend = Find(request.FriendPlayFabId ?? "");
+                bool created = !s_current.Friends.Contains(friend.Id);
+                if (created)
+                    s_current.Friends.Add(friend.Id);
+                return new AddFriendResult { Created = created };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void RemoveFriend(RemoveFriendRequest request, Action<RemoveFriendResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("RemoveFriend", true, () => { s_current.Friends.Remove(request.FriendPlayFabId); return new RemoveFriendResult(); }, resultCallback, errorCallback, customData); }
+
+        public static void GetFriendsList(GetFriendsListRequest request, Action<GetFriendsListResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("GetFriendsList", true, () => new GetFriendsListResult
+            {
+                Friends = s_current.Friends.Select(id => s_players[id]).Select(p => new FriendInfo { FriendPlayFabId = p.Id, TitleDisplayName = p.Name, Profile = Profile(p) }).ToList(),
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void GetFriendLeaderboard(GetFriendLeaderboardRequest request, Action<GetLeaderboardResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("GetFriendLeaderboard", true, () =>
+            {
+                var rows = s_current.Friends.Select(id => s_players[id]).Append(s_current)
+                    .Where(p => p.Stats.ContainsKey(request.StatisticName ?? ""))
+                    .OrderByDescending(p => p.Stats[request.StatisticName]).ToList();
+                return new GetLeaderboardResult
+                {
+                    Leaderboard = rows.Select((p, i) => new PlayerLeaderboardEntry { PlayFabId = p.Id, DisplayName = p.Name, StatValue = p.Stats[request.StatisticName], Position = i })
+                        .Skip(request.StartPosition).Take(request.MaxResultsCount).ToList(),
+                };
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void UpdatePlayerStatistics(UpdatePlayerStatisticsRequest request, Action<UpdatePlayerStatisticsResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("UpdatePlayerStatistics", true, () =>
+            {
+                foreach (StatisticUpdate s in request.Statistics)
+                    s_current.Stats[s.StatisticName] = s.Value;
+                return new UpdatePlayerStatisticsResult();
+            }, resultCallback, errorCallback, customData);
+        }
+
+        // No cloud scripts are deployed on this stand-in, so every call reports the missing function in its result.
+        public static void ExecuteCloudScript(ExecuteCloudScriptRequest request, Action<ExecuteCloudScriptResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("ExecuteCloudScript", true, () => new ExecuteCloudScriptResult
+            {
+                FunctionName = request.FunctionName,
+                Error = new ScriptExecutionError { Error = "CloudScriptNotFound", Message = "No function named " + request.FunctionName + " was found to execute" },
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void RegisterForIOSPushNotification(RegisterForIOSPushNotificationRequest request, Action<RegisterForIOSPushNotificationResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("RegisterForIOSPushNotification", true, () => { s_current.PushToken = request.DeviceToken; return new RegisterForIOSPushNotificationResult(); }, resultCallback, errorCallback, customData); }
+
+        public static void GetTitleData(GetTitleDataRequest request, Action<GetTitleDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        {
+            Send("GetTitleData", true, () => new GetTitleDataResult
+            {
+                Data = TitleData.Where(kv => request.Keys == null || request.Keys.Contains(kv.Key)).ToDictionary(kv => kv.Key, kv => kv.Value),
+            }, resultCallback, errorCallback, customData);
+        }
+
+        public static void ValidateGooglePlayPurchase(ValidateGooglePlayPurchaseRequest request, Action<ValidateGooglePlayPurchaseResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("ValidateGooglePlayPurchase", true, () => Receipt<ValidateGooglePlayPurchaseResult>(request.ReceiptJson), resultCallback, errorCallback, customData); }
+        public static void ValidateIOSReceipt(ValidateIOSReceiptRequest request, Action<ValidateIOSReceiptResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
+        { Send("ValidateIOSReceipt", true, () => Receipt<ValidateIOSReceiptResult>(request.ReceiptData), resultCallback, errorCallback, customData); }
+
+        static T Receipt<T>(string receipt) where T : PlayFabResultCommon, new()
+        {
+            if (!AcceptReceipts || string.IsNullOrEmpty(receipt))
+                throw new Fail(PlayFabErrorCode.InvalidReceipt, "Receipt is not valid");
+            return new T();
+        }
+    }
+}

@@ -1,0 +1,105 @@
+// Stand-in for UnityEngine's Application, Screen, SleepTimeout and SystemInfo (engine not rebuilt).
+using System;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
+        Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
+    }
+
+    public static partial class Application
+    {
+        public delegate void LogCallback(string condition, string stackTrace, LogType type);
+        public delegate void LowMemoryCallback();
+
+        public static event LogCallback logMessageReceived;
+        public static event LogCallback logMessageReceivedThreaded;
+        public static event LowMemoryCallback lowMemory;
+
+        private static bool? s_isMobile;
+
+        public static string streamingAssetsPath { get; set; } = FromEnv("GAME_STREAMING_ASSETS", "StreamingAssets");
+        public static string persistentDataPath { get; set; } = FromEnv("GAME_PERSISTENT_DATA", "PersistentData");
+        public static string dataPath { get; set; } = FromEnv("GAME_DATA_PATH", "Assets");
+        public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
+        public static bool isMobilePlatform
+        {
+            get { return s_isMobile ?? (platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer); }
+            set { s_isMobile = value; }
+        }
+        public static bool isPlaying { get; set; } = true;
+        public static bool isEditor { get { return false; } }
+        public static int targetFrameRate { get; set; } = -1;
+        public static bool runInBackground { get; set; }
+        public static string version { get; set; } = "1.0";
+        public static string identifier { get; set; } = "com.game.app";
+
+        private static string FromEnv(string name, string folder)
+        {
+            string v = Environment.GetEnvironmentVariable(name);
+            return string.IsNullOrEmpty(v) ? Path.Combine(Directory.GetCurrentDirectory(), folder) : v;
+        }
+
+        // Ends the player: the frame driver stops and scripts get OnApplicationQuit.
+        public static void Quit()
+        {
+            if (EngineLoop.QuitRequested)
+                return;
+            EngineLoop.QuitRequested = true;
+            EngineLoop.SendApplicationMessage("OnApplicationQuit");
+        }
+
+        internal static void CallLogCallback(string condition, string stackTrace, LogType type)
+        {
+            try
+            {
+                logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
+                logMessageReceived?.Invoke(condition, stackTrace, type);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("log callback failed: " + e);
+            }
+        }
+    }
+
+    public static partial class Screen
+    {
+        public static int width { get; set; } = 1280;
+        public static int height { get; set; } = 720;
+        public static float dpi { get; set; } = 160f;
+        public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
+        private static Rect? s_safeArea;
+        public static Rect safeArea { get { return s_safeArea ?? new Rect(0f, 0f, width, height); } set { s_safeArea = value; } }
+    }
+
+    public static partial class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+        public const int SystemSetting = -2;
+    }
+
+    public static partial class SystemInfo
+    {
+        private static string s_id;
+
+        public static string deviceUniqueIdentifier
+        {
+            get
+            {
+                if (s_id == null)
+                {
+                    byte[] h = MD5.HashData(Encoding.UTF8.GetBytes(Environment.MachineName));
+                    s_id = BitConverter.ToString(h).Replace("-", string.Empty).ToLowerInvariant();
+                }
+                return s_id;
+            }
+            set { s_id = value; }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for UnityEngine.Assertions (engine not rebuilt); the namespace is imported but nothing in it is called.
+namespace UnityEngine.Assertions
+{
+    public static partial class Assert
+    {
+    }
+}

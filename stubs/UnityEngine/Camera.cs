@@ -1,0 +1,134 @@
+// Stand-in for UnityEngine's Camera (engine not rebuilt): a projection model and the values set on it.
+using System.Collections.Generic;
+using UnityEngine.Rendering;
+
+namespace UnityEngine
+{
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+
+    public partial class Camera : Behaviour
+    {
+        public delegate void CameraCallback(Camera cam);
+
+        Dictionary<CameraEvent, List<CommandBuffer>> m_buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
+        float m_aspect = -1;
+
+        public float fieldOfView { get; set; } = 60f;
+        public float nearClipPlane { get; set; } = 0.3f;
+        public float farClipPlane { get; set; } = 1000f;
+        public bool orthographic { get; set; }
+        public float orthographicSize { get; set; } = 5f;
+        public float depth { get; set; }
+        public int cullingMask { get; set; } = -1;
+        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
+        public Color backgroundColor { get; set; }
+        public RenderTexture targetTexture { get; set; }
+        // Normalized viewport rectangle on the screen (or target texture).
+        public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
+
+        Vector2 TargetSize
+        {
+            get { return targetTexture != null ? new Vector2(targetTexture.width, targetTexture.height) : new Vector2(Screen.width, Screen.height); }
+        }
+
+        public Rect pixelRect
+        {
+            get
+            {
+                Vector2 s = TargetSize;
+                return new Rect(rect.x * s.x, rect.y * s.y, rect.width * s.x, rect.height * s.y);
+            }
+            set
+            {
+                Vector2 s = TargetSize;
+                rect = new Rect(value.x / s.x, value.y / s.y, value.width / s.x, value.height / s.y);
+            }
+        }
+
+        public int pixelWidth { get { return (int)pixelRect.width; } }
+        public int pixelHeight { get { return (int)pixelRect.height; } }
+
+        public float aspect
+        {
+            get { return m_aspect > 0 ? m_aspect : (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f); }
+            set { m_aspect = value; }
+        }
+
+        // Half extents of the view at the given depth in front of the camera.
+        Vector2 HalfExtents(float z)
+        {
+            float h = orthographic ? orthographicSize : Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * z;
+            return new Vector2(h * aspect, h);
+        }
+
+        public Vector3 WorldToViewportPoint(Vector3 position)
+        {
+            Vector3 local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            Vector2 e = HalfExtents(local.z);
+            return new Vector3((local.x / e.x + 1) * 0.5f, (local.y / e.y + 1) * 0.5f, local.z);
+        }
+
+        public Vector3 ViewportToWorldPoint(Vector3 position)
+        {
+            Vector2 e = HalfExtents(position.z);
+            Vector3 local = new Vector3((position.x * 2 - 1) * e.x, (position.y * 2 - 1) * e.y, position.z);
+            return transform.position + transform.rotation * local;
+        }
+
+        public Vector3 ViewportToScreenPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return new Vector3(r.x + position.x * r.width, r.y + position.y * r.height, position.z);
+        }
+
+        public Vector3 ScreenToViewportPoint(Vector3 position)
+        {
+            Rect r = pixelRect;
+            return new Vector3((position.x - r.x) / r.width, (position.y - r.y) / r.height, position.z);
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            return ViewportToScreenPoint(WorldToViewportPoint(position));
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            return ViewportToWorldPoint(ScreenToViewportPoint(position));
+        }
+
+        // The ray starts on the near plane and runs through the screen point.
+        public Ray ViewportPointToRay(Vector3 position)
+        {
+            Vector3 near = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            Vector3 dir = orthographic ? transform.rotation * Vector3.forward : (near - transform.position);
+            return new Ray(near, dir.normalized);
+        }
+
+        public Ray ScreenPointToRay(Vector3 position)
+        {
+            return ViewportPointToRay(ScreenToViewportPoint(position));
+        }
+
+        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
+        {
+            if (!m_buffers.ContainsKey(evt)) m_buffers[evt] = new List<CommandBuffer>();
+            m_buffers[evt].Add(buffer);
+        }
+
+        public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer)
+        {
+            if (m_buffers.ContainsKey(evt)) m_buffers[evt].Remove(buffer);
+        }
+
+        public CommandBuffer[] GetCommandBuffers(CameraEvent evt)
+        {
+            return m_buffers.ContainsKey(evt) ? m_buffers[evt].ToArray() : new CommandBuffer[0];
+        }
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum CameraEvent { BeforeDepthTexture = 0, AfterDepthTexture = 1, BeforeDepthNormalsTexture = 2, AfterDepthNormalsTexture = 3, BeforeGBuffer = 4, AfterGBuffer = 5, BeforeLighting = 6, AfterLighting = 7, BeforeFinalPass = 8, AfterFinalPass = 9, BeforeForwardOpaque = 10, AfterForwardOpaque = 11, BeforeImageEffectsOpaque = 12, AfterImageEffectsOpaque = 13, BeforeSkybox = 14, AfterSkybox = 15, BeforeForwardAlpha = 16, AfterForwardAlpha = 17, BeforeImageEffects = 18, AfterImageEffects = 19, AfterEverything = 20 }
+}

@@ -1,0 +1,146 @@
+// Stand-in for UnityEngine's Debug, Logger and log handler types (engine not rebuilt).
+using System;
+using System.Diagnostics;
+
+namespace UnityEngine
+{
+    public enum LogType
+    {
+        Error = 0,
+        Assert = 1,
+        Warning = 2,
+        Log = 3,
+        Exception = 4
+    }
+
+    public interface ILogHandler
+    {
+        void LogFormat(LogType logType, Object context, string format, params object[] args);
+        void LogException(Exception exception, Object context);
+    }
+
+    public interface ILogger : ILogHandler
+    {
+        ILogHandler logHandler { get; set; }
+        bool logEnabled { get; set; }
+        LogType filterLogType { get; set; }
+        bool IsLogTypeAllowed(LogType logType);
+        void Log(LogType logType, object message);
+        void Log(LogType logType, object message, Object context);
+        void Log(object message);
+        void LogWarning(string tag, object message);
+        void LogError(string tag, object message);
+        void LogFormat(LogType logType, string format, params object[] args);
+        void LogException(Exception exception);
+    }
+
+    public partial class Logger : ILogger
+    {
+        public Logger(ILogHandler logHandler)
+        {
+            this.logHandler = logHandler;
+            logEnabled = true;
+            filterLogType = LogType.Log;
+        }
+
+        public ILogHandler logHandler { get; set; }
+        public bool logEnabled { get; set; }
+        public LogType filterLogType { get; set; }
+
+        public bool IsLogTypeAllowed(LogType logType)
+        {
+            return logEnabled && (logType == LogType.Exception || filterLogType == LogType.Exception || logType <= filterLogType);
+        }
+
+        private static string GetString(object message) { return message != null ? message.ToString() : "Null"; }
+
+        public void Log(LogType logType, object message) { Log(logType, message, null); }
+
+        public void Log(LogType logType, object message, Object context)
+        {
+            if (IsLogTypeAllowed(logType))
+                logHandler.LogFormat(logType, context, "{0}", GetString(message));
+        }
+
+        public void Log(object message) { Log(LogType.Log, message); }
+        public void LogWarning(string tag, object message) { Log(LogType.Warning, tag + ": " + GetString(message)); }
+        public void LogError(string tag, object message) { Log(LogType.Error, tag + ": " + GetString(message)); }
+
+        public void LogFormat(LogType logType, string format, params object[] args)
+        {
+            if (IsLogTypeAllowed(logType))
+                logHandler.LogFormat(logType, null, format, args);
+        }
+
+        public void LogFormat(LogType logType, Object context, string format, params object[] args)
+        {
+            if (IsLogTypeAllowed(logType))
+                logHandler.LogFormat(logType, context, format, args);
+        }
+
+        public void LogException(Exception exception) { LogException(exception, null); }
+
+        public void LogException(Exception exception, Object context)
+        {
+            if (logEnabled)
+                logHandler.LogException(exception, context);
+        }
+    }
+
+    // The engine's own handler: every line goes to stdout with its type and to Application's log events.
+    internal sealed class DebugLogHandler : ILogHandler
+    {
+        private static readonly object s_lock = new object();
+
+        public void LogFormat(LogType logType, Object context, string format, params object[] args)
+        {
+            string text = args == null || args.Length == 0 ? format : string.Format(format, args);
+            string stack = logType == LogType.Error || logType == LogType.Assert ? new StackTrace(2, true).ToString() : string.Empty;
+            Write(text, stack, logType);
+        }
+
+        public void LogException(Exception exception, Object context)
+        {
+            Write(exception.GetType().Name + ": " + exception.Message, exception.StackTrace ?? string.Empty, LogType.Exception);
+        }
+
+        private static void Write(string condition, string stackTrace, LogType type)
+        {
+            lock (s_lock)
+            {
+                Console.Out.WriteLine("[" + type + "] " + condition);
+                if (type == LogType.Exception)
+                    Console.Out.WriteLine(stackTrace);
+            }
+            Application.CallLogCallback(condition, stackTrace, type);
+        }
+    }
+
+    public static partial class Debug
+    {
+        private static readonly ILogger s_Logger = new Logger(new DebugLogHandler());
+
+        public static ILogger unityLogger { get { return s_Logger; } }
+        public static bool isDebugBuild { get { return true; } }
+
+        public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
+        public static void Log(object message, Object context) { s_Logger.Log(LogType.Log, message, context); }
+        public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
+        public static void LogWarning(object message, Object context) { s_Logger.Log(LogType.Warning, message, context); }
+        public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
+        public static void LogError(object message, Object context) { s_Logger.Log(LogType.Error, message, context); }
+        public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
+        public static void LogException(Exception exception, Object context) { s_Logger.LogException(exception, context); }
+        public static void LogFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Log, format, args); }
+        public static void LogWarningFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Warning, format, args); }
+        public static void LogErrorFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Error, format, args); }
+
+        public static void Assert(bool condition) { if (!condition) s_Logger.Log(LogType.Assert, "Assertion failed"); }
+        public static void Assert(bool condition, object message) { if (!condition) s_Logger.Log(LogType.Assert, message); }
+        public static void DrawLine(Vector3 start, Vector3 end) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
+        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
+        public static void DrawRay(Vector3 start, Vector3 dir) { }
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
+    }
+}

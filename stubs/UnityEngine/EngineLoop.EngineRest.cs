@@ -1,0 +1,38 @@
+// Stand-in for the engine's own per-frame work on engine components (animation, navigation) and input reset (not a Unity API).
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    // An engine component that advances once a frame, after the scripts' Update.
+    internal interface IFrameUpdate
+    {
+        void FrameUpdate();
+    }
+
+    public static partial class EngineLoop
+    {
+        static readonly List<Behaviour> s_parts = new List<Behaviour>();
+
+        internal static void AddPart(Behaviour part)
+        {
+            s_parts.Add(part);
+        }
+
+        // Called by RunFrame after Update: steps each enabled engine component on an active object.
+        internal static void UpdateEngineParts()
+        {
+            s_parts.RemoveAll(p => p == null);
+            foreach (Behaviour p in s_parts.ToArray())
+            {
+                if (p != null && p.isActiveAndEnabled) ((IFrameUpdate)p).FrameUpdate();
+            }
+        }
+
+        static partial void ResetRest()
+        {
+            s_parts.Clear();
+            Input.ResetState();
+            GUI.ClickedButton = null;
+        }
+    }
+}

@@ -1,0 +1,24 @@
+// Stand-in for UnityEngine.EventSystems pointer events (engine not rebuilt): data passed through untouched.
+namespace UnityEngine.EventSystems
+{
+    public partial class BaseEventData
+    {
+    }
+
+    public partial class PointerEventData : BaseEventData
+    {
+        public Vector2 position { get; set; }
+        public int pointerId { get; set; }
+    }
+
+    public partial class EventTrigger : MonoBehaviour
+    {
+        public virtual void OnPointerDown(PointerEventData eventData)
+        {
+        }
+
+        public virtual void OnPointerUp(PointerEventData eventData)
+        {
+        }
+    }
+}

@@ -1,0 +1,85 @@
+// Stand-in for UnityEngine's Input (engine not rebuilt): state set by a test or the player.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
+
+    public partial struct Touch
+    {
+        public int fingerId { get; set; }
+        public Vector2 position { get; set; }
+        public Vector2 deltaPosition { get; set; }
+        public float deltaTime { get; set; }
+        public int tapCount { get; set; }
+        public TouchPhase phase { get; set; }
+    }
+
+    public enum KeyCode
+    {
+        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
+        Alpha0 = 48, Alpha1, Alpha2, Alpha3, Alpha4, Alpha5, Alpha6, Alpha7, Alpha8, Alpha9,
+        A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
+        Delete = 127, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
+        LeftShift = 304, LeftControl = 306, Menu = 319,
+        Mouse0 = 323, Mouse1, Mouse2, Mouse3, Mouse4, Mouse5, Mouse6
+    }
+
+    // A press or release set between frames is seen by GetXDown/GetXUp during the next frame only
+    // (set during a frame, until the end of the next one).
+    public partial class Input
+    {
+        static HashSet<KeyCode> s_held = new HashSet<KeyCode>();
+        static Dictionary<KeyCode, int> s_down = new Dictionary<KeyCode, int>();
+        static Dictionary<KeyCode, int> s_up = new Dictionary<KeyCode, int>();
+        static Touch[] s_touches = new Touch[0];
+
+        public static Vector3 mousePosition { get; set; }
+        public static bool multiTouchEnabled { get; set; } = true;
+
+        public static Touch[] touches
+        {
+            get { return (Touch[])s_touches.Clone(); }
+            set { s_touches = value == null ? new Touch[0] : (Touch[])value.Clone(); }
+        }
+
+        public static int touchCount { get { return s_touches.Length; } }
+
+        public static Touch GetTouch(int index)
+        {
+            return s_touches[index];
+        }
+
+        public static void SetKey(KeyCode key, bool down)
+        {
+            if (down == s_held.Contains(key)) return;
+            if (down) s_held.Add(key); else s_held.Remove(key);
+            (down ? s_down : s_up)[key] = Time.frameCount + 1;
+        }
+
+        public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return Edge(s_down, key); }
+        public static bool GetKeyUp(KeyCode key) { return Edge(s_up, key); }
+
+        static bool Edge(Dictionary<KeyCode, int> edges, KeyCode key)
+        {
+            int frame;
+            return edges.TryGetValue(key, out frame) && (Time.frameCount == frame || Time.frameCount == frame - 1);
+        }
+
+        // Mouse buttons 0..6 are the keys Mouse0..Mouse6, as in Unity.
+        public static void SetMouseButton(int button, bool down) { SetKey(KeyCode.Mouse0 + button, down); }
+        public static bool GetMouseButton(int button) { return GetKey(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonDown(int button) { return GetKeyDown(KeyCode.Mouse0 + button); }
+        public static bool GetMouseButtonUp(int button) { return GetKeyUp(KeyCode.Mouse0 + button); }
+
+        internal static void ResetState()
+        {
+            s_held.Clear();
+            s_down.Clear();
+            s_up.Clear();
+            s_touches = new Touch[0];
+            mousePosition = Vector3.zero;
+        }
+    }
+}

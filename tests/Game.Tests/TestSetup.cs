@@ -1,0 +1,8 @@
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+[CollectionDefinition("Engine")]
+public class EngineCollection
+{
+}
