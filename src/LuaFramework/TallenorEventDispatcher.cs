@@ -125,7 +125,7 @@ namespace LuaFramework {
 
         static T ThrowIfNull<T>(object eventType, T f) {
             if (f == null) {
-                throw new EventException("TriggerEvent {eventType} error: types of parameters are not match.");
+                throw new EventException($"TriggerEvent {eventType} error: types of parameters are not match.");
             }
             return f;
         }

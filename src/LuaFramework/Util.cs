@@ -328,5 +328,288 @@ namespace LuaFramework
             string profile;
             return m_profileCache.TryGetValue(pkey, out profile) ? profile : null;
         }
+
+        public static void AddClick(GameObject go, object luafunc)
+        {
+            LuaFunction func = luafunc as LuaFunction;
+            UIEventListener.Get(go).onClick = delegate (GameObject o)
+            {
+                func.Call(o);
+            };
+        }
+
+        public static void AddPress(GameObject go, object luafunc)
+        {
+            LuaFunction func = luafunc as LuaFunction;
+            UIEventListener.Get(go).onPress = delegate (GameObject o, bool state)
+            {
+                func.Call(o, state);
+            };
+        }
+
+        public static void AddDoubleClick(GameObject go, object luafunc)
+        {
+            LuaFunction func = luafunc as LuaFunction;
+            UIEventListener.Get(go).onDoubleClick = delegate (GameObject o)
+            {
+                func.Call(o);
+            };
+        }
+
+        public static void RemoveAllPress(GameObject go)
+        {
+            UIEventListener.Get(go).onPress = null;
+        }
+
+        public static GameObject LoadAsset(AssetBundle ab, string name)
+        {
+            return ab.LoadAsset<GameObject>(name);
+        }
+
+        /// <summary>
+        /// Adds the component whose type is classname in the named assembly (or this one).
+        /// </summary>
+        public static Component AddComponent(GameObject go, string assembly, string classname)
+        {
+            Type t = Type.GetType(string.IsNullOrEmpty(assembly) ? classname : classname + ", " + assembly) ?? Type.GetType(classname);
+            return go.AddComponent(t);
+        }
+
+        public static GameObject LoadPrefab(string name)
+        {
+            return Resources.Load<GameObject>(name);
+        }
+
+        public static bool CheckEnvironment()
+        {
+            return Directory.Exists(Application.streamingAssetsPath);
+        }
+
+        public static Bounds GetGameObjectBounds(GameObject go)
+        {
+            Renderer[] renderers = go.GetComponentsInChildren<Renderer>(true);
+            if (renderers.Length == 0)
+            {
+                return new Bounds(go.transform.position, Vector3.zero);
+            }
+            Bounds bounds = renderers[0].bounds;
+            for (int i = 1; i < renderers.Length; i++)
+            {
+                bounds.Encapsulate(renderers[i].bounds);
+            }
+            return bounds;
+        }
+
+        public static void AddBoxCollider(GameObject go)
+        {
+            Bounds bounds = GetGameObjectBounds(go);
+            BoxCollider box = go.AddComponent<BoxCollider>();
+            box.center = go.transform.InverseTransformPoint(bounds.center);
+            box.size = bounds.size;
+        }
+
+        public static void InvokeNextFrame(LuaFunction luafunc)
+        {
+            TallenorTimeMgr.AddTimer(0, 0, () => luafunc.Call());
+        }
+
+        public static void SetBtnClick(UIButton gouiButton, LuaFunction luafunc)
+        {
+            EventDelegate.Set(gouiButton.onClick, () => luafunc.Call());
+        }
+
+        public static void SetTweenerOnFinished(UITweener tweener, LuaFunction luafunc)
+        {
+            EventDelegate.Set(tweener.onFinished, () => luafunc.Call());
+        }
+
+        public static void SetPopupChange(UIPopupList popupList, LuaFunction luafunc)
+        {
+            EventDelegate.Set(popupList.onChange, () => luafunc.Call(popupList));
+        }
+
+        public static void AddUIInputOnChangeDelegate(UIInput goInput, LuaFunction func)
+        {
+            EventDelegate.Add(goInput.onChange, () => func.Call(goInput.value));
+        }
+
+        public static void AddUIProgressOnChange(UIProgressBar bar, LuaFunction func)
+        {
+            EventDelegate.Add(bar.onChange, () => func.Call(bar.value));
+        }
+
+        public static void SetTypewriterEffectOnFinish(TypewriterEffect bar, LuaFunction func)
+        {
+            EventDelegate.Set(bar.onFinished, () => func.Call());
+        }
+
+        public static void SetUICameraSizeChangeCallback(LuaFunction func)
+        {
+            UICamera.onScreenResize = () => func.Call();
+        }
+
+        public static void StartSpringPanel(GameObject panelObj, Vector3 targetValue, float strength)
+        {
+            SpringPanel.Begin(panelObj, targetValue, strength);
+        }
+
+        public static Bounds CalcUIBounds(Transform t, Transform relativeRoot, bool includeInactive, bool considerInvisible = false)
+        {
+            return NGUIMath.CalculateRelativeWidgetBounds(relativeRoot, t, includeInactive);
+        }
+
+        public static string[] GetListOfAtlasSprites(UIAtlas atlas)
+        {
+            return atlas.GetListOfSprites().ToArray();
+        }
+
+        public static void SetInputValueWithUTF8(LuaByteBuffer utf8Bytes, UIInput input)
+        {
+            input.value = Encoding.UTF8.GetString(utf8Bytes.buffer);
+        }
+
+        public static GameObject CreateQuad()
+        {
+            return GameObject.CreatePrimitive(PrimitiveType.Quad);
+        }
+
+        public static void CreateDummyCube(float x, float y, float z)
+        {
+            GameObject.CreatePrimitive(PrimitiveType.Cube).transform.position = new Vector3(x, y, z);
+        }
+
+        /// <summary>
+        /// How much the distance between the first two touches changed this frame.
+        /// </summary>
+        public static float GetTouchDeltaDis()
+        {
+            if (Input.touchCount < 2)
+            {
+                return 0;
+            }
+            Touch t0 = Input.GetTouch(0);
+            Touch t1 = Input.GetTouch(1);
+            float now = Vector2.Distance(t0.position, t1.position);
+            float before = Vector2.Distance(t0.position - t0.deltaPosition, t1.position - t1.deltaPosition);
+            return now - before;
+        }
+
+        public static Vector2 GetTouchPosition(int index)
+        {
+            return Input.GetTouch(index).position;
+        }
+
+        public static Vector2 GetTouchDeltaPosition(int index)
+        {
+            return Input.GetTouch(index).deltaPosition;
+        }
+
+        /// <summary>
+        /// x, y: the midpoint of the first two touches; z: the change of their distance this frame.
+        /// </summary>
+        public static Vector3 CalcMultiTouchArgs()
+        {
+            if (Input.touchCount < 2)
+            {
+                return Vector3.zero;
+            }
+            Vector2 mid = (Input.GetTouch(0).position + Input.GetTouch(1).position) * 0.5f;
+            return new Vector3(mid.x, mid.y, GetTouchDeltaDis());
+        }
+
+        public static void SetCameraLayerMask(Camera cam, string layer, bool onOff)
+        {
+            int bit = 1 << LayerMask.NameToLayer(layer);
+            cam.cullingMask = onOff ? cam.cullingMask | bit : cam.cullingMask & ~bit;
+        }
+
+        /// <summary>
+        /// Moves obj and its children from layerFrom to layerTo; other layers stay.
+        /// </summary>
+        public static void SetLayerExcept(GameObject obj, int layerFrom, int layerTo)
+        {
+            if (obj.layer == layerFrom)
+            {
+                obj.layer = layerTo;
+            }
+            foreach (Transform child in obj.transform)
+            {
+                SetLayerExcept(child.gameObject, layerFrom, layerTo);
+            }
+        }
+
+        public static bool PointInOABB(Vector3 world, BoxCollider box)
+        {
+            Vector3 local = box.transform.InverseTransformPoint(world) - box.center;
+            Vector3 half = box.size * 0.5f;
+            return Mathf.Abs(local.x) <= half.x && Mathf.Abs(local.y) <= half.y && Mathf.Abs(local.z) <= half.z;
+        }
+
+        public static Vector3 MoveInBoxCollider(Vector3 world, BoxCollider box)
+        {
+            Vector3 local = box.transform.InverseTransformPoint(world) - box.center;
+            Vector3 half = box.size * 0.5f;
+            local = new Vector3(Mathf.Clamp(local.x, -half.x, half.x), Mathf.Clamp(local.y, -half.y, half.y), Mathf.Clamp(local.z, -half.z, half.z));
+            return box.transform.TransformPoint(local + box.center);
+        }
+
+        public static int GetPlatform()
+        {
+            return (int)Application.platform;
+        }
+
+        public static string GetPlatformStr()
+        {
+            return Application.platform.ToString();
+        }
+
+        public static void PlayMovie(string path, Color color, int fullscreen, int control)
+        {
+            Handheld.PlayFullScreenMovie(path, color, (FullScreenMovieControlMode)control, (FullScreenMovieScalingMode)fullscreen);
+        }
+
+        public static AnimationState GetAnimationState(Animation animation, string name)
+        {
+            return animation[name];
+        }
+
+        public static void Blit(Texture source, RenderTexture dest)
+        {
+            Graphics.Blit(source, dest);
+        }
+
+        public static void CopyToClipBoard(string str2Copy)
+        {
+            GUIUtility.systemCopyBuffer = str2Copy;
+        }
+
+        public static void AnimatorPlay(Animator animator, int stateID, int layer, float startTime)
+        {
+            animator.Play(stateID, layer, startTime);
+        }
+
+        /// <summary>
+        /// Local notifications are the device's; without one nothing is scheduled.
+        /// </summary>
+        public static void SendLocalNotification(int seconds, string message, string text)
+        {
+            SendLocalNotificationWithRet(seconds, message, text);
+        }
+
+        public static int SendLocalNotificationWithRet(int seconds, string message, string text)
+        {
+            Debug.Log("LocalNotification in " + seconds + "s: " + message + " " + text);
+            return 0;
+        }
+
+        public static void BeginSample(int pkey)
+        {
+            UnityEngine.Profiling.Profiler.BeginSample(GetProfileCacheString(pkey));
+        }
+
+        public static void EndSample()
+        {
+            UnityEngine.Profiling.Profiler.EndSample();
+        }
     }
 }

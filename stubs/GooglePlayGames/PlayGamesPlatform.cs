@@ -45,21 +45,7 @@ namespace GooglePlayGames
         public static bool DebugLogEnabled;
         public static PlayGamesClientConfiguration Configuration { get; private set; }
 
-        // A fresh platform per engine run (the dispatcher goes with the scene objects).
-        public static PlayGamesPlatform Instance
-        {
-            get
-            {
-                if (s_dispatcher == null)
-                {
-                    GameObject go = new GameObject("PlayGamesSignIn");
-                    UnityEngine.Object.DontDestroyOnLoad(go);
-                    s_dispatcher = go.AddComponent<SignInDispatcher>();
-                    s_instance = new PlayGamesPlatform();
-                }
-                return s_instance;
-            }
-        }
+        public static PlayGamesPlatform Instance { get { return s_instance ?? (s_instance = new PlayGamesPlatform()); } }
 
         public static void InitializeInstance(PlayGamesClientConfiguration configuration) { Configuration = configuration; }
 
@@ -76,6 +62,12 @@ namespace GooglePlayGames
 
         public void Authenticate(Action<bool, string> callback)
         {
+            if (s_dispatcher == null)
+            {
+                GameObject go = new GameObject("PlayGamesSignIn");
+                UnityEngine.Object.DontDestroyOnLoad(go);
+                s_dispatcher = go.AddComponent<SignInDispatcher>();
+            }
             s_dispatcher.Pending.Enqueue(() =>
             {
                 authenticated = true;

@@ -36,11 +36,25 @@ namespace LuaInterface
             switch (lua_type(L, pos))
             {
                 case LUA_TNIL: return !t.IsValueType || u != t;
-                case LUA_TNUMBER: return u.IsEnum || u == typeof(string) || u.IsPrimitive && u != typeof(bool) || u == typeof(decimal);
+                case LUA_TNUMBER: return u.IsEnum || u.IsPrimitive && u != typeof(bool) || u == typeof(decimal);
                 case LUA_TSTRING: return u == typeof(string) || u == typeof(byte[]);
                 case LUA_TBOOLEAN: return u == typeof(bool);
                 case LUA_TTABLE: return u.IsAssignableFrom(typeof(LuaTable)) || u.IsArray || u.IsGenericType && u.GetGenericTypeDefinition() == typeof(List<>);
-                case LUA_TFUNCTION: return u.IsAssignableFrom(typeof(LuaFunction)) || typeof(Delegate).IsAssignableFrom(u);
+                case LUA_TFUNCTION:
+                    if (u.IsAssignableFrom(typeof(LuaFunction))) return true;
+                    if (!typeof(Delegate).IsAssignableFrom(u)) return false;
+                    // Wraps take a checked slot with ToObject, so the function becomes the delegate in place.
+                    try
+                    {
+                        ToLua.Push(L, ToLua.CheckValue(L, pos, u));
+                    }
+                    catch (Exception)
+                    {
+                        return false;
+                    }
+                    lua_insert(L, pos);
+                    lua_remove(L, pos + 1);
+                    return true;
                 case LUA_TLIGHTUSERDATA: return u == typeof(IntPtr);
                 case LUA_TUSERDATA: return u.IsInstanceOfType(ToLua.ToObject(L, pos));
             }

@@ -10,8 +10,6 @@ public partial class UIWidgetContainer : MonoBehaviour
 public partial class UIButtonColor : UIWidgetContainer
 {
     public GameObject tweenTarget;
-    public Color hover = Color.white;
-    public Color pressed = Color.white;
     public Color disabledColor = Color.grey;
 
     protected void Awake()

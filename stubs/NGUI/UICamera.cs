@@ -7,13 +7,8 @@ public partial class UICamera : MonoBehaviour
     public partial class MouseOrTouch
     {
         public Vector2 pos;
-        public Vector2 lastPos;
         public Vector2 delta;
-        public Vector2 totalDelta;
         public GameObject current;
-        public GameObject pressed;
-        public GameObject dragged;
-        public float clickTime;
     }
 
     public partial class Touch
@@ -21,7 +16,6 @@ public partial class UICamera : MonoBehaviour
         public int fingerId;
         public TouchPhase phase;
         public Vector2 position;
-        public int tapCount;
     }
 
     public delegate bool GetKeyStateFunc(KeyCode key);
@@ -42,7 +36,6 @@ public partial class UICamera : MonoBehaviour
     public static MouseOrTouch currentTouch;
     public static int currentTouchID = -100;
     public static GameObject hoveredObject;
-    public static Camera currentCamera;
     public static OnScreenResize onScreenResize;
 
     static Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
@@ -58,7 +51,6 @@ public partial class UICamera : MonoBehaviour
     // Mirrors the engine's touches into activeTouches, one MouseOrTouch per finger.
     void Update()
     {
-        currentCamera = GetComponent<Camera>();
         activeTouches.Clear();
         for (int i = 0; i < Input.touchCount; ++i)
         {
@@ -71,10 +63,8 @@ public partial class UICamera : MonoBehaviour
                 m.current = hoveredObject;
                 mTouches[t.fingerId] = m;
             }
-            m.lastPos = m.pos;
+            m.delta = t.position - m.pos;
             m.pos = t.position;
-            m.delta = m.pos - m.lastPos;
-            m.totalDelta += m.delta;
             currentTouch = m;
             currentTouchID = t.fingerId;
 

@@ -10,7 +10,6 @@ public partial class UIEventListener : MonoBehaviour
     public delegate void ObjectDelegate(GameObject go, GameObject obj);
     public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
-    public object parameter;
     public VoidDelegate onClick;
     public VoidDelegate onDoubleClick;
     public BoolDelegate onHover;

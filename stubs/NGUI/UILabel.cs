@@ -13,7 +13,6 @@ public partial class UILabel : UIWidget
     [SerializeField] protected int mMaxLineCount = 0;
     [SerializeField] protected Overflow mOverflow = Overflow.ShrinkContent;
     [SerializeField] protected NGUIText.Alignment mAlignment = NGUIText.Alignment.Left;
-    [SerializeField] protected Effect mEffectStyle = Effect.None;
 
     public virtual string text
     {
@@ -43,8 +42,6 @@ public partial class UILabel : UIWidget
     public Overflow overflowMethod { get { return mOverflow; } set { mOverflow = value; MarkAsChanged(); } }
 
     public NGUIText.Alignment alignment { get { return mAlignment; } set { mAlignment = value; MarkAsChanged(); } }
-
-    public Effect effectStyle { get { return mEffectStyle; } set { mEffectStyle = value; MarkAsChanged(); } }
 
     // Copies this label's settings into NGUIText for layout.
     public void UpdateNGUIText()

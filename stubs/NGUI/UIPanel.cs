@@ -6,7 +6,6 @@ public partial class UIDrawCall : MonoBehaviour
 {
     public delegate void OnRenderCallback(Material mat);
 
-    public UIPanel panel;
     public Material baseMaterial;
     public Texture mainTexture;
     public Shader shader;
@@ -138,7 +137,6 @@ public partial class UIPanel : UIRect
             {
                 if (count == drawCalls.Count) drawCalls.Add(gameObject.AddComponent<UIDrawCall>());
                 dc = drawCalls[count];
-                dc.panel = this;
                 dc.baseMaterial = mat;
                 dc.mainTexture = tex;
                 dc.shader = sh;

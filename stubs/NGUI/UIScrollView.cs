@@ -6,9 +6,7 @@ public partial class UIScrollView : MonoBehaviour
     public delegate void OnDragNotification();
     public delegate void OnDraging();
 
-    public OnDragNotification onDragStarted;
     public OnDragNotification onDragFinished;
-    public OnDragNotification onStoppedMoving;
     public Vector3 currentMomentum = Vector3.zero;
 
     UIPanel mPanel;

@@ -20,11 +20,7 @@ public partial class UIAtlas : MonoBehaviour
         set { mMaterial = value; }
     }
 
-    public List<UISpriteData> spriteList
-    {
-        get { return mSprites; }
-        set { mSprites = value; }
-    }
+    public List<UISpriteData> spriteList { get { return mSprites; } }
 
     public UISpriteData GetSprite(string name)
     {

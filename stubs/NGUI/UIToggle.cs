@@ -10,9 +10,7 @@ public partial class UIToggle : UIWidgetContainer
     public static UIToggle current;
 
     public int group = 0;
-    public bool optionCanBeNone = false;
     public List<EventDelegate> onChange = new List<EventDelegate>();
-    public Validate validator;
 
     [SerializeField] bool mIsActive = false;
 
@@ -22,8 +20,7 @@ public partial class UIToggle : UIWidgetContainer
         get { return mIsActive; }
         set
         {
-            if (mIsActive == value || (validator != null && !validator(value))) return;
-            if (!value && group != 0 && !optionCanBeNone) return;
+            if (mIsActive == value || (!value && group != 0)) return;
             if (value && group != 0)
             {
                 foreach (UIToggle tg in list.ToArray())

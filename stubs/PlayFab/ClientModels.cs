@@ -51,7 +51,8 @@ namespace PlayFab.ClientModels
     public class PlayerLeaderboardEntry { public string PlayFabId; public string DisplayName; public int StatValue; public int Position; }
     public class ScriptExecutionError { public string Error; public string Message; }
 
-    public class LoginResult : PlayFabResultCommon { public string PlayFabId; public string SessionTicket; public bool NewlyCreated; }
+    public class GetPlayerCombinedInfoResultPayload { public PlayerProfileModel PlayerProfile; }
+    public class LoginResult : PlayFabResultCommon { public string PlayFabId; public string SessionTicket; public bool NewlyCreated; public GetPlayerCombinedInfoResultPayload InfoResultPayload; }
     public class LinkFacebookAccountResult : PlayFabResultCommon { }
     public class UnlinkFacebookAccountResult : PlayFabResultCommon { }
     public class LinkGameCenterAccountResult : PlayFabResultCommon { }

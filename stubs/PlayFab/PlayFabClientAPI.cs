@@ -43,14 +43,14 @@ namespace PlayFab
         static readonly Dictionary<string, Player> s_players = new Dictionary<string, Player>();
         static readonly Dictionary<string, string> s_accounts = new Dictionary<string, string>();
         static readonly Dictionary<string, Group> s_groups = new Dictionary<string, Group>();
-        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true };
+        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true, DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull };
         static PlayFabHttp s_http;
         static Player s_current;
 
         /// <summary>Title data as set on the backend (empty unless a test fills it).</summary>
         public static readonly Dictionary<string, string> TitleData = new Dictionary<string, string>();
-        /// <summary>Billing: receipts are unpaid unless a test sets this.</summary>
-        public static bool AcceptReceipts;
+        /// <summary>Billing: the store's verdict on a validation request; unset (the default), every receipt is unpaid. Only tests set it.</summary>
+        public static Func<object, bool> ReceiptVerdict;
 
         public static bool IsClientLoggedIn() { return s_current != null; }
         public static void ForgetAllCredentials() { s_current = null; }
@@ -83,7 +83,7 @@ namespace PlayFab
             });
         }
 
-        static LoginResult Login(string kind, string id, bool create)
+        static LoginResult Login(string kind, string id, bool create, GetPlayerCombinedInfoRequestParams info)
         {
             string key = kind + ":" + id;
             bool created = false;
@@ -97,7 +97,14 @@ namespace PlayFab
                 created = true;
             }
             s_current = s_players[playFabId];
-            return new LoginResult { PlayFabId = playFabId, SessionTicket = playFabId + "-" + Guid.NewGuid().ToString("N"), NewlyCreated = created };
+            return new LoginResult
+            {
+                PlayFabId = playFabId,
+                SessionTicket = playFabId + "-" + Guid.NewGuid().ToString("N"),
+                NewlyCreated = created,
+                // The profile comes back only when the login asks for it with profile constraints.
+                InfoResultPayload = info != null && info.ProfileConstraints != null ? new GetPlayerCombinedInfoResultPayload { PlayerProfile = Profile(s_current) } : null,
+            };
         }
 
         static T Link<T>(string kind, string id, bool force) where T : PlayFabResultCommon, new()
@@ -141,17 +148,17 @@ namespace PlayFab
         }
 
         public static void LoginWithCustomID(LoginWithCustomIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithCustomID", false, () => Login("CustomId", request.CustomId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithCustomID", false, () => Login("CustomId", request.CustomId, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
         public static void LoginWithFacebook(LoginWithFacebookRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithFacebook", false, () => Login("Facebook", request.AccessToken, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithFacebook", false, () => Login("Facebook", request.AccessToken, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
         public static void LoginWithIOSDeviceID(LoginWithIOSDeviceIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithIOSDeviceID", false, () => Login("IOSDevice", request.DeviceId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithIOSDeviceID", false, () => Login("IOSDevice", request.DeviceId, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
         public static void LoginWithGameCenter(LoginWithGameCenterRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithGameCenter", false, () => Login("GameCenter", request.PlayerId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithGameCenter", false, () => Login("GameCenter", request.PlayerId, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
         public static void LoginWithAndroidDeviceID(LoginWithAndroidDeviceIDRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithAndroidDeviceID", false, () => Login("AndroidDevice", request.AndroidDeviceId, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithAndroidDeviceID", false, () => Login("AndroidDevice", request.AndroidDeviceId, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
         public static void LoginWithGoogleAccount(LoginWithGoogleAccountRequest request, Action<LoginResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("LoginWithGoogleAccount", false, () => Login("Google", request.ServerAuthCode, request.CreateAccount), resultCallback, errorCallback, customData); }
+        { Send("LoginWithGoogleAccount", false, () => Login("Google", request.ServerAuthCode, request.CreateAccount, request.InfoRequestParameters), resultCallback, errorCallback, customData); }
 
         public static void LinkFacebookAccount(LinkFacebookAccountRequest request, Action<LinkFacebookAccountResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
         { Send("LinkFacebookAccount", true, () => Link<LinkFacebookAccountResult>("Facebook", request.AccessToken, request.ForceLink), resultCallback, errorCallback, customData); }
@@ -304,13 +311,13 @@ namespace PlayFab
         }
 
         public static void ValidateGooglePlayPurchase(ValidateGooglePlayPurchaseRequest request, Action<ValidateGooglePlayPurchaseResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("ValidateGooglePlayPurchase", true, () => Receipt<ValidateGooglePlayPurchaseResult>(request.ReceiptJson), resultCallback, errorCallback, customData); }
+        { Send("ValidateGooglePlayPurchase", true, () => Receipt<ValidateGooglePlayPurchaseResult>(request), resultCallback, errorCallback, customData); }
         public static void ValidateIOSReceipt(ValidateIOSReceiptRequest request, Action<ValidateIOSReceiptResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("ValidateIOSReceipt", true, () => Receipt<ValidateIOSReceiptResult>(request.ReceiptData), resultCallback, errorCallback, customData); }
+        { Send("ValidateIOSReceipt", true, () => Receipt<ValidateIOSReceiptResult>(request), resultCallback, errorCallback, customData); }
 
-        static T Receipt<T>(string receipt) where T : PlayFabResultCommon, new()
+        static T Receipt<T>(object request) where T : PlayFabResultCommon, new()
         {
-            if (!AcceptReceipts || string.IsNullOrEmpty(receipt))
+            if (ReceiptVerdict == null || !ReceiptVerdict(request))
                 throw new Fail(PlayFabErrorCode.InvalidReceipt, "Receipt is not valid");
             return new T();
         }

@@ -201,6 +201,18 @@ namespace UnityEngine
             return r.ToArray();
         }
 
+        /// <summary>
+        /// A named object with a MeshFilter, a MeshRenderer and a BoxCollider (the mesh is blank).
+        /// </summary>
+        public static GameObject CreatePrimitive(PrimitiveType type)
+        {
+            GameObject go = new GameObject(type.ToString());
+            go.AddComponent<MeshFilter>().sharedMesh = new Mesh();
+            go.AddComponent<MeshRenderer>();
+            go.AddComponent<BoxCollider>();
+            return go;
+        }
+
         public static GameObject Find(string name)
         {
             bool rooted = name.StartsWith("/");
@@ -314,4 +326,9 @@ namespace UnityEngine
 
         internal bool m_destroying;
     }
+}
+
+namespace UnityEngine
+{
+    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
 }

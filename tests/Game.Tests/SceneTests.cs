@@ -188,8 +188,9 @@ public class SceneTests : IDisposable
 		Assert.Equal("{ActionType = 4, DelayTime = 0.5, CostTime = 2, Role = 2, Pos = 'Room/Bed'},"
 			+ "{ActionType = 11, DelayTime = 0, CostTime = 0, Obj = 'Room/Lamp', IsShow = false},", text);
 		Assert.Equal(7, step.GetComponent<CsStepInfo>().GetEnterCondition());
-		LuaState lua = Lua("Steps = {" + text + "}");
-		Assert.Equal("Room/Bed", lua["Steps.1.Pos"] ?? ((LuaTable)((LuaTable)lua["Steps"])[1])["Pos"]);
+		LuaState lua = Lua("Steps = {" + text + "} bed = Steps[1].Pos shown = Steps[2].IsShow");
+		Assert.Equal("Room/Bed", lua["bed"]);
+		Assert.Equal(false, lua["shown"]);
 	}
 
 	[Fact]

@@ -15,6 +15,8 @@ namespace LuaFramework
             m_lua = new LuaState();
             m_lua.AddSearchPath(AppConst.LuaRootDir);
             m_lua.Start();
+            DelegateFactory.Register();
+            LuaBinder.Bind(m_lua);
             Debug.Log("LuaManager: Lua started over " + AppConst.LuaRootDir);
         }
 

@@ -1,0 +1,31 @@
+using LuaInterface;
+
+/// <summary>
+/// Registers every wrapped C# type with a Lua state. Runs after DelegateFactory.Register() and
+/// before any script touches the registered tables.
+/// </summary>
+public static class LuaBinder
+{
+	public static void Bind(LuaState L)
+	{
+		FirebaseUtilWrap.Register(L);
+		GlobalFontManagerWrap.Register(L);
+		GoogleMobAdStartUpWrap.Register(L);
+		IAPService_IAPProductWrap.Register(L);
+		LuaFramework_UtilWrap.Register(L);
+		PlayFabService_PlayFabAPIWrap.Register(L);
+		Spine_AnimationWrap.Register(L);
+		Spine_BoneWrap.Register(L);
+		Spine_ExposedList_Spine_EventWrap.Register(L);
+		Spine_ExposedList_Spine_TimelineWrap.Register(L);
+		Spine_ExposedList_Spine_TrackEntryWrap.Register(L);
+		Spine_SkeletonWrap.Register(L);
+		Spine_SlotDataWrap.Register(L);
+		Spine_SlotWrap.Register(L);
+		Spine_Unity_SpineAttributeBaseWrap.Register(L);
+		Spine_Unity_SpineAtlasRegionWrap.Register(L);
+		Spine_Unity_SpineMeshWrap.Register(L);
+		UIFollowTargetWrap.Register(L);
+		UILabel_EffectWrap.Register(L);
+	}
+}

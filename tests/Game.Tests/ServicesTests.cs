@@ -1,0 +1,282 @@
+using System;
+using System.Collections.Generic;
+using GoogleMobileAds.Api;
+using IAPReceiptValidation;
+using LuaFramework;
+using LuaInterface;
+using PlayFab;
+using PlayFab.ClientModels;
+using PlayFabService;
+using UnityEngine;
+using UnityEngine.Purchasing;
+using Xunit;
+using RequestType = PlayFabService.PlayFabResponseHandler.RequestType;
+
+[Collection("Engine")]
+public class ServicesTests : IDisposable
+{
+    readonly List<string> m_replies = new List<string>();
+    LuaState m_lua;
+
+    public ServicesTests()
+    {
+        EngineLoop.Reset();
+        PlayFabClientAPI.ForgetAllCredentials();
+        PlayFabClientAPI.ReceiptVerdict = null;
+        RewardBasedVideoAd.FailToLoad = RewardBasedVideoAd.CloseWithoutReward = false;
+    }
+
+    public void Dispose()
+    {
+        PlayFabClientAPI.ReceiptVerdict = null;
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Social.Active = null;
+        EngineLoop.Reset();
+        if (m_lua != null)
+            m_lua.Dispose();
+    }
+
+    // The response handler as PlayFabManager wires it, recording "type:session" and errors.
+    PlayFabResponseHandler Handler()
+    {
+        var handler = new PlayFabResponseHandler();
+        handler.HandleResponse += (type, json, id) => m_replies.Add(type + ":" + id + ":" + json);
+        handler.HandleError += (code, msg, detail, id) => m_replies.Add("error:" + code + ":" + id);
+        PlayFabAPI.Initialize(handler);
+        return handler;
+    }
+
+    static Product MakeProduct(string receipt)
+    {
+        return new Product(new ProductDefinition("gems_100", "gems_100"),
+            new ProductMetadata("$4.99", "100 gems", "A bag of gems", "USD", 4.99m), receipt, "T-1");
+    }
+
+    const string GoogleReceipt = "{\"Store\":\"GooglePlay\",\"TransactionID\":\"T-1\",\"Payload\":\"{\\\"json\\\":\\\"{\\\\\\\"orderId\\\\\\\":\\\\\\\"GPA.1\\\\\\\"}\\\",\\\"signature\\\":\\\"c2ln\\\"}\"}";
+    const string AppleReceipt = "{\"Store\":\"AppleAppStore\",\"TransactionID\":\"T-1\",\"Payload\":\"TUlJVA==\"}";
+
+    // Lua functions that append their name to the global log.
+    LuaFunction LuaLog(string name)
+    {
+        if (m_lua == null)
+        {
+            m_lua = new LuaState();
+            m_lua.Start();
+            m_lua.DoString("log = '' function logger(n) return function() log = log .. n .. ';' end end");
+        }
+        m_lua.DoString(name + " = logger('" + name + "')");
+        return m_lua.GetFunction(name);
+    }
+
+    string LuaLogText { get { return (string)m_lua["log"]; } }
+
+    // ---- issue 9: PlayFab ----
+
+    [Fact]
+    public void RepliesCarryRequestTypeJsonAndTheReturnedSessionNumber()
+    {
+        Handler();
+        uint login = PlayFabAPI.LoginWithCustomID("player-" + Guid.NewGuid(), true);
+        uint update = PlayFabAPI.UpdateUserData(new Dictionary<string, string> { { "level", "7" } });
+        uint get = PlayFabAPI.GetUserData();
+        Assert.Empty(m_replies);
+
+        EngineLoop.RunFrames(2);
+
+        Assert.Equal(new[] { login + 1, login + 2 }, new[] { update, get });
+        Assert.Equal(3, m_replies.Count);
+        Assert.StartsWith(RequestType.Login + ":" + login + ":{\"PlayFabId\":", m_replies[0]);
+        Assert.StartsWith(RequestType.UpdateUserData + ":" + update + ":{\"DataVersion\":1", m_replies[1]);
+        Assert.Contains("\"level\":{\"Value\":\"7\"}", m_replies[2]);
+        Assert.StartsWith(RequestType.GetUserData + ":" + get + ":", m_replies[2]);
+        Assert.True(PlayFabAPI.IsLoggedIn());
+    }
+
+    [Fact]
+    public void CallBeforeLoginReachesHandleErrorWithItsSession()
+    {
+        Handler().HandleError += (code, msg, detail, id) => m_replies.Add(detail);
+        uint id = PlayFabAPI.UpdateDisplayName("Ann");
+        EngineLoop.RunFrame();
+        Assert.Equal(new[] { "error:" + PlayFabErrorCode.NotAuthenticated + ":" + id, "/Client/UpdateUserTitleDisplayName: Must be logged in to call this method" }, m_replies);
+    }
+
+    [Fact]
+    public void FacebookLoginWithoutTokenReturnsZeroAndSendsNothing()
+    {
+        Handler();
+        uint before = PlayFabAPI.GetTitleData(null);
+        Assert.Equal(0u, PlayFabAPI.LoginWithFacebook(""));
+        Assert.Equal(before + 1, PlayFabAPI.GetTitleData(null));
+        EngineLoop.RunFrame();
+        Assert.Equal(2, m_replies.Count);
+        Assert.False(PlayFabAPI.IsLoggedIn());
+    }
+
+    [Fact]
+    public void CustomSettingGivesPlayerInfoParamsAndFillsOnlyAnEmptyTitleId()
+    {
+        var settings = new GameObject("PlayFabSettings") { tag = "PlayFabCustomSetting" };
+        PlayFabCustomSetting custom = settings.AddComponent<PlayFabCustomSetting>();
+        custom.TitleID = "T1";
+        custom.PlayerInfoParams = new GetPlayerCombinedInfoRequestParams { ProfileConstraints = new PlayerProfileViewConstraints() };
+        PlayFabSettings.TitleId = null;
+        PlayFabManager manager = AppFacade.Instance.AddManager<PlayFabManager>(ManagerName.PlayFab);
+        EngineLoop.RunFrame();
+        Assert.Equal("T1", PlayFabSettings.TitleId);
+
+        manager.responseHandler.HandleResponse = (type, json, id) => m_replies.Add(json);
+        PlayFabAPI.LoginWithCustomID("player-" + Guid.NewGuid(), true);
+        EngineLoop.RunFrame();
+        Assert.Contains("\"InfoResultPayload\":{\"PlayerProfile\":{\"PlayerId\":", Assert.Single(m_replies));
+
+        PlayFabSettings.TitleId = "KEPT";
+        AppFacade.Instance.AddManager<PlayFabManager>(ManagerName.PlayFab);
+        EngineLoop.RunFrame();
+        Assert.Equal("KEPT", PlayFabSettings.TitleId);
+        PlayFabSettings.TitleId = null;
+    }
+
+    [Fact]
+    public void ReceiptValidatorsReportUnpaidUnlessTheStoreAccepts()
+    {
+        Handler();
+        PlayFabAPI.LoginWithCustomID("buyer-" + Guid.NewGuid(), true);
+        var results = new List<bool>();
+        IAPService.ReceiptValidateCallack done = (p, ok) => results.Add(ok);
+
+        new PlayFabReceiptValidatorAndroid().Validate(MakeProduct(GoogleReceipt), done);
+        new PlayFabReceiptValidatorIOS().Validate(MakeProduct(AppleReceipt), done);
+        EngineLoop.RunFrames(2);
+        PlayFabClientAPI.ReceiptVerdict = r => true;
+        new PlayFabReceiptValidatorAndroid().Validate(MakeProduct(GoogleReceipt), done);
+        new PlayFabReceiptValidatorIOS().Validate(MakeProduct(AppleReceipt), done);
+        EngineLoop.RunFrame();
+
+        Assert.Equal(new[] { false, false, true, true }, results);
+    }
+
+    [Fact]
+    public void ReceiptEnvelopeIsUnpackedAndPriceSentInMinorUnits()
+    {
+        Handler();
+        PlayFabAPI.LoginWithCustomID("buyer-" + Guid.NewGuid(), true);
+        var seen = new List<object>();
+        PlayFabClientAPI.ReceiptVerdict = r => { seen.Add(r); return true; };
+
+        new PlayFabReceiptValidatorAndroid().Validate(MakeProduct(GoogleReceipt), (p, ok) => { });
+        new PlayFabReceiptValidatorIOS().Validate(MakeProduct(AppleReceipt), (p, ok) => { });
+        EngineLoop.RunFrames(2);
+
+        var google = (ValidateGooglePlayPurchaseRequest)seen[0];
+        Assert.Equal("{\"orderId\":\"GPA.1\"}", google.ReceiptJson);
+        Assert.Equal("c2ln", google.Signature);
+        Assert.Equal(499u, google.PurchasePrice);
+        Assert.Equal("USD", google.CurrencyCode);
+        var apple = (ValidateIOSReceiptRequest)seen[1];
+        Assert.Equal("TUlJVA==", apple.ReceiptData);
+        Assert.Equal(499, apple.PurchasePrice);
+    }
+
+    // ---- issue 10: ads, sign-in, attribution, push, fonts ----
+
+    GoogleMobAdStartUp LoadedAd()
+    {
+        GoogleMobAdStartUp ad = new GameObject("Ads").AddComponent<GoogleMobAdStartUp>();
+        EngineLoop.RunFrames(2);
+        Assert.True(ad.IsReady());
+        return ad;
+    }
+
+    [Fact]
+    public void AdShowCallsOneOutcomeThenClearsAndLoadsTheNext()
+    {
+        GoogleMobAdStartUp ad = LoadedAd();
+        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        EngineLoop.RunFrame();
+        Assert.Equal("fin;", LuaLogText);
+        EngineLoop.RunFrame();
+        Assert.True(ad.IsReady());
+
+        RewardBasedVideoAd.CloseWithoutReward = true;
+        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        EngineLoop.RunFrame();
+        Assert.Equal("fin;skip;", LuaLogText);
+
+        // Nothing loaded yet: the error comes at once and the callbacks are gone.
+        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        Assert.Equal("fin;skip;err;", LuaLogText);
+        EngineLoop.RunFrames(3);
+        Assert.Equal("fin;skip;err;", LuaLogText);
+    }
+
+    [Fact]
+    public void SecondShowAdOverwritesTheFirstCallbacks()
+    {
+        GoogleMobAdStartUp ad = LoadedAd();
+        RewardBasedVideoAd.FailToLoad = true;
+        ad.ShowAd(LuaLog("err1"), LuaLog("skip1"), LuaLog("fin1"));
+        ad.ShowAd(LuaLog("err2"), LuaLog("skip2"), LuaLog("fin2"));
+        EngineLoop.RunFrames(3);
+        Assert.Equal("err2;", LuaLogText);
+
+        // The next ad failed to load, so a later show errs at once.
+        Assert.False(ad.IsReady());
+        ad.ShowAd(LuaLog("err3"), null, null);
+        Assert.Equal("err2;err3;", LuaLogText);
+    }
+
+    [Fact]
+    public void AdIdIsKeptOnlyWhenTrackingIsOn()
+    {
+        Application.AdvertisingId = "38400000-8cf0-11bd-b23e-10b96e40000d";
+        Application.AdTrackingEnabled = false;
+        PlatformAdIdGetter off = new GameObject("AdId").AddComponent<PlatformAdIdGetter>();
+        EngineLoop.RunFrame();
+        Application.AdTrackingEnabled = true;
+        PlatformAdIdGetter on = new GameObject("AdId").AddComponent<PlatformAdIdGetter>();
+        EngineLoop.RunFrame();
+        Assert.Equal("", off.GetPlatAdId());
+        Assert.Equal("38400000-8cf0-11bd-b23e-10b96e40000d", on.GetPlatAdId());
+    }
+
+    [Fact]
+    public void PendingLoginDropsASecondOne()
+    {
+        Application.platform = RuntimePlatform.Android;
+        PlatformWrapper.Initialize();
+        EngineLoop.RunFrame();
+        var calls = new List<string>();
+        PlatformWrapper.PlatformManager.Login((ok, error) => calls.Add("first:" + ok));
+        PlatformWrapper.PlatformManager.Login((ok, error) => calls.Add("second:" + ok));
+        EngineLoop.RunFrames(3);
+        Assert.Equal(new[] { "first:True" }, calls);
+        Assert.True(PlatformWrapper.IsLoggedIn());
+        Assert.NotEmpty(PlatformWrapper.GetPlayerID());
+    }
+
+    [Fact]
+    public void AppsFlyerStartsWithKeyUserAndApp()
+    {
+        new GameObject("AppsFlyer").AddComponent<AppsFlyerStartUp>();
+        EngineLoop.RunFrame();
+        Assert.True(AppsFlyer.Started);
+        Assert.Equal(SystemInfo.deviceUniqueIdentifier, AppsFlyer.CustomerUserId);
+        Assert.Equal("GameManager", AppsFlyer.CallbackObject);
+        Assert.Equal("YOUR_APPSFLYER_DEV_KEY", AppsFlyer.DevKey);
+    }
+
+    [Fact]
+    public void GlobalFontFollowsTheKeySet()
+    {
+        var fonts = new GameObject("Fonts").AddComponent<GlobalFontManager>();
+        Font en = new Font(), ja = new Font();
+        fonts.fonts.Add(new GlobalFontManager.KeyFont { key = "en", font = en });
+        fonts.fonts.Add(new GlobalFontManager.KeyFont { key = "ja", font = ja });
+        fonts.SetKey("ja");
+        Assert.Same(ja, GlobalFontManager.GetFont());
+        fonts.SetKey("en");
+        fonts.SetKey("xx");
+        Assert.Same(en, GlobalFontManager.GetFont());
+    }
+}

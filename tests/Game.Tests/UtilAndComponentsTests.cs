@@ -1,0 +1,273 @@
+using System;
+using System.IO;
+using System.Linq;
+using LuaFramework;
+using LuaInterface;
+using UnityEngine;
+using Xunit;
+using Object = UnityEngine.Object;
+
+[Collection("Engine")]
+public class UtilAndComponentsTests : IDisposable
+{
+    static readonly string[] BaseHandlers = { "awake", "start", "enable", "disable", "destroy", "invisible", "visible", "clip", "enter", "exit" };
+    static readonly string[] RenderHandlers = BaseHandlers.Concat(new[] { "renderimage", "prerender", "postrender", "precull" }).ToArray();
+
+    readonly LuaManager m_luaMgr;
+    readonly LuaState m_lua;
+
+    public UtilAndComponentsTests()
+    {
+        EngineLoop.Reset();
+        TallenorTimeMgr.RemoveAll();
+        TallenorTimeMgr.Tick();
+        m_luaMgr = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+        m_luaMgr.InitStart();
+        m_lua = m_luaMgr.GetLuaState();
+        LuaFramework_UtilWrap.Register(m_lua);
+        m_lua.DoString(@"
+            Util = LuaFramework.Util
+            log, got, h = {}, {}, {}
+            for _, n in ipairs({ 'awake', 'start', 'enable', 'disable', 'destroy', 'invisible', 'visible', 'clip', 'enter', 'exit',
+                                 'renderimage', 'prerender', 'postrender', 'precull' }) do
+                h[n] = function(arg) log[#log + 1] = n; got[n] = arg end
+            end");
+    }
+
+    public void Dispose()
+    {
+        EngineLoop.Reset();
+        m_luaMgr.Close();
+    }
+
+    // The named Lua handlers; each call counts one more hold on the same LuaFunction.
+    LuaFunction[] Handlers(string[] names)
+    {
+        return names.Select(n => m_lua.GetFunction("h." + n)).ToArray();
+    }
+
+    string Log()
+    {
+        m_lua.DoString("joined = table.concat(log, ' ')");
+        return (string)m_lua["joined"];
+    }
+
+    // Frames with Main.Update's timer tick.
+    static void Tick(int frames)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            EngineLoop.RunFrame();
+            TallenorTimeMgr.Tick();
+        }
+    }
+
+    // The component held one count of each function and released it once: the test's own count is left.
+    static void AssertReleasedOnce(LuaFunction[] held)
+    {
+        Assert.All(held, f => Assert.True(f.IsAlive));
+        foreach (LuaFunction f in held)
+        {
+            f.Dispose();
+        }
+        Assert.All(held, f => Assert.False(f.IsAlive));
+    }
+
+    [Fact]
+    public void LuaScriptCallsUtilAndGetsItsResults()
+    {
+        GameObject ui = new GameObject("UI");
+        GameObject button = new GameObject("Button");
+        button.transform.SetParent(ui.transform);
+        m_lua["button"] = button;
+        m_lua["buttonTransform"] = button.transform;
+        m_lua.DoString(@"
+            Mod = { Twice = function(x) return x * 2 end }
+            hash = Util.md5('abc')
+            i, f, l = Util.Int('42'), Util.Float(2.5), Util.Long(7)
+            path = Util.GetPath(buttonTransform)
+            twice = Util.CallMethod('Mod', 'Twice', 21)
+            level = Util.GetEnumByName('UnityEngine.LogType', 'Error')
+            net = Util.htonl(1)
+            host = Util.ntohl(net)
+            ends, notEnds = Util.EndWith('Start/Game.lua', '.lua'), Util.EndWith('Game.lua', '.txt')
+            Util.AddClick(button, function(go) clicked = go end)
+            ticks = 0
+            timer = Util.AddTimer(100, 0, function() ticks = ticks + 1 end)");
+
+        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", m_lua["hash"]);
+        Assert.Equal(42.0, m_lua["i"]);
+        Assert.Equal(2.5, m_lua["f"]);
+        Assert.Equal(7.0, m_lua["l"]);
+        Assert.Equal("UI/Button", m_lua["path"]);
+        Assert.Equal(42.0, Assert.Single((object[])m_lua["twice"]));
+        Assert.Equal(LogType.Error, m_lua["level"]);
+        Assert.Equal(16777216.0, m_lua["net"]);
+        Assert.Equal(1.0, m_lua["host"]);
+        Assert.Equal(true, m_lua["ends"]);
+        Assert.Equal(false, m_lua["notEnds"]);
+
+        button.SendMessage("OnClick");
+        Assert.Same(button, m_lua["clicked"]);
+
+        Tick(30);
+        double ticks = (double)m_lua["ticks"];
+        Assert.InRange(ticks, 9, 11);
+        m_lua.DoString("Util.RemoveTimer(timer)");
+        Tick(10);
+        Assert.Equal(ticks, m_lua["ticks"]);
+    }
+
+    [Fact]
+    public void UtilHashesConvertsEachLuaValueKindAndSwapsByteOrder()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllText(file, "abc");
+        m_lua["file"] = file;
+        m_lua.DoString(@"
+            upper, lower, hashed = Util.md5('ABC'), Util.md5('abc'), Util.md5file(file)
+            ints = { Util.Int(3.7), Util.Int('12'), Util.Int(true), Util.Int(nil) }
+            flt, lng = Util.Float('0.25'), Util.Long(2^40)");
+        File.Delete(file);
+
+        Assert.Equal("902fbdd2b1df0c4f70b4a5d23525e932", m_lua["upper"]);
+        Assert.Equal(m_lua["lower"], m_lua["hashed"]);
+        Assert.Equal(new object[] { 4.0, 12.0, 1.0, 0.0 }, m_lua.GetTable("ints").ToArray());
+        Assert.Equal(0.25, m_lua["flt"]);
+        Assert.Equal(1099511627776.0, m_lua["lng"]);
+
+        Assert.Equal(0x04030201, Util.htonl(0x01020304));
+        Assert.Equal(0x01020304, Util.ntohl(0x04030201));
+        Assert.Equal((short)0x0201, Util.htonl_short(0x0102));
+        Assert.Equal((short)0x0102, Util.ntohl_short(0x0201));
+        Assert.Equal((ushort)65534, Util.ToUShort(-2));
+    }
+
+    [Fact]
+    public void UtilTimersRunTheirTimesAndARemovedTimerNeverFires()
+    {
+        m_lua.DoString(@"
+            counts = { once = 0, thrice = 0, removed = 0 }
+            Util.AddTimer(50, 1, function() counts.once = counts.once + 1 end)
+            Util.AddTimer(50, 3, function() counts.thrice = counts.thrice + 1 end)
+            Util.RemoveTimer(Util.AddTimer(50, 1, function() counts.removed = counts.removed + 1 end))");
+        Tick(30);
+        Assert.Equal(1.0, m_lua["counts.once"]);
+        Assert.Equal(3.0, m_lua["counts.thrice"]);
+        Assert.Equal(0.0, m_lua["counts.removed"]);
+    }
+
+    [Fact]
+    public void LuaBaseComponentForwardsItsMessagesAndReleasesItsFunctionsOnDestroy()
+    {
+        GameObject go = new GameObject("Door");
+        LuaFunction[] f = Handlers(BaseHandlers);
+        LuaFunction[] held = Handlers(BaseHandlers);
+        LuaBaseBehaviour lbb = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9]);
+        EngineLoop.RunFrame();
+        Collider hand = new GameObject("Hand").AddComponent<BoxCollider>();
+        go.SendMessage("OnBecameInvisible");
+        go.SendMessage("OnBecameVisible");
+        go.SendMessage("OnAnimationClipFinish", "open");
+        go.SendMessage("OnTriggerEnter", hand);
+        go.SendMessage("OnTriggerExit", hand);
+        lbb.enabled = false;
+        Object.Destroy(go);
+        EngineLoop.RunFrame();
+
+        Assert.Equal("awake enable start invisible visible clip enter exit disable destroy", Log());
+        Assert.Same(go, m_lua["got.awake"]);
+        Assert.Equal("open", m_lua["got.clip"]);
+        Assert.Same(hand, m_lua["got.enter"]);
+        AssertReleasedOnce(held);
+    }
+
+    [Fact]
+    public void FactoryHandsItsInfoToOneAwakeAndReplacesAComponentOfTheSameName()
+    {
+        GameObject go = new GameObject("Door");
+        Assert.Null(LBBFactory.AddLuaBaseComponent(null, "Door", null, null, null, null, null, null, null, null, null, null));
+        LuaFunction[] f = Handlers(new[] { "awake", "destroy" });
+        LuaBaseBehaviour first = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], null, null, null, f[1], null, null, null, null, null);
+        // The staged info went to that component's Awake only; a plain AddComponent wakes without it.
+        go.AddComponent<LuaBaseBehaviour>();
+        f = Handlers(new[] { "awake", "destroy" });
+        LuaBaseBehaviour second = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], null, null, null, f[1], null, null, null, null, null);
+
+        Assert.True(first == null);
+        Assert.Same(second, LBBFactory.GetLuaBaseComponent(go, "Door"));
+        Assert.Equal("awake destroy awake", Log());
+        Assert.All(f, x => Assert.True(x.IsAlive));
+    }
+
+    [Fact]
+    public void LuaComponentAsksLbbManagerOnAwakeAndBindRoutesItsMessages()
+    {
+        m_lua.DoString("LBBManager = { OnLuaComponentAwake = function(comp, name) log[#log + 1] = 'manager ' .. name; got.comp = comp end }");
+        GameObject go = new GameObject("Chest");
+        go.SetActive(false);
+        LuaComponent comp = go.AddComponent<LuaComponent>();
+        comp.CompName = "Chest";
+        go.SetActive(true);
+        LuaFunction[] f = Handlers(BaseHandlers);
+        LuaFunction[] held = Handlers(BaseHandlers);
+        LuaComponent.Bind(comp, "Chest", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9]);
+        EngineLoop.RunFrame();
+        go.SendMessage("OnBecameVisible");
+        Object.Destroy(go);
+        EngineLoop.RunFrame();
+
+        Assert.Equal("manager Chest start visible disable destroy", Log());
+        Assert.Same(comp, m_lua["got.comp"]);
+        AssertReleasedOnce(held);
+    }
+
+    [Fact]
+    public void LuaRenderComponentForwardsCameraMessagesAndReleasesAllItsFunctions()
+    {
+        GameObject go = new GameObject("Camera");
+        LuaFunction[] f = Handlers(RenderHandlers);
+        LuaFunction[] held = Handlers(RenderHandlers);
+        LuaRenderBehaviour lrb = LRBFactory.AddLuaRenderComponent(go, "Blur", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9], f[10], f[11], f[12], f[13]);
+        EngineLoop.RunFrame();
+        go.SendMessage("OnPreCull");
+        go.SendMessage("OnPreRender");
+        go.SendMessage("OnPostRender");
+        Assert.Equal("Blur", lrb.CompName);
+        Object.Destroy(go);
+        EngineLoop.RunFrame();
+
+        Assert.Equal("awake enable start precull prerender postrender disable destroy", Log());
+        AssertReleasedOnce(held);
+    }
+
+    [Fact]
+    public void PanelManagerCreatesOnePanelUnderTheGuiCameraAndClosesIt()
+    {
+        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
+        AppFacade.Instance.AddManager<ResourceManagerAsyn>(ManagerName.ResourceAsyn);
+        PanelManager panels = AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        GameObject guiCamera = new GameObject("GuiCamera");
+        guiCamera.tag = "GuiCamera";
+        m_lua.DoString(@"
+            MainPanel = { OnInit = function(go) log[#log + 1] = 'init'; got.init = go end }
+            function created(go) log[#log + 1] = 'created'; got.panel = go end");
+
+        panels.CreatePanel("Main", m_lua.GetFunction("created"));
+        Assert.Equal(0, guiCamera.transform.childCount);
+        EngineLoop.RunFrame();
+        Transform panel = guiCamera.transform.Find("MainPanel");
+        Assert.NotNull(panel.GetComponent<LuaBehaviour>());
+        Assert.Same(panel.gameObject, m_lua["got.panel"]);
+        Assert.Same(panel.gameObject, m_lua["got.init"]);
+
+        panels.CreatePanel("Main", m_lua.GetFunction("created"));
+        EngineLoop.RunFrames(2);
+        Assert.Equal(1, guiCamera.transform.childCount);
+        Assert.Equal("init created", Log());
+
+        panels.ClosePanel("Main");
+        EngineLoop.RunFrame();
+        Assert.Equal(0, guiCamera.transform.childCount);
+    }
+}
