@@ -27,5 +27,6 @@ public static class LuaBinder
 		Spine_Unity_SpineMeshWrap.Register(L);
 		UIFollowTargetWrap.Register(L);
 		UILabel_EffectWrap.Register(L);
+		UnityEngine_Rendering_CommandBufferWrap.Register(L);
 	}
 }

@@ -20,6 +20,7 @@ public class DelegateFactoryTests : IDisposable
 			log = {}
 			function note(s) log[#log + 1] = s end
 			function desc(a, b) return b - a end
+			function upper(label, s) return s:upper() end
 			picker = { want = 'b' }
 			function picker:pick(s) return s == self.want end");
 	}
@@ -45,9 +46,8 @@ public class DelegateFactoryTests : IDisposable
 		Predicate<string> pick = (Predicate<string>)DelegateFactory.CreateDelegate(typeof(Predicate<string>), m_lua.GetFunction("picker.pick"), m_lua.GetTable("picker"));
 		Assert.Equal("b", new List<string> { "a", "b", "c" }.Find(pick));
 
-		// The last four registered types have their own factories too.
-		PreprocessUILabel.TextPreprocessor pre = (PreprocessUILabel.TextPreprocessor)DelegateFactory.CreateDelegate(typeof(PreprocessUILabel.TextPreprocessor), null);
-		Assert.Equal("raw", pre(null, "raw"));
+		PreprocessUILabel.TextPreprocessor pre = (PreprocessUILabel.TextPreprocessor)DelegateFactory.CreateDelegate(typeof(PreprocessUILabel.TextPreprocessor), m_lua.GetFunction("upper"));
+		Assert.Equal("RAW", pre(null, "raw"));
 	}
 
 	[Fact]
