@@ -151,9 +151,19 @@ return rt";
             return s;
         }
 
-        // Libraries are opened in the constructor, so Start has nothing left to prepare.
+        // Libraries are opened in the constructor; Start sends print to the engine log, as tolua does.
         public void Start()
         {
+            lua_pushstring(L, "print");
+            PushFunction(Print, true);
+            lua_rawset(L, LUA_GLOBALSINDEX);
+            DoString("local log = print; print = function(...) local t = {} for i = 1, select('#', ...) do t[i] = tostring((select(i, ...))) end log(table.concat(t, '\\t')) end", "=print");
+        }
+
+        static int Print(IntPtr L)
+        {
+            UnityEngine.Debug.Log(ToLua.ToString(L, 1));
+            return 0;
         }
 
         public void AddSearchPath(string dir)

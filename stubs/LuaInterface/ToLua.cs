@@ -134,6 +134,7 @@ namespace LuaInterface
                 case LUA_TTABLE:
                     if (t.IsAssignableFrom(typeof(LuaTable))) return LuaState.Get(L).GetRef(L, pos, false);
                     if (IsList(t)) return TableToList(L, pos, t);
+                    if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Dictionary<,>)) return TableToDictionary(L, pos, t);
                     break;
                 case LUA_TFUNCTION:
                     if (t.IsAssignableFrom(typeof(LuaFunction))) return LuaState.Get(L).GetRef(L, pos, true);
@@ -164,6 +165,21 @@ namespace LuaInterface
                 else list.Add(v);
             }
             return list;
+        }
+
+        // Every key and value must convert to the dictionary's types, or the argument is refused.
+        static object TableToDictionary(IntPtr L, int pos, Type t)
+        {
+            Type[] kv = t.GetGenericArguments();
+            IDictionary dict = (IDictionary)Activator.CreateInstance(t);
+            lua_pushnil(L);
+            while (lua_next(L, pos) != 0)
+            {
+                int top = lua_gettop(L);
+                dict[CheckValue(L, top - 1, kv[0])] = CheckValue(L, top, kv[1]);
+                lua_pop(L, 1);
+            }
+            return dict;
         }
 
         public static void CheckArgsCount(IntPtr L, int count)

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Threading;
+using Firebase.Messaging;
 using GoogleMobileAds.Api;
 using IAPReceiptValidation;
 using LuaFramework;
@@ -31,9 +35,9 @@ public class ServicesTests : IDisposable
         PlayFabClientAPI.ReceiptVerdict = null;
         Application.platform = RuntimePlatform.LinuxPlayer;
         Social.Active = null;
-        EngineLoop.Reset();
         if (m_lua != null)
-            m_lua.Dispose();
+            LuaHelper.GetLuaManager().Close();
+        EngineLoop.Reset();
     }
 
     // The response handler as PlayFabManager wires it, recording "type:session" and errors.
@@ -55,22 +59,94 @@ public class ServicesTests : IDisposable
     const string GoogleReceipt = "{\"Store\":\"GooglePlay\",\"TransactionID\":\"T-1\",\"Payload\":\"{\\\"json\\\":\\\"{\\\\\\\"orderId\\\\\\\":\\\\\\\"GPA.1\\\\\\\"}\\\",\\\"signature\\\":\\\"c2ln\\\"}\"}";
     const string AppleReceipt = "{\"Store\":\"AppleAppStore\",\"TransactionID\":\"T-1\",\"Payload\":\"TUlJVA==\"}";
 
-    // Lua functions that append their name to the global log.
-    LuaFunction LuaLog(string name)
+    // The Lua state as the program joins it: LuaManager with the bindings and DelegateFactory registered.
+    LuaState Lua()
     {
         if (m_lua == null)
         {
-            m_lua = new LuaState();
-            m_lua.Start();
-            m_lua.DoString("log = '' function logger(n) return function() log = log .. n .. ';' end end");
+            LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+            manager.InitStart();
+            m_lua = manager.GetLuaState();
+            m_lua.DoString(@"log = ''
+function logger(n) return function(...)
+    local t = { n }
+    for i = 1, select('#', ...) do t[#t + 1] = tostring((select(i, ...))) end
+    log = log .. table.concat(t, ',') .. ';'
+end end");
         }
-        m_lua.DoString(name + " = logger('" + name + "')");
+        return m_lua;
+    }
+
+    // A Lua function that appends its name and arguments to the global log.
+    LuaFunction LuaLog(string name)
+    {
+        Lua().DoString(name + " = logger('" + name + "')");
         return m_lua.GetFunction(name);
     }
 
     string LuaLogText { get { return (string)m_lua["log"]; } }
 
     // ---- issue 9: PlayFab ----
+
+    [Fact]
+    public void PlayerDeliversPlayFabRepliesToLuaWithTheReturnedSessions()
+    {
+        string root = Path.Combine(Path.GetTempPath(), "services-" + Guid.NewGuid().ToString("N"));
+        string[] saved = { Application.streamingAssetsPath, Application.persistentDataPath, Application.dataPath };
+        const string game = @"
+replies = {}
+PlayFabMgr = {
+    OnPlayFabResponse = function(t, json, id) replies[#replies + 1] = tostring(t) .. '|' .. id .. '|' .. json end,
+    OnPlayFabError = function(code, msg, detail, id) replies[#replies + 1] = 'error|' .. id .. '|' .. msg end,
+}
+ResourceManagerAsyn = { Initialize = function()
+    early = PlayFabAPI.GetUserData()
+    login = PlayFabAPI.LoginWithCustomID('lua-player', true)
+    update = PlayFabAPI.UpdateUserData({ level = '7' })
+    get = PlayFabAPI.GetUserData()
+    fb = PlayFabAPI.LoginWithFacebook('')
+end }";
+        try
+        {
+            Directory.CreateDirectory(root + "/src/Start");
+            Directory.CreateDirectory(root + "/package");
+            File.WriteAllText(root + "/src/Start/Game.lua", game);
+            ZipFile.CreateFromDirectory(root + "/src", root + "/package/lua.zip");
+            File.WriteAllText(root + "/package/files.txt", "lua/Start/Game.lua|" + Util.md5(game) + "|" + game.Length + "\n");
+            File.WriteAllText(root + "/package/versionFile.txt", "1.0.0\n");
+            Application.streamingAssetsPath = root + "/package";
+            Application.persistentDataPath = root + "/data";
+            Application.dataPath = root + "/data/Assets";
+            Program.BuildBootScene();
+            LuaTable replies = null;
+            for (int i = 0; i < 300 && (replies == null || replies.ToArray().Length < 4); i++)
+            {
+                EngineLoop.RunFrame();
+                Thread.Sleep(2);
+                LuaManager manager = LuaHelper.GetLuaManager();
+                replies = manager == null || manager.GetLuaState() == null ? null : manager.GetLuaState()["replies"] as LuaTable;
+            }
+
+            LuaState lua = LuaHelper.GetLuaManager().GetLuaState();
+            double early = (double)lua["early"], login = (double)lua["login"];
+            Assert.Equal(new object[] { early + 1, early + 2, early + 3, 0.0 }, new[] { lua["login"], lua["update"], lua["get"], lua["fb"] });
+            object[] got = replies.ToArray();
+            Assert.Equal(4, got.Length);
+            Assert.Equal("error|" + early + "|Must be logged in to call this method", got[0]);
+            Assert.StartsWith(RequestType.Login + "|" + login + "|{\"PlayFabId\":", (string)got[1]);
+            Assert.StartsWith(RequestType.UpdateUserData + "|" + (login + 1) + "|{\"DataVersion\":", (string)got[2]);
+            Assert.Contains("\"level\":{\"Value\":\"7\"}", (string)got[3]);
+            Assert.StartsWith(RequestType.GetUserData + "|" + (login + 2) + "|", (string)got[3]);
+        }
+        finally
+        {
+            EngineLoop.Reset();
+            Application.streamingAssetsPath = saved[0];
+            Application.persistentDataPath = saved[1];
+            Application.dataPath = saved[2];
+            Directory.Delete(root, true);
+        }
+    }
 
     [Fact]
     public void RepliesCarryRequestTypeJsonAndTheReturnedSessionNumber()
@@ -192,19 +268,22 @@ public class ServicesTests : IDisposable
     public void AdShowCallsOneOutcomeThenClearsAndLoadsTheNext()
     {
         GoogleMobAdStartUp ad = LoadedAd();
-        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        Lua()["ad"] = ad;
+        const string show = "ad:ShowAd(logger('err'), logger('skip'), logger('fin'))";
+        m_lua.DoString(show);
         EngineLoop.RunFrame();
         Assert.Equal("fin;", LuaLogText);
         EngineLoop.RunFrame();
-        Assert.True(ad.IsReady());
+        m_lua.DoString("ready = ad:IsReady()");
+        Assert.Equal(true, m_lua["ready"]);
 
         RewardBasedVideoAd.CloseWithoutReward = true;
-        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        m_lua.DoString(show);
         EngineLoop.RunFrame();
         Assert.Equal("fin;skip;", LuaLogText);
 
         // Nothing loaded yet: the error comes at once and the callbacks are gone.
-        ad.ShowAd(LuaLog("err"), LuaLog("skip"), LuaLog("fin"));
+        m_lua.DoString(show);
         Assert.Equal("fin;skip;err;", LuaLogText);
         EngineLoop.RunFrames(3);
         Assert.Equal("fin;skip;err;", LuaLogText);
@@ -241,6 +320,19 @@ public class ServicesTests : IDisposable
     }
 
     [Fact]
+    public void SignInCallsTheLuaFunctionOnceWithTheResult()
+    {
+        Application.platform = RuntimePlatform.Android;
+        PlatformWrapper.Initialize();
+        EngineLoop.RunFrame();
+        PlatformWrapper.Login(LuaLog("signin"));
+        EngineLoop.RunFrames(3);
+        Assert.Equal("signin,true,nil;", LuaLogText);
+        Assert.True(PlatformWrapper.IsLoggedIn());
+        Assert.Equal(Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "g" + SystemInfo.deviceUniqueIdentifier, PlatformWrapper.GetPlayerID());
+    }
+
+    [Fact]
     public void PendingLoginDropsASecondOne()
     {
         Application.platform = RuntimePlatform.Android;
@@ -251,8 +343,9 @@ public class ServicesTests : IDisposable
         PlatformWrapper.PlatformManager.Login((ok, error) => calls.Add("second:" + ok));
         EngineLoop.RunFrames(3);
         Assert.Equal(new[] { "first:True" }, calls);
-        Assert.True(PlatformWrapper.IsLoggedIn());
-        Assert.NotEmpty(PlatformWrapper.GetPlayerID());
+        PlatformWrapper.PlatformManager.Login((ok, error) => calls.Add("third:" + ok));
+        EngineLoop.RunFrame();
+        Assert.Equal(new[] { "first:True", "third:True" }, calls);
     }
 
     [Fact]
@@ -267,16 +360,53 @@ public class ServicesTests : IDisposable
     }
 
     [Fact]
-    public void GlobalFontFollowsTheKeySet()
+    public void PushTokenAndLastMessageReachLua()
+    {
+        Lua()["push"] = new GameObject("Push").AddComponent<FirebaseUtil>();
+        m_lua.DoString("push:RegisterForPush() token = push.pushToken");
+        FirebaseMessaging.Send(new FirebaseMessage { Notification = new FirebaseNotification { Title = "Clinic", Body = "New patients" } });
+        FirebaseMessaging.Send(new FirebaseMessage { From = "/topics/news" });
+        m_lua.DoString("msg = push.lastMsg");
+        Assert.Equal(32, ((string)m_lua["token"]).Length);
+        Assert.Equal("/topics/news", m_lua["msg"]);
+    }
+
+    [Fact]
+    public void GlobalFontFollowsTheKeySetFromLua()
     {
         var fonts = new GameObject("Fonts").AddComponent<GlobalFontManager>();
         Font en = new Font(), ja = new Font();
         fonts.fonts.Add(new GlobalFontManager.KeyFont { key = "en", font = en });
         fonts.fonts.Add(new GlobalFontManager.KeyFont { key = "ja", font = ja });
-        fonts.SetKey("ja");
-        Assert.Same(ja, GlobalFontManager.GetFont());
-        fonts.SetKey("en");
-        fonts.SetKey("xx");
-        Assert.Same(en, GlobalFontManager.GetFont());
+        Lua()["fonts"] = fonts;
+        m_lua.DoString("fonts:SetKey('ja') ja = GlobalFontManager.GetFont() fonts:SetKey('en') fonts:SetKey('xx') en = GlobalFontManager.GetFont()");
+        Assert.Same(ja, m_lua["ja"]);
+        Assert.Same(en, m_lua["en"]);
+    }
+
+    [Fact]
+    public void AppLifeDelegatesFromLuaHearPauseFocusAndQuit()
+    {
+        AppLifeHandler life = new GameObject("AppLife").AddComponent<AppLifeHandler>();
+        life.OnPause = (AppLifeHandler.ApplicationPauseHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationPauseHandle), LuaLog("pause"));
+        life.OnFocus = (AppLifeHandler.ApplicationFocusHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationFocusHandle), LuaLog("focus"));
+        life.OnQuit = (AppLifeHandler.ApplicationQuitHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationQuitHandle), LuaLog("quit"));
+        EngineLoop.SendApplicationMessage("OnApplicationPause", true);
+        EngineLoop.SendApplicationMessage("OnApplicationFocus", false);
+        Application.Quit();
+        Assert.Equal("pause,true;focus,false;quit;", LuaLogText);
+    }
+
+    [Fact]
+    public void NativeMessagesReachLuaInOrderOnTheFrame()
+    {
+        SDKReceiver receiver = new GameObject("SDKReceiver").AddComponent<SDKReceiver>();
+        LuaLog("OnRecvNativeMsg");
+        var native = new Thread(() => { receiver.OnRecvNativeMsg("a"); receiver.EnqueueMsg("b"); });
+        native.Start();
+        native.Join();
+        Assert.Equal("", LuaLogText);
+        EngineLoop.RunFrames(2);
+        Assert.Equal("OnRecvNativeMsg,a;OnRecvNativeMsg,b;", LuaLogText);
     }
 }
