@@ -18,11 +18,17 @@ namespace LuaInterface
 local S = ...
 local rawget, rawset, rawequal, error, tostring, type = rawget, rawset, rawequal, error, tostring, type
 local rt = {}
-local function chk(a, ...)
-    if rawequal(a, S) then error((...), 3) end
-    return a, ...
+function rt.wrap(f, name)
+    local function chk(a, ...)
+        if rawequal(a, S) then
+            local m = (...)
+            if name and type(m) == 'string' and not string.find(m, name, 1, true) then m = name .. ': ' .. m end
+            error(m, 3)
+        end
+        return a, ...
+    end
+    return function(...) return chk(f(...)) end
 end
-function rt.wrap(f) return function(...) return chk(f(...)) end end
 function rt.traceback(m) return debug.traceback(m, 2) end
 function rt.get(name)
     local t = _G
@@ -107,6 +113,7 @@ return rt";
         readonly List<LuaBaseRef> m_delayDispose = new List<LuaBaseRef>();
         readonly Stack<Frame> m_frames = new Stack<Frame>();
         readonly List<string> m_searchPaths = new List<string>();
+        string m_curName;
         int m_rt, m_sentinel, m_ubox, m_refTable, m_objMt, m_tostring, m_eq, m_gc, m_cur;
 
         public LuaState()
@@ -315,7 +322,8 @@ return rt";
 
         public void BeginClass(Type t, Type baseType, string name = null)
         {
-            m_cur = OpenTable(ClassPath(t, name));
+            m_curName = ClassPath(t, name);
+            m_cur = OpenTable(m_curName);
             m_typeMt[t] = m_cur;
             m_declBase[t] = baseType;
         }
@@ -341,6 +349,7 @@ return rt";
 
         public void BeginStaticLibs(string name)
         {
+            m_curName = name;
             m_cur = OpenTable(name);
         }
 
@@ -363,7 +372,7 @@ return rt";
         {
             lua_rawgeti(L, LUA_REGISTRYINDEX, m_cur);
             lua_pushstring(L, name);
-            PushFunction(func, true);
+            PushFunction(func, true, m_curName + "." + name);
             lua_rawset(L, -3);
             lua_pop(L, 1);
         }
@@ -444,7 +453,8 @@ return rt";
         }
 
         // The delegate stays in m_funcs for the life of the state; Lua holds only its index.
-        void PushFunction(LuaCSFunction f, bool trampoline)
+        // Errors a registered function reports are raised by its Lua trampoline, named after the method.
+        void PushFunction(LuaCSFunction f, bool trampoline, string name = null)
         {
             m_funcs.Add(f);
             lua_pushnumber(L, m_funcs.Count - 1);
@@ -452,7 +462,8 @@ return rt";
             if (!trampoline) return;
             PushRt("wrap");
             lua_insert(L, -2);
-            ProtectedCall(1, 1);
+            lua_pushstring(L, name);
+            ProtectedCall(2, 1);
         }
 
         int FunctionRef(LuaCSFunction f, bool trampoline)
