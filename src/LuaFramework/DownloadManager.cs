@@ -28,6 +28,7 @@ namespace LuaFramework
         public int mHasDownloadedSize = 0;
         public long mTotalBytesToDownload = 0;
         public long mTotalDownloadedBytes = 0;
+        public long mHasDownloadedBytes = 0;
         public int mEventId_OnCheck = 0;
         public int mCurDownloadIndex = 0;
         public LuaTable mTable = null;
@@ -96,10 +97,12 @@ namespace LuaFramework
             mDownloadedVersionMapSucc = false;
             mHasDownloadedSize = 0;
             mTotalDownloadSize = 0;
+            mTotalBytesToDownload = 0;
             mLastChangeProgressTime = 0L;
             mLastTotalDownloadedBytes = 0;
             mDownloadCoroutine = null;
             mPauseDownload = false;
+            mEnbaleUpdate = false;
             
             mRandomStr = DateTime.Now.ToString("yyyymmddhhmmss");
              //远程版本文件Url
@@ -139,12 +142,16 @@ namespace LuaFramework
                     continue;
                 }
                 mRemoteFileVersionDict.Add(keyValue[0], keyValue[1]);
-                mTotalBytesToDownload += Convert.ToInt64(keyValue[2]);
+                mFileSizeDict[keyValue[0]] = Convert.ToInt64(keyValue[2]);
             }
 
             //加载本地文件版本
             LoadLoacalFileMap();
             FindDiffFiles();
+            foreach (var file in mNeedDownloadFileList)
+            {
+                mTotalBytesToDownload += mFileSizeDict[file];
+            }
             int diffSize = mNeedDownloadFileList.Count;
             //文件个数
             mTotalDownloadSize = diffSize;
@@ -163,6 +170,9 @@ namespace LuaFramework
         public void StartDownloadBundles()
         {
             mEnbaleUpdate = true;
+            mHasDownloadedSize = 0;
+            mHasDownloadedBytes = 0;
+            mLastChangeProgressTime = GetTimeStamp();
             mDownloadCoroutine = StartCoroutine(DownloadBundles());
         }
 
@@ -215,6 +225,7 @@ namespace LuaFramework
                 mCurEventMsg.init(true,mEventId_OnFileSucc,0,0.0f,url,string.Empty);
                 DispatchMsg();
                 
+                mHasDownloadedBytes += www.bytesDownloaded;
                 mCurWWW.Dispose();
                 mCurWWW = null;
 
@@ -384,7 +395,7 @@ namespace LuaFramework
             int cur = mCurWWW.bytesDownloaded;
 
             mLastTotalDownloadedBytes = mTotalDownloadedBytes;
-            mTotalDownloadedBytes += cur;
+            mTotalDownloadedBytes = mHasDownloadedBytes + cur;
 
             if (mTotalDownloadedBytes > mLastTotalDownloadedBytes)
             {
