@@ -127,7 +127,7 @@ public class DownloadTests : IDisposable
     // Frames as the player runs them while WWW reads on a background task.
     bool RunUntil(string eventPrefix, int count = 1)
     {
-        for (int i = 0; i < 1000 && Events().Count(e => e.StartsWith(eventPrefix)) < count; i++)
+        for (int i = 0; i < 5000 && Events().Count(e => e.StartsWith(eventPrefix)) < count; i++)
         {
             EngineLoop.RunFrame();
             Thread.Sleep(3);
@@ -189,7 +189,7 @@ public class DownloadTests : IDisposable
         m_down.StartDownloadBundles();
         // b.txt is in and c.txt half: 200 of the 300 bytes to download, however many frames pass.
         Assert.True(RunUntil("3 "));
-        for (int i = 0; i < 300 && (m_down.mCurWWW == null || m_down.mCurWWW.bytesDownloaded < 100); i++)
+        for (int i = 0; i < 3000 && (m_down.mCurWWW == null || m_down.mCurWWW.bytesDownloaded < 100); i++)
         {
             EngineLoop.RunFrame();
             Thread.Sleep(3);

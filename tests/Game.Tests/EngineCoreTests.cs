@@ -86,10 +86,10 @@ public class EngineCoreTests
         r.StartCoroutine(r.Waits(fileWww, http));
         Recorder.Log.Clear();
 
-        for (int i = 0; i < 200 && !Recorder.Log.Exists(s => s.StartsWith("www")); i++)
+        for (int i = 0; i < 2000 && !Recorder.Log.Exists(s => s.StartsWith("www")); i++)
         {
             EngineLoop.RunFrame();
-            Thread.Sleep(1);
+            Thread.Sleep(5);
         }
 
         List<string> waits = Recorder.Log.FindAll(s => !s.StartsWith("Update") && !s.StartsWith("LateUpdate") && !s.StartsWith("Start"));

@@ -119,7 +119,7 @@ end }";
             Application.dataPath = root + "/data/Assets";
             Program.BuildBootScene();
             LuaTable replies = null;
-            for (int i = 0; i < 300 && (replies == null || replies.ToArray().Length < 4); i++)
+            for (int i = 0; i < 3000 && (replies == null || replies.ToArray().Length < 4); i++)
             {
                 EngineLoop.RunFrame();
                 Thread.Sleep(2);

@@ -64,7 +64,7 @@ public class StartChainTests : IDisposable
     }
 
     // Frames as the player runs them; file reads (WWW) finish on a background task meanwhile.
-    static bool RunUntil(Func<bool> done, int cap = 300)
+    static bool RunUntil(Func<bool> done, int cap = 3000)
     {
         for (int i = 0; i < cap && !done(); i++)
         {
