@@ -3,13 +3,12 @@ public static class AppsFlyer
 {
     public static string DevKey { get; private set; }
     public static string CustomerUserId { get; private set; }
-    public static string AppId { get; private set; }
     public static string CallbackObject { get; private set; }
     public static bool Started { get; private set; }
 
     public static void setAppsFlyerKey(string key) { DevKey = key; }
     public static void setCustomerUserID(string id) { CustomerUserId = id; }
-    public static void setAppID(string appId) { AppId = appId; }
+    public static void setAppID(string appId) { }
 
     public static void init(string devKey, string callbackObject)
     {

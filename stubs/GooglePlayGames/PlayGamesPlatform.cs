@@ -9,17 +9,11 @@ namespace GooglePlayGames.BasicApi
 {
     public struct PlayGamesClientConfiguration
     {
-        public string[] Scopes;
-        public bool RequestServerAuthCode;
-
         public class Builder
         {
-            List<string> m_scopes = new List<string>();
-            bool m_authCode;
-
-            public Builder AddOauthScope(string scope) { m_scopes.Add(scope); return this; }
-            public Builder RequestServerAuthCode(bool forceRefresh) { m_authCode = true; return this; }
-            public PlayGamesClientConfiguration Build() { return new PlayGamesClientConfiguration { Scopes = m_scopes.ToArray(), RequestServerAuthCode = m_authCode }; }
+            public Builder AddOauthScope(string scope) { return this; }
+            public Builder RequestServerAuthCode(bool forceRefresh) { return this; }
+            public PlayGamesClientConfiguration Build() { return new PlayGamesClientConfiguration(); }
         }
     }
 }
@@ -43,11 +37,10 @@ namespace GooglePlayGames
         static SignInDispatcher s_dispatcher;
 
         public static bool DebugLogEnabled;
-        public static PlayGamesClientConfiguration Configuration { get; private set; }
 
         public static PlayGamesPlatform Instance { get { return s_instance ?? (s_instance = new PlayGamesPlatform()); } }
 
-        public static void InitializeInstance(PlayGamesClientConfiguration configuration) { Configuration = configuration; }
+        public static void InitializeInstance(PlayGamesClientConfiguration configuration) { }
 
         public static PlayGamesPlatform Activate()
         {

@@ -15,7 +15,7 @@ namespace LuaInterface
         public const int LUA_GLOBALSINDEX = -10002;
         public const int LUA_MULTRET = -1;
         public const int LUA_TNONE = -1, LUA_TNIL = 0, LUA_TBOOLEAN = 1, LUA_TLIGHTUSERDATA = 2, LUA_TNUMBER = 3,
-            LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7, LUA_TTHREAD = 8;
+            LUA_TSTRING = 4, LUA_TTABLE = 5, LUA_TFUNCTION = 6, LUA_TUSERDATA = 7;
 
         [DllImport(LIB)] public static extern IntPtr luaL_newstate();
         [DllImport(LIB)] public static extern void luaL_openlibs(IntPtr L);

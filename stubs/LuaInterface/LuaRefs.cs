@@ -110,11 +110,6 @@ namespace LuaInterface
             Invoke(a1, a2, a3);
         }
 
-        public void Call<T1, T2, T3, T4>(T1 a1, T2 a2, T3 a3, T4 a4)
-        {
-            Invoke(a1, a2, a3, a4);
-        }
-
         public object[] LazyCall(params object[] args)
         {
             return Invoke(args);
@@ -138,12 +133,6 @@ namespace LuaInterface
         }
 
         public object this[string key]
-        {
-            get { return m_state.GetField(this, key); }
-            set { m_state.SetField(this, key, value); }
-        }
-
-        public object this[int key]
         {
             get { return m_state.GetField(this, key); }
             set { m_state.SetField(this, key, value); }
@@ -229,10 +218,6 @@ namespace LuaInterface
     public class LuaException : Exception
     {
         public LuaException(string msg) : base(msg)
-        {
-        }
-
-        public LuaException(string msg, Exception inner) : base(msg, inner)
         {
         }
     }

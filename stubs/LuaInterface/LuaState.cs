@@ -274,11 +274,6 @@ return rt";
             CallNamed(name, beLogMiss, a1);
         }
 
-        public void Call<T1, T2>(string name, T1 a1, T2 a2, bool beLogMiss)
-        {
-            CallNamed(name, beLogMiss, a1, a2);
-        }
-
         public void Call<T1, T2, T3>(string name, T1 a1, T2 a2, T3 a3, bool beLogMiss)
         {
             CallNamed(name, beLogMiss, a1, a2, a3);

@@ -125,10 +125,5 @@ namespace LuaInterface
         {
             TypeChecker.AddCreator(typeof(T), create);
         }
-
-        public static T Create(LuaFunction func)
-        {
-            return (T)(object)TypeChecker.CreateDelegate(typeof(T), func);
-        }
     }
 }

@@ -40,12 +40,6 @@ public partial class BetterList<T> : IEnumerable<T>
         size = 0;
     }
 
-    public void Release()
-    {
-        size = 0;
-        buffer = null;
-    }
-
     public int IndexOf(T item)
     {
         return buffer == null ? -1 : Array.IndexOf(buffer, item, 0, size);

@@ -13,8 +13,6 @@ public partial class EventDelegate
         mCallback = call;
     }
 
-    public bool isValid { get { return mCallback != null; } }
-
     public void Execute()
     {
         if (mCallback != null) mCallback();
@@ -54,10 +52,5 @@ public partial class EventDelegate
         ed.oneShot = oneShot;
         list.Add(ed);
         return ed;
-    }
-
-    public static bool Remove(List<EventDelegate> list, Callback callback)
-    {
-        return list.RemoveAll(del => del != null && del.mCallback == callback) > 0;
     }
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 public static partial class NGUIText
 {
-    public enum Alignment { Automatic, Left, Center, Right, Justified }
+    public enum Alignment { Left = 1, Center, Right }
 
     public static int fontSize = 16;
     public static int finalSize = 16;

@@ -3,19 +3,13 @@ using UnityEngine;
 
 public partial class UIBasicSprite : UIWidget
 {
-    public enum Type { Simple, Sliced, Tiled, Filled, Advanced }
+    public enum Type { Simple, Tiled = 2, Filled }
     public enum Flip { Nothing, Horizontally, Vertically, Both }
 
     [SerializeField] protected Type mType = Type.Simple;
     [SerializeField] protected Flip mFlip = Flip.Nothing;
     [SerializeField] protected float mFillAmount = 1f;
     [System.NonSerialized] protected Vector4 mDrawRegion = new Vector4(0f, 0f, 1f, 1f);
-
-    public Type type
-    {
-        get { return mType; }
-        set { if (mType != value) { mType = value; MarkAsChanged(); } }
-    }
 
     public Flip flip
     {

@@ -20,8 +20,6 @@ public partial class UIButtonColor : UIWidgetContainer
 
 public partial class UIButton : UIButtonColor
 {
-    public static UIButton current;
-
     // Project addition: called with (button, was enabled, is enabled) when isEnabled changes.
     public static Action<UIButton, bool, bool> CallBackWhenEnableChange;
 
@@ -47,8 +45,6 @@ public partial class UIButton : UIButtonColor
     protected void OnClick()
     {
         if (!isEnabled || !TallenorButtonMgr.IsCanClick(this)) return;
-        current = this;
         EventDelegate.Execute(onClick);
-        current = null;
     }
 }

@@ -7,15 +7,11 @@ public partial class UICamera : MonoBehaviour
     public partial class MouseOrTouch
     {
         public Vector2 pos;
-        public Vector2 delta;
         public GameObject current;
     }
 
     public partial class Touch
     {
-        public int fingerId;
-        public TouchPhase phase;
-        public Vector2 position;
     }
 
     public delegate bool GetKeyStateFunc(KeyCode key);
@@ -33,8 +29,6 @@ public partial class UICamera : MonoBehaviour
     public delegate Touch GetTouchCallback(int index);
 
     public static List<MouseOrTouch> activeTouches = new List<MouseOrTouch>();
-    public static MouseOrTouch currentTouch;
-    public static int currentTouchID = -100;
     public static GameObject hoveredObject;
     public static OnScreenResize onScreenResize;
 
@@ -63,10 +57,7 @@ public partial class UICamera : MonoBehaviour
                 m.current = hoveredObject;
                 mTouches[t.fingerId] = m;
             }
-            m.delta = t.position - m.pos;
             m.pos = t.position;
-            currentTouch = m;
-            currentTouchID = t.fingerId;
 
             if (t.phase == TouchPhase.Ended || t.phase == TouchPhase.Canceled) mTouches.Remove(t.fingerId);
             else activeTouches.Add(m);

@@ -12,27 +12,11 @@ public partial class UIEventListener : MonoBehaviour
 
     public VoidDelegate onClick;
     public VoidDelegate onDoubleClick;
-    public BoolDelegate onHover;
     public BoolDelegate onPress;
-    public BoolDelegate onSelect;
-    public FloatDelegate onScroll;
-    public VoidDelegate onDragStart;
-    public VectorDelegate onDrag;
-    public VoidDelegate onDragEnd;
-    public ObjectDelegate onDrop;
-    public KeyCodeDelegate onKey;
 
     void OnClick() { if (onClick != null) onClick(gameObject); }
     void OnDoubleClick() { if (onDoubleClick != null) onDoubleClick(gameObject); }
-    void OnHover(bool isOver) { if (onHover != null) onHover(gameObject, isOver); }
     void OnPress(bool isPressed) { if (onPress != null) onPress(gameObject, isPressed); }
-    void OnSelect(bool selected) { if (onSelect != null) onSelect(gameObject, selected); }
-    void OnScroll(float delta) { if (onScroll != null) onScroll(gameObject, delta); }
-    void OnDragStart() { if (onDragStart != null) onDragStart(gameObject); }
-    void OnDrag(Vector2 delta) { if (onDrag != null) onDrag(gameObject, delta); }
-    void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
-    void OnDrop(GameObject go) { if (onDrop != null) onDrop(gameObject, go); }
-    void OnKey(KeyCode key) { if (onKey != null) onKey(gameObject, key); }
 
     public static UIEventListener Get(GameObject go)
     {

@@ -4,7 +4,7 @@ using UnityEngine;
 public partial class UILabel : UIWidget
 {
     public enum Effect { None, Shadow, Outline, Outline8, OutlineAlpha }
-    public enum Overflow { ShrinkContent, ClampContent, ResizeFreely, ResizeHeight }
+    public enum Overflow { ShrinkContent, ResizeFreely = 2, ResizeHeight }
 
     [SerializeField] protected string mText = "";
     [SerializeField] protected int mFontSize = 16;
@@ -33,15 +33,7 @@ public partial class UILabel : UIWidget
     // No font asset here: the label's own size is the font's size.
     public int defaultFontSize { get { return mFontSize; } }
 
-    public int spacingX { get { return mSpacingX; } set { mSpacingX = value; MarkAsChanged(); } }
-
-    public int spacingY { get { return mSpacingY; } set { mSpacingY = value; MarkAsChanged(); } }
-
-    public int maxLineCount { get { return mMaxLineCount; } set { mMaxLineCount = value; MarkAsChanged(); } }
-
     public Overflow overflowMethod { get { return mOverflow; } set { mOverflow = value; MarkAsChanged(); } }
-
-    public NGUIText.Alignment alignment { get { return mAlignment; } set { mAlignment = value; MarkAsChanged(); } }
 
     // Copies this label's settings into NGUIText for layout.
     public void UpdateNGUIText()

@@ -9,7 +9,6 @@ public partial class UIProgressBar : UIWidgetContainer
     public static UIProgressBar current;
 
     public UIBasicSprite foregroundWidget;
-    public OnDragFinished onDragFinished;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] float mValue = 1f;

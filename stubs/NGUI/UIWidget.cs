@@ -17,7 +17,7 @@ public partial class UIGeometry
 
 public partial class UIWidget : UIRect
 {
-    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+    public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, Bottom = 7, BottomRight }
 
     public delegate void OnDimensionsChanged();
     public delegate void OnPostFillCallback(UIWidget widget, int bufferOffset, BetterList<Vector3> verts, BetterList<Vector2> uvs, BetterList<Color32> cols);
@@ -59,12 +59,6 @@ public partial class UIWidget : UIRect
     {
         get { return mColor; }
         set { if (mColor != value) { mColor = value; MarkAsChanged(); } }
-    }
-
-    public Pivot pivot
-    {
-        get { return mPivot; }
-        set { if (mPivot != value) { mPivot = value; DimensionsChanged(); } }
     }
 
     public Vector2 pivotOffset { get { return NGUIMath.GetPivotOffset(mPivot); } }

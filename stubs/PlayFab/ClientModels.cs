@@ -71,7 +71,7 @@ namespace PlayFab.ClientModels
     public class GetFriendsListResult : PlayFabResultCommon { public List<FriendInfo> Friends; }
     public class GetLeaderboardResult : PlayFabResultCommon { public List<PlayerLeaderboardEntry> Leaderboard; }
     public class UpdatePlayerStatisticsResult : PlayFabResultCommon { }
-    public class ExecuteCloudScriptResult : PlayFabResultCommon { public string FunctionName; public object FunctionResult; public ScriptExecutionError Error; }
+    public class ExecuteCloudScriptResult : PlayFabResultCommon { public string FunctionName; public ScriptExecutionError Error; }
     public class RegisterForIOSPushNotificationResult : PlayFabResultCommon { }
     public class GetTitleDataResult : PlayFabResultCommon { public Dictionary<string, string> Data; }
     public class ValidateGooglePlayPurchaseResult : PlayFabResultCommon { }

@@ -12,7 +12,7 @@ namespace PlayFab
     {
         class Player
         {
-            public string Id, Name, Avatar, PushToken;
+            public string Id, Name, Avatar;
             public uint DataVersion;
             public Dictionary<string, string> Data = new Dictionary<string, string>();
             public Dictionary<string, int> Stats = new Dictionary<string, int>();
@@ -300,7 +300,7 @@ namespace PlayFab
         }
 
         public static void RegisterForIOSPushNotification(RegisterForIOSPushNotificationRequest request, Action<RegisterForIOSPushNotificationResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("RegisterForIOSPushNotification", true, () => { s_current.PushToken = request.DeviceToken; return new RegisterForIOSPushNotificationResult(); }, resultCallback, errorCallback, customData); }
+        { Send("RegisterForIOSPushNotification", true, () => new RegisterForIOSPushNotificationResult(), resultCallback, errorCallback, customData); }
 
         public static void GetTitleData(GetTitleDataRequest request, Action<GetTitleDataResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
         {

@@ -3,7 +3,6 @@ namespace PlayFab
 {
     public enum PlayFabErrorCode
     {
-        Unknown = 1,
         InvalidParams = 1000,
         AccountNotFound,
         NotAuthenticated,

@@ -3,12 +3,12 @@ namespace Spine
 {
 	public enum MixPose
 	{
-		Setup, Current, CurrentLayered
+		Setup
 	}
 
 	public enum MixDirection
 	{
-		In, Out
+		In
 	}
 
 	// One keyed property of an animation; events fired between lastTime and time go to events.
@@ -52,9 +52,6 @@ namespace Spine
 	public partial class EventData
 	{
 		public string Name { get; private set; }
-		public int Int;
-		public float Float;
-		public string String;
 
 		public EventData(string name)
 		{
@@ -65,14 +62,9 @@ namespace Spine
 	public partial class Event
 	{
 		public EventData Data { get; private set; }
-		public float Time { get; private set; }
-		public int Int;
-		public float Float;
-		public string String;
 
 		public Event(float time, EventData data)
 		{
-			Time = time;
 			Data = data;
 		}
 
@@ -85,10 +77,7 @@ namespace Spine
 	// One animation playing on a track of an AnimationState.
 	public partial class TrackEntry
 	{
-		public int TrackIndex;
 		public Animation Animation;
-		public bool Loop;
-		public float TrackTime;
 
 		public override string ToString()
 		{

@@ -13,7 +13,7 @@ namespace Spine
 		public int Index { get; private set; }
 		public string Name { get; private set; }
 		public BoneData Parent { get; private set; }
-		public float Length, X, Y, Rotation, ShearX, ShearY;
+		public float X, Y, Rotation, ShearX, ShearY;
 		public float ScaleX = 1, ScaleY = 1;
 
 		public BoneData(int index, string name, BoneData parent)

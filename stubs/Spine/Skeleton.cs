@@ -5,7 +5,6 @@ namespace Spine
 {
 	public partial class SkeletonData
 	{
-		public string Name;
 		// Parents come before their children, as Spine exports them.
 		public ExposedList<BoneData> Bones = new ExposedList<BoneData>();
 		public ExposedList<SlotData> Slots = new ExposedList<SlotData>();

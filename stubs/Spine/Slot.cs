@@ -3,7 +3,7 @@ namespace Spine
 {
 	public enum BlendMode
 	{
-		Normal, Additive, Multiply, Screen
+		Normal
 	}
 
 	public partial class SlotData

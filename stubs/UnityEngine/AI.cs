@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine.AI navigation (engine not rebuilt): agents walk straight to their destination.
 namespace UnityEngine.AI
 {
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance = 0, LowQualityObstacleAvoidance = 1, MedQualityObstacleAvoidance = 2, GoodQualityObstacleAvoidance = 3, HighQualityObstacleAvoidance = 4 }
+    public enum ObstacleAvoidanceType { NoObstacleAvoidance = 0, HighQualityObstacleAvoidance = 4 }
 
     public partial class NavMeshPath
     {
@@ -38,23 +38,12 @@ namespace UnityEngine.AI
             set { SetDestination(value); }
         }
 
-        public float remainingDistance
-        {
-            get { return hasPath ? Vector3.Distance(transform.position, m_destination) : 0f; }
-        }
-
         public bool SetDestination(Vector3 target)
         {
             m_destination = target;
             path.corners = new Vector3[] { transform.position, target };
             hasPath = true;
             return true;
-        }
-
-        public void ResetPath()
-        {
-            hasPath = false;
-            path.corners = new Vector3[0];
         }
 
         public void Stop()

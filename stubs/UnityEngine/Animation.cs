@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+    public enum WrapMode { Default = 0, Loop = 2, ClampForever = 8 }
 
     public partial class AnimationEvent
     {
@@ -20,7 +20,6 @@ namespace UnityEngine
         // No curves are held, so the length is whatever the clip was given.
         public float length { get; set; }
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
 
         public AnimationEvent[] events
         {
@@ -47,7 +46,6 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public bool enabled { get; set; }
         public WrapMode wrapMode { get; set; }
-        public float length { get { return clip.length; } }
     }
 
     // Plays legacy clips over frames: the playing state's time advances by speed * deltaTime and
@@ -210,47 +208,11 @@ namespace UnityEngine
         public float value { get; set; }
         public float inTangent { get; set; }
         public float outTangent { get; set; }
-
-        public Keyframe(float time, float value) : this(time, value, 0, 0)
-        {
-        }
-
-        public Keyframe(float time, float value, float inTangent, float outTangent) : this()
-        {
-            this.time = time;
-            this.value = value;
-            this.inTangent = inTangent;
-            this.outTangent = outTangent;
-        }
     }
 
     public partial class AnimationCurve
     {
         List<Keyframe> m_keys = new List<Keyframe>();
-
-        public AnimationCurve(params Keyframe[] keys)
-        {
-            this.keys = keys;
-        }
-
-        public Keyframe[] keys
-        {
-            get { return m_keys.ToArray(); }
-            set
-            {
-                m_keys = new List<Keyframe>(value);
-                m_keys.Sort((a, b) => a.time.CompareTo(b.time));
-            }
-        }
-
-        public int length { get { return m_keys.Count; } }
-
-        // A straight line from (timeStart, valueStart) to (timeEnd, valueEnd).
-        public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
-        {
-            float slope = (valueEnd - valueStart) / (timeEnd - timeStart);
-            return new AnimationCurve(new Keyframe(timeStart, valueStart, 0, slope), new Keyframe(timeEnd, valueEnd, slope, 0));
-        }
 
         // Hermite interpolation between neighbouring keys using their tangents (a straight line
         // when the tangents follow the slope); constant before the first and after the last key.
@@ -280,18 +242,9 @@ namespace UnityEngine
     {
         Dictionary<int, AnimatorStateInfo> m_layers = new Dictionary<int, AnimatorStateInfo>();
 
-        public float speed { get; set; } = 1f;
-
         public void Play(int stateNameHash, int layer = -1, float normalizedTime = float.NegativeInfinity)
         {
             m_layers[Math.Max(layer, 0)] = new AnimatorStateInfo { fullPathHash = stateNameHash, normalizedTime = float.IsInfinity(normalizedTime) ? 0 : normalizedTime };
-        }
-
-        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
-        {
-            AnimatorStateInfo info;
-            m_layers.TryGetValue(layerIndex, out info);
-            return info;
         }
     }
 }

@@ -8,8 +8,8 @@ namespace UnityEngine
 {
     public enum RuntimePlatform
     {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
-        Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
+        IPhonePlayer = 8,
+        Android = 11, LinuxPlayer = 13
     }
 
     public static partial class Application
@@ -19,7 +19,6 @@ namespace UnityEngine
 
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
-        public static event LowMemoryCallback lowMemory;
 
         private static bool? s_isMobile;
 
@@ -33,11 +32,7 @@ namespace UnityEngine
             set { s_isMobile = value; }
         }
         public static bool isPlaying { get; set; } = true;
-        public static bool isEditor { get { return false; } }
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
-        public static string version { get; set; } = "1.0";
-        public static string identifier { get; set; } = "com.game.app";
 
         private static string FromEnv(string name, string folder)
         {
@@ -72,7 +67,6 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
-        public static float dpi { get; set; } = 160f;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         private static Rect? s_safeArea;
         public static Rect safeArea { get { return s_safeArea ?? new Rect(0f, 0f, width, height); } set { s_safeArea = value; } }

@@ -1,7 +1,4 @@
 // Stand-in for UnityEngine.Assertions (engine not rebuilt); the namespace is imported but nothing in it is called.
 namespace UnityEngine.Assertions
 {
-    public static partial class Assert
-    {
-    }
 }

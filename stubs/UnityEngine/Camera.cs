@@ -1,27 +1,17 @@
 // Stand-in for UnityEngine's Camera (engine not rebuilt): a projection model and the values set on it.
-using System.Collections.Generic;
-using UnityEngine.Rendering;
-
 namespace UnityEngine
 {
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
-
     public partial class Camera : Behaviour
     {
         public delegate void CameraCallback(Camera cam);
 
-        Dictionary<CameraEvent, List<CommandBuffer>> m_buffers = new Dictionary<CameraEvent, List<CommandBuffer>>();
         float m_aspect = -1;
 
         public float fieldOfView { get; set; } = 60f;
         public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
-        public float depth { get; set; }
         public int cullingMask { get; set; } = -1;
-        public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
-        public Color backgroundColor { get; set; }
         public RenderTexture targetTexture { get; set; }
         // Normalized viewport rectangle on the screen (or target texture).
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
@@ -109,26 +99,5 @@ namespace UnityEngine
         {
             return ViewportPointToRay(ScreenToViewportPoint(position));
         }
-
-        public void AddCommandBuffer(CameraEvent evt, CommandBuffer buffer)
-        {
-            if (!m_buffers.ContainsKey(evt)) m_buffers[evt] = new List<CommandBuffer>();
-            m_buffers[evt].Add(buffer);
-        }
-
-        public void RemoveCommandBuffer(CameraEvent evt, CommandBuffer buffer)
-        {
-            if (m_buffers.ContainsKey(evt)) m_buffers[evt].Remove(buffer);
-        }
-
-        public CommandBuffer[] GetCommandBuffers(CameraEvent evt)
-        {
-            return m_buffers.ContainsKey(evt) ? m_buffers[evt].ToArray() : new CommandBuffer[0];
-        }
     }
-}
-
-namespace UnityEngine.Rendering
-{
-    public enum CameraEvent { BeforeDepthTexture = 0, AfterDepthTexture = 1, BeforeDepthNormalsTexture = 2, AfterDepthNormalsTexture = 3, BeforeGBuffer = 4, AfterGBuffer = 5, BeforeLighting = 6, AfterLighting = 7, BeforeFinalPass = 8, AfterFinalPass = 9, BeforeForwardOpaque = 10, AfterForwardOpaque = 11, BeforeImageEffectsOpaque = 12, AfterImageEffectsOpaque = 13, BeforeSkybox = 14, AfterSkybox = 15, BeforeForwardAlpha = 16, AfterForwardAlpha = 17, BeforeImageEffects = 18, AfterImageEffects = 19, AfterEverything = 20 }
 }

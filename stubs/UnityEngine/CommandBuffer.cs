@@ -5,11 +5,11 @@ using System.Text;
 
 namespace UnityEngine.Rendering
 {
-    public enum BuiltinRenderTextureType { PropertyName = -4, BufferPtr = -3, RenderTexture = -2, BindableTexture = -1, None = 0, CurrentActive = 1, CameraTarget = 2, Depth = 3, DepthNormals = 4 }
-    public enum RenderBufferLoadAction { Load = 0, Clear = 1, DontCare = 2 }
-    public enum RenderBufferStoreAction { Store = 0, Resolve = 1, StoreAndResolve = 2, DontCare = 3 }
+    public enum BuiltinRenderTextureType { PropertyName = -4, CameraTarget = 2 }
+    public enum RenderBufferLoadAction { }
+    public enum RenderBufferStoreAction { }
     public enum SynchronisationStage { VertexProcessing = 0, PixelProcessing = 1 }
-    public enum ShadowSamplingMode { CompareDepths = 0, RawDepth = 1, None = 2 }
+    public enum ShadowSamplingMode { }
 
     // Names a render target by built-in type, shader property id or texture.
     public partial struct RenderTargetIdentifier
@@ -20,13 +20,6 @@ namespace UnityEngine.Rendering
 
         public RenderTargetIdentifier(BuiltinRenderTextureType type) : this() { this.type = type; }
         public RenderTargetIdentifier(int nameID) : this() { type = BuiltinRenderTextureType.PropertyName; this.nameID = nameID; }
-        public RenderTargetIdentifier(string name) : this(Shader.PropertyToID(name)) { }
-        public RenderTargetIdentifier(Texture tex) : this() { type = tex is RenderTexture ? BuiltinRenderTextureType.RenderTexture : BuiltinRenderTextureType.BindableTexture; texture = tex; }
-
-        public static implicit operator RenderTargetIdentifier(BuiltinRenderTextureType type) { return new RenderTargetIdentifier(type); }
-        public static implicit operator RenderTargetIdentifier(int nameID) { return new RenderTargetIdentifier(nameID); }
-        public static implicit operator RenderTargetIdentifier(string name) { return new RenderTargetIdentifier(name); }
-        public static implicit operator RenderTargetIdentifier(Texture tex) { return new RenderTargetIdentifier(tex); }
 
         public override string ToString()
         {
@@ -37,18 +30,14 @@ namespace UnityEngine.Rendering
     public partial struct RenderTargetBinding
     {
         public RenderTargetIdentifier[] colorRenderTargets { get; set; }
-        public RenderTargetIdentifier depthRenderTarget { get; set; }
     }
 
     public partial struct GPUFence
     {
-        public bool passed { get { return true; } }
     }
 
     public partial struct AsyncGPUReadbackRequest
     {
-        public bool done { get; internal set; }
-        public bool hasError { get; internal set; }
     }
 
     public partial class CommandBuffer : IDisposable

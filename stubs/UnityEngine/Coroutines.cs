@@ -12,7 +12,6 @@ namespace UnityEngine
     {
         internal MonoBehaviour m_owner;
         internal IEnumerator m_routine;
-        internal string m_methodName;
         internal readonly Stack<IEnumerator> m_stack = new Stack<IEnumerator>();
         internal bool m_done;
         internal object m_wait;

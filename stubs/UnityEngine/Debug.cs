@@ -22,16 +22,7 @@ namespace UnityEngine
     public interface ILogger : ILogHandler
     {
         ILogHandler logHandler { get; set; }
-        bool logEnabled { get; set; }
-        LogType filterLogType { get; set; }
-        bool IsLogTypeAllowed(LogType logType);
         void Log(LogType logType, object message);
-        void Log(LogType logType, object message, Object context);
-        void Log(object message);
-        void LogWarning(string tag, object message);
-        void LogError(string tag, object message);
-        void LogFormat(LogType logType, string format, params object[] args);
-        void LogException(Exception exception);
     }
 
     public partial class Logger : ILogger
@@ -62,10 +53,6 @@ namespace UnityEngine
                 logHandler.LogFormat(logType, context, "{0}", GetString(message));
         }
 
-        public void Log(object message) { Log(LogType.Log, message); }
-        public void LogWarning(string tag, object message) { Log(LogType.Warning, tag + ": " + GetString(message)); }
-        public void LogError(string tag, object message) { Log(LogType.Error, tag + ": " + GetString(message)); }
-
         public void LogFormat(LogType logType, string format, params object[] args)
         {
             if (IsLogTypeAllowed(logType))
@@ -77,8 +64,6 @@ namespace UnityEngine
             if (IsLogTypeAllowed(logType))
                 logHandler.LogFormat(logType, context, format, args);
         }
-
-        public void LogException(Exception exception) { LogException(exception, null); }
 
         public void LogException(Exception exception, Object context)
         {
@@ -121,26 +106,10 @@ namespace UnityEngine
         private static readonly ILogger s_Logger = new Logger(new DebugLogHandler());
 
         public static ILogger unityLogger { get { return s_Logger; } }
-        public static bool isDebugBuild { get { return true; } }
 
         public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
-        public static void Log(object message, Object context) { s_Logger.Log(LogType.Log, message, context); }
         public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
-        public static void LogWarning(object message, Object context) { s_Logger.Log(LogType.Warning, message, context); }
         public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
-        public static void LogError(object message, Object context) { s_Logger.Log(LogType.Error, message, context); }
         public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
-        public static void LogException(Exception exception, Object context) { s_Logger.LogException(exception, context); }
-        public static void LogFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Log, format, args); }
-        public static void LogWarningFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Warning, format, args); }
-        public static void LogErrorFormat(string format, params object[] args) { s_Logger.LogFormat(LogType.Error, format, args); }
-
-        public static void Assert(bool condition) { if (!condition) s_Logger.Log(LogType.Assert, "Assertion failed"); }
-        public static void Assert(bool condition, object message) { if (!condition) s_Logger.Log(LogType.Assert, message); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawLine(Vector3 start, Vector3 end, Color color, float duration) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 }

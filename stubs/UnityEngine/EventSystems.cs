@@ -7,8 +7,6 @@ namespace UnityEngine.EventSystems
 
     public partial class PointerEventData : BaseEventData
     {
-        public Vector2 position { get; set; }
-        public int pointerId { get; set; }
     }
 
     public partial class EventTrigger : MonoBehaviour

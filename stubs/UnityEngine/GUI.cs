@@ -1,7 +1,7 @@
 // Stand-in for UnityEngine's immediate-mode GUI (engine not rebuilt): nothing is drawn; clicks come from a test or the player.
 namespace UnityEngine
 {
-    public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
+    public enum FontStyle { Bold = 1 }
 
     public partial class GUIStyle
     {
@@ -44,11 +44,6 @@ namespace UnityEngine
 
     public partial class GUILayout
     {
-        public static bool Button(string text, params GUILayoutOption[] options)
-        {
-            return GUI.Button(new Rect(), text, null);
-        }
-
         public static void Label(string text, params GUILayoutOption[] options)
         {
         }

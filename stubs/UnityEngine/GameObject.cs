@@ -27,17 +27,9 @@ namespace UnityEngine
             EngineLoop.Register(this);
         }
 
-        public GameObject(string name, params Type[] components) : this(name)
-        {
-            foreach (Type t in components)
-                AddComponent(t);
-        }
-
         public Transform transform { get { return m_transform; } }
-        public GameObject gameObject { get { return this; } }
         public int layer { get; set; }
         public string tag { get { return m_tag; } set { m_tag = value; } }
-        public bool CompareTag(string tag) { return m_tag == tag; }
         public bool activeSelf { get { return m_activeSelf; } }
         public bool activeInHierarchy { get { return m_activeSelf && !m_destroyed && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); } }
 
@@ -128,29 +120,12 @@ namespace UnityEngine
                     results.Add(t);
         }
 
-        public Component[] GetComponents(Type type)
-        {
-            List<Component> r = new List<Component>();
-            foreach (Component c in m_components)
-                if (type.IsInstanceOfType(c) && !c.m_destroyed)
-                    r.Add(c);
-            return r.ToArray();
-        }
-
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
         public T GetComponentInChildren<T>(bool includeInactive)
         {
             T[] all = GetComponentsInChildren<T>(includeInactive);
             return all.Length > 0 ? all[0] : default(T);
-        }
-
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-
-        public Component GetComponentInChildren(Type type, bool includeInactive)
-        {
-            Component[] all = GetComponentsInChildren(type, includeInactive);
-            return all.Length > 0 ? all[0] : null;
         }
 
         public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -173,13 +148,6 @@ namespace UnityEngine
                 m_transform.GetChild(i).gameObject.GetComponentsInChildren(includeInactive, results);
         }
 
-        public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
-        {
-            List<Component> r = new List<Component>();
-            GetComponentsInChildren(includeInactive, r);
-            return r.FindAll(c => type.IsInstanceOfType(c)).ToArray();
-        }
-
         public T GetComponentInParent<T>()
         {
             for (Transform t = m_transform; t != null; t = t.parent)
@@ -190,15 +158,6 @@ namespace UnityEngine
                         return c;
                 }
             return default(T);
-        }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            List<T> r = new List<T>();
-            for (Transform t = m_transform; t != null; t = t.parent)
-                if (includeInactive || t.gameObject.activeInHierarchy)
-                    r.AddRange(t.gameObject.GetComponents<T>());
-            return r.ToArray();
         }
 
         /// <summary>
@@ -261,23 +220,10 @@ namespace UnityEngine
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
 
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, SendMessageOptions options) { BroadcastMessage(methodName, null, options); }
-
         public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
         {
             if (!Broadcast(methodName, parameter) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool got = false;
-            for (Transform t = m_transform; t != null; t = t.parent)
-                got |= t.gameObject.Deliver(methodName, value);
-            if (!got && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessageUpwards " + methodName + " has no receiver!");
         }
 
         private bool Broadcast(string methodName, object value)
@@ -330,5 +276,5 @@ namespace UnityEngine
 
 namespace UnityEngine
 {
-    public enum PrimitiveType { Sphere = 0, Capsule = 1, Cylinder = 2, Cube = 3, Plane = 4, Quad = 5 }
+    public enum PrimitiveType { Cube = 3, Quad = 5 }
 }

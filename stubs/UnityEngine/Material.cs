@@ -44,7 +44,6 @@ namespace UnityEngine
         public void SetColor(string name, Color value) { m_props[name] = value; }
         public Color GetColor(string name) { return Get(name, new Color(0, 0, 0, 0)); }
         public void SetVector(string name, Vector4 value) { m_props[name] = value; }
-        public Vector4 GetVector(string name) { return Get(name, Vector4.zero); }
         public void SetTexture(string name, Texture value) { m_props[name] = value; }
         public Texture GetTexture(string name) { return Get<Texture>(name, null); }
 
@@ -83,12 +82,6 @@ namespace UnityEngine
         {
             get { return GetTexture("_MainTex"); }
             set { SetTexture("_MainTex", value); }
-        }
-
-        public Vector2 mainTextureOffset
-        {
-            get { return GetTextureOffset("_MainTex"); }
-            set { SetTextureOffset("_MainTex", value); }
         }
 
         public Vector2 mainTextureScale

@@ -21,8 +21,6 @@ namespace UnityEngine
         public Vector3[] vertices { get { return Copy(m_vertices); } set { m_vertices = Copy(value); } }
         public Vector3[] normals { get { return Copy(m_normals); } set { m_normals = Copy(value); } }
         public Vector2[] uv { get { return Copy(m_uv); } set { m_uv = Copy(value); } }
-        public Vector2[] uv2 { get { return Copy(m_uv2); } set { m_uv2 = Copy(value); } }
-        public Color[] colors { get { return Copy(m_colors); } set { m_colors = Copy(value); } }
         public Color32[] colors32 { get { return Copy(m_colors32); } set { m_colors32 = Copy(value); } }
         public int vertexCount { get { return m_vertices.Length; } }
         public Bounds bounds { get; set; }

@@ -82,7 +82,6 @@ namespace UnityEngine
     {
         public Collider collider { get; set; }
         public GameObject gameObject { get { return collider != null ? collider.gameObject : null; } }
-        public Transform transform { get { return collider != null ? collider.transform : null; } }
     }
 
     public partial struct RaycastHit
@@ -123,37 +122,10 @@ namespace UnityEngine
         static string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground", "Clickable",
             "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
 
-        public int value { get; set; }
-
-        public static implicit operator int(LayerMask mask) { return mask.value; }
-        public static implicit operator LayerMask(int intVal) { return new LayerMask { value = intVal }; }
-
         public static int NameToLayer(string layerName)
         {
             int i = Array.IndexOf(s_names, layerName);
             return string.IsNullOrEmpty(layerName) ? -1 : i;
-        }
-
-        public static string LayerToName(int layer)
-        {
-            return layer >= 0 && layer < 32 ? s_names[layer] : "";
-        }
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int mask = 0;
-            foreach (string n in layerNames)
-            {
-                int l = NameToLayer(n);
-                if (l >= 0) mask |= 1 << l;
-            }
-            return mask;
-        }
-
-        // Not a Unity API: names a user layer, as the project's layer settings would.
-        public static void SetLayerName(int layer, string layerName)
-        {
-            s_names[layer] = layerName;
         }
     }
 }

@@ -38,7 +38,6 @@ namespace UnityEngine.Purchasing
         public ProductMetadata metadata { get; private set; }
         public string receipt { get; private set; }
         public string transactionID { get; private set; }
-        public bool hasReceipt { get { return !string.IsNullOrEmpty(receipt); } }
 
         public Product(ProductDefinition definition, ProductMetadata metadata, string receipt = null, string transactionID = null)
         {
@@ -52,5 +51,5 @@ namespace UnityEngine.Purchasing
 
 namespace UnityEngine.Advertisements
 {
-    public enum ShowResult { Failed = 0, Skipped = 1, Finished = 2 }
+    public enum ShowResult { }
 }

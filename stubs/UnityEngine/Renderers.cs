@@ -9,7 +9,6 @@ namespace UnityEngine
 
         public bool enabled { get; set; } = true;
         public int sortingOrder { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
 
         // Nothing is culled: a renderer is visible while it is enabled on an active object.
         public bool isVisible
@@ -77,12 +76,6 @@ namespace UnityEngine
 
         public bool useWorldSpace { get; set; } = true;
 
-        public int positionCount
-        {
-            get { return m_positions.Length; }
-            set { System.Array.Resize(ref m_positions, value); }
-        }
-
         // Sets up to positionCount points; the count itself is set apart, as in Unity.
         public void SetPositions(Vector3[] positions)
         {
@@ -99,18 +92,6 @@ namespace UnityEngine
             }
         }
 
-        public int GetPositions(Vector3[] positions)
-        {
-            int n = System.Math.Min(positions.Length, m_positions.Length);
-            System.Array.Copy(m_positions, positions, n);
-            return n;
-        }
-
-        public void SetPosition(int index, Vector3 position)
-        {
-            m_positions[index] = position;
-        }
-
         public Vector3 GetPosition(int index)
         {
             return m_positions[index];
@@ -120,16 +101,5 @@ namespace UnityEngine
     public partial class ParticleSystem : Component
     {
         public float startSize { get; set; } = 1f;
-        public bool isPlaying { get; private set; }
-
-        public void Play()
-        {
-            isPlaying = true;
-        }
-
-        public void Stop()
-        {
-            isPlaying = false;
-        }
     }
 }

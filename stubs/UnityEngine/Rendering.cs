@@ -6,26 +6,17 @@ using System.IO.Compression;
 
 namespace UnityEngine
 {
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7, R16 = 9, DXT1 = 10, DXT5 = 12, RGBA4444 = 13, BGRA32 = 14, RHalf = 15, RGHalf = 16, RGBAHalf = 17, RFloat = 18, RGFloat = 19, RGBAFloat = 20, ETC_RGB4 = 34, ETC2_RGBA8 = 47 }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, ARGBHalf = 2, Shadowmap = 3, RGB565 = 4, ARGB4444 = 5, ARGB1555 = 6, Default = 7, ARGB2101010 = 8, DefaultHDR = 9, ARGB64 = 10, ARGBFloat = 11, RGFloat = 12, RGHalf = 13, RFloat = 14, RHalf = 15, R8 = 16, ARGBInt = 17, RGInt = 18, RInt = 19, BGRA32 = 20 }
-    public enum RenderTextureReadWrite { Default = 0, Linear = 1, sRGB = 2 }
-    [Flags] public enum RenderTextureMemoryless { None = 0, Color = 1, Depth = 2, MSAA = 4 }
-    public enum CubemapFace { Unknown = -1, PositiveX = 0, NegativeX = 1, PositiveY = 2, NegativeY = 3, PositiveZ = 4, NegativeZ = 5 }
-    public enum MeshTopology { Triangles = 0, Quads = 2, Lines = 3, LineStrip = 4, Points = 5 }
+    public enum FilterMode { Point = 0 }
+    public enum TextureFormat { }
+    public enum RenderTextureFormat { Default = 7 }
+    public enum RenderTextureReadWrite { Default = 0 }
+    [Flags] public enum RenderTextureMemoryless { None = 0 }
+    public enum CubemapFace { Unknown = -1 }
+    public enum MeshTopology { }
 
     public partial class Shader : Object
     {
         static Dictionary<string, Shader> s_found = new Dictionary<string, Shader>();
-        static Dictionary<string, int> s_ids = new Dictionary<string, int>();
-
-        // Each property name gets its own number for the session.
-        public static int PropertyToID(string name)
-        {
-            int id;
-            if (!s_ids.TryGetValue(name, out id)) s_ids[name] = id = s_ids.Count + 1;
-            return id;
-        }
 
         // A named shader object; the same name gives the same shader while it lives.
         public static Shader Find(string name)
@@ -118,43 +109,10 @@ namespace UnityEngine
 
     public partial struct RenderTextureDescriptor
     {
-        public int width { get; set; }
-        public int height { get; set; }
-        public int depthBufferBits { get; set; }
-        public int msaaSamples { get; set; }
-        public RenderTextureFormat colorFormat { get; set; }
-
-        public RenderTextureDescriptor(int width, int height, RenderTextureFormat colorFormat = RenderTextureFormat.Default, int depthBufferBits = 0) : this()
-        {
-            this.width = width;
-            this.height = height;
-            this.colorFormat = colorFormat;
-            this.depthBufferBits = depthBufferBits;
-            msaaSamples = 1;
-        }
     }
 
     public partial class RenderTexture : Texture
     {
-        public int depth { get; set; }
-        public RenderTextureFormat format { get; set; }
-
-        public RenderTexture(int width, int height, int depth, RenderTextureFormat format = RenderTextureFormat.Default)
-        {
-            this.width = width;
-            this.height = height;
-            this.depth = depth;
-            this.format = format;
-        }
-
-        public RenderTexture(RenderTextureDescriptor desc) : this(desc.width, desc.height, desc.depthBufferBits, desc.colorFormat)
-        {
-        }
-
-        public RenderTextureDescriptor descriptor
-        {
-            get { return new RenderTextureDescriptor(width, height, format, depth); }
-        }
     }
 
     public partial class MaterialPropertyBlock
@@ -167,19 +125,6 @@ namespace UnityEngine
 
     public partial class ComputeBuffer : IDisposable
     {
-        public int count { get; private set; }
-        public int stride { get; private set; }
-
-        public ComputeBuffer(int count, int stride)
-        {
-            this.count = count;
-            this.stride = stride;
-        }
-
-        public void Release()
-        {
-        }
-
         public void Dispose()
         {
         }

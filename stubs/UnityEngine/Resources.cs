@@ -87,11 +87,6 @@ namespace UnityEngine
             return new AssetBundle { name = Path.GetFileName(path) };
         }
 
-        public Object LoadAsset(string name)
-        {
-            return LoadAsset(name, typeof(Object));
-        }
-
         public T LoadAsset<T>(string name) where T : Object
         {
             return (T)LoadAsset(name, typeof(T));
@@ -108,44 +103,14 @@ namespace UnityEngine
             m_loaded[name] = asset;
             return asset;
         }
-
-        // The assets loaded so far, or one named after the bundle when none was.
-        public Object[] LoadAllAssets()
-        {
-            if (m_loaded.Count == 0) LoadAsset(name);
-            return new List<Object>(m_loaded.Values).ToArray();
-        }
-
-        public void Unload(bool unloadAllLoadedObjects)
-        {
-            if (unloadAllLoadedObjects)
-            {
-                foreach (Object o in m_loaded.Values) if (o != null) DestroyImmediate(o);
-            }
-            m_loaded.Clear();
-        }
     }
 
     public partial class AsyncOperation : YieldInstruction
     {
-        public bool isDone { get; protected set; } = true;
-        public float progress { get { return isDone ? 1f : 0f; } }
-        public bool allowSceneActivation { get; set; } = true;
     }
 
     public partial class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject
-        {
-            return (T)CreateInstance(typeof(T));
-        }
-
-        public static ScriptableObject CreateInstance(Type type)
-        {
-            var o = (ScriptableObject)Activator.CreateInstance(type, true);
-            o.name = "";
-            return o;
-        }
     }
 
     public partial class Font : Object

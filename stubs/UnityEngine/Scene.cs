@@ -8,10 +8,9 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single = 0, Additive = 1 }
+    public enum LoadSceneMode { }
 
     public partial struct Scene
     {
-        public string name { get; internal set; }
     }
 }

@@ -30,7 +30,6 @@ namespace UnityEngine
         public byte[] bytes { get { return m_isDone ? m_bytes : new byte[0]; } }
         public string text { get { return m_isDone ? new StreamReader(new MemoryStream(m_bytes), Encoding.UTF8, true).ReadToEnd() : string.Empty; } }
         public int bytesDownloaded { get { return m_downloaded; } }
-        public float progress { get { return m_isDone ? 1f : m_total > 0 ? (float)m_downloaded / m_total : 0f; } }
         public override bool keepWaiting { get { return !m_isDone; } }
 
         private async Task Fetch()

@@ -28,10 +28,6 @@ namespace Spine.Unity
 		public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
 	}
 
-	public partial class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation
-	{
-	}
-
 	public partial class SkeletonUtility : MonoBehaviour
 	{
 		public delegate void SkeletonUtilityDelegate();
