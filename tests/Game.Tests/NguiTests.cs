@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Reflection;
-using LuaFramework;
 using LuaInterface;
 using UnityEngine;
 using Xunit;
@@ -224,14 +223,17 @@ public class NguiTests
         Assert.Equal("abcdefg", EmojiText.WrapTextWithEmoji(label, "abcdefg#"));
     }
 
-    static UIWrapPageView PageView(int maxPage, List<string> refreshed)
+    // Lua gets the view by name as `view` and logs each page refresh in `refreshed`.
+    static UIWrapPageView PageView(LuaState lua, int maxPage)
     {
         GameObject go = new GameObject("Pages");
         go.AddComponent<UIPanel>().baseClipRegion = new Vector4(0, 0, 300, 200);
         go.AddComponent<UIScrollView>();
         UIWrapPageView view = go.AddComponent<UIWrapPageView>();
         view.MaxPage = maxPage;
-        view.OnPageRefresh = (root, page) => refreshed.Add(root.name + ":" + page);
+        lua["go"] = go;
+        lua.DoString("view = go:GetComponent('UIWrapPageView') refreshed = ''\n" +
+            "view.OnPageRefresh = function(root, page) refreshed = refreshed .. tostring(root):match('%S+') .. ':' .. page .. ' ' end");
         EngineLoop.RunFrame();
         return view;
     }
@@ -239,16 +241,16 @@ public class NguiTests
     [Fact]
     public void UIWrapPageViewRecyclesItsPageRootsAndSnapsToAPage()
     {
-        List<string> refreshed = new List<string>();
-        UIWrapPageView view = PageView(5, refreshed);
-        Assert.Equal(new[] { "page0:0", "page1:1" }, refreshed);
+        using LuaState lua = GameLua.Start("");
+        UIWrapPageView view = PageView(lua, 5);
+        Assert.Equal("page0:0 page1:1 ", lua["refreshed"]);
 
-        refreshed.Clear();
+        lua["refreshed"] = "";
         UIScrollView scroll = view.GetComponent<UIScrollView>();
         scroll.MoveRelative(new Vector3(-650, 0, 0));
         EngineLoop.RunFrame();
-        Assert.Equal(2, view.CurrentPage);
-        Assert.Equal(new[] { "page0:3", "page2:2" }, refreshed);
+        Assert.Equal(2.0, lua["view.CurrentPage"]);
+        Assert.Equal("page0:3 page2:2 ", lua["refreshed"]);
 
         scroll.onDragFinished();
         EngineLoop.RunFrames(30);
@@ -259,13 +261,13 @@ public class NguiTests
     [Fact]
     public void PageRootsBeyondEitherEndAreHidden()
     {
-        UIWrapPageView view = PageView(3, new List<string>());
-        Transform pages = view.transform;
+        using LuaState lua = GameLua.Start("");
+        Transform pages = PageView(lua, 3).transform;
         Assert.False(pages.Find("page2").gameObject.activeSelf);
 
-        view.SetPage(3, false);
+        lua.DoString("view:SetPage(3, false)");
         EngineLoop.RunFrame();
-        Assert.Equal(3, view.CurrentPage);
+        Assert.Equal(3.0, lua["view.CurrentPage"]);
         Assert.Equal(899f, pages.Find("page0").localPosition.x);
         Assert.True(pages.Find("page2").gameObject.activeSelf);
         Assert.False(pages.Find("page1").gameObject.activeSelf);
@@ -345,19 +347,19 @@ public class NguiTests
     [Fact]
     public void ClickAndUiStateHooksReachLua()
     {
-        LuaState lua = new LuaState();
-        lua.Start();
+        LuaState lua = GameLua.Start("log = '' allow = false\n" +
+            "function onClick() log = log .. 'click;' end\n" +
+            "function onElement(code, elem, tag) log = log .. code .. tag .. ';' end\n" +
+            "TallenorButtonMgr.SetClickCallback(function(btn) return allow end)\n" +
+            "TallenorUIElement.RegisterCallback(onElement)\n" +
+            "SoundManager = { OnSoundButtonClick = function(id) sound = id end }");
         try
         {
-            lua.DoString("log = '' allow = false\n" +
-                "function onClick() log = log .. 'click;' end\n" +
-                "function filter(btn) return allow end\n" +
-                "function onElement(code, elem, tag) log = log .. code .. tag .. ';' end");
             ClickHandler handler = new GameObject("Click").AddComponent<ClickHandler>();
-            handler.CallBack = lua.GetFunction("onClick");
+            lua["handler"] = handler;
+            lua.DoString("handler.CallBack = onClick");
             UICamera.Notify(handler.gameObject, "OnClick", null);
 
-            TallenorButtonMgr.SetClickCallback(lua.GetFunction("filter"));
             UIButton button = new GameObject("Button").AddComponent<UIButton>();
             int clicks = 0;
             EventDelegate.Add(button.onClick, () => clicks++);
@@ -366,19 +368,16 @@ public class NguiTests
             UICamera.Notify(button.gameObject, "OnClick", null);
             Assert.Equal(1, clicks);
 
-            TallenorUIElement.RegisterCallback(lua.GetFunction("onElement"));
             TallenorUIElement element = new GameObject("Element").AddComponent<TallenorUIElement>();
-            element.SetTag("shop");
+            lua["element"] = element;
+            lua.DoString("element:SetTag('shop')");
             element.gameObject.SetActive(false);
             Assert.Equal("click;4;1;3shop;", lua["log"]);
 
-            LuaManager manager = AppFacade.Instance.AddManager<LuaManager>("LuaScriptMgr");
-            manager.InitStart();
-            manager.GetLuaState().DoString("SoundManager = { OnSoundButtonClick = function(id) sound = id end }");
             SoundClickHandler sound = new GameObject("Sound").AddComponent<SoundClickHandler>();
             sound.id = "btn_ok";
             UICamera.Notify(sound.gameObject, "OnClick", null);
-            Assert.Equal("btn_ok", manager.GetLuaState()["sound"]);
+            Assert.Equal("btn_ok", lua["sound"]);
         }
         finally
         {
@@ -392,15 +391,14 @@ public class NguiTests
     [Fact]
     public void AnimationSpProgressFillsItsSpriteThenCallsLua()
     {
-        LuaState lua = new LuaState();
-        lua.Start();
+        LuaState lua = GameLua.Start("done = 0");
         try
         {
-            lua.DoString("done = 0 function onDone() done = done + 1 end");
             GameObject go = new GameObject("Progress");
             UISprite sprite = go.AddComponent<UISprite>();
-            AnimationSpProgress anim = go.AddComponent<AnimationSpProgress>();
-            anim.StartMovie(0f, 1f, 1f, lua.GetFunction("onDone"));
+            go.AddComponent<AnimationSpProgress>();
+            lua["go"] = go;
+            lua.DoString("go:GetComponent('AnimationSpProgress'):StartMovie(0, 1, 1, function() done = done + 1 end)");
 
             EngineLoop.RunFrames(15);
             Assert.Equal(0.5f, sprite.fillAmount, 3);

@@ -49,9 +49,7 @@ public class SceneTests : IDisposable
 
 	LuaState Lua(string chunk)
 	{
-		m_lua = new LuaState();
-		m_lua.Start();
-		m_lua.DoString(chunk);
+		m_lua = GameLua.Start(chunk);
 		return m_lua;
 	}
 
@@ -151,15 +149,15 @@ public class SceneTests : IDisposable
 		anim.playAutomatically = false;
 		anim.clip = new AnimationClip { name = "open", length = 0.5f };
 		AnimationPlayClip play = Add<AnimationPlayClip>(go, p => p.Clip = anim);
-		AnimationEventDelegater delegater = go.AddComponent<AnimationEventDelegater>();
-		LuaState lua = Lua("ended = 'no' function OnOpened() ended = 'yes' end");
-		delegater.SetClipCallBack("open", lua.GetFunction("OnOpened"));
+		go.AddComponent<AnimationEventDelegater>();
+		Lua("ended = 'no'")["go"] = go;
+		m_lua.DoString("go:GetComponent('AnimationEventDelegater'):SetClipCallBack('open', function() ended = 'yes' end)");
 
 		play.BeginPlay();
 		Assert.True(anim.IsPlaying("open"));
 		EngineLoop.RunFrames(20);
 		Assert.False(anim.IsPlaying("open"));
-		Assert.Equal("yes", lua["ended"]);
+		Assert.Equal("yes", m_lua["ended"]);
 
 		play.BeginPlay();
 		play.Stop();
@@ -231,13 +229,17 @@ public class SceneTests : IDisposable
 	}
 
 	// A door whose leaf turns 90 degrees in half a second; characters are tagged and named by UID.
-	static CsDoor Door(out Transform leaf)
+	// Lua holds it as `door`, got by name as the game's scripts get it.
+	CsDoor Door(out Transform leaf)
 	{
 		GameObject door = new GameObject("Door");
 		door.AddComponent<BoxCollider>().isTrigger = true;
 		leaf = Child(door.transform, "Leaf").transform;
 		Add<AnimationRotate>(leaf.gameObject, r => { r.RotateY = 90; r.speed = 0.5f; });
-		return door.AddComponent<CsDoor>();
+		CsDoor cs = door.AddComponent<CsDoor>();
+		Lua("")["go"] = door;
+		m_lua.DoString("door = go:GetComponent('CsDoor')");
+		return cs;
 	}
 
 	static Collider Character(string name, string tag = "Character")
@@ -259,8 +261,7 @@ public class SceneTests : IDisposable
 		Transform leaf;
 		CsDoor door = Door(out leaf);
 		Assert.False(IsOpenAfterFrames(leaf));
-		door.AddUser(7);
-		door.AddUser(8);
+		m_lua.DoString("door:AddUser(7) door:AddUser(8)");
 		Collider c7 = Character("7"), c8 = Character("8");
 
 		door.SendMessage("OnTriggerEnter", c7);
@@ -283,15 +284,14 @@ public class SceneTests : IDisposable
 		Assert.False(IsOpenAfterFrames(leaf));
 
 		// Registering someone already inside opens at once; unregistering them closes again.
-		door.AddUser(9);
+		m_lua.DoString("door:AddUser(9)");
 		Assert.True(IsOpenAfterFrames(leaf));
-		door.AddUser(9);
-		door.RemoveUser(9);
+		m_lua.DoString("door:AddUser(9) door:RemoveUser(9)");
 		Assert.False(IsOpenAfterFrames(leaf));
 
-		door.AddUser(9);
+		m_lua.DoString("door:AddUser(9)");
 		door.SendMessage("OnTriggerEnter", Character("9"));
-		door.ClearAllUser();
+		m_lua.DoString("door:ClearAllUser()");
 		Assert.False(leaf.GetComponent<AnimationRotate>().enabled);
 		door.SendMessage("OnTriggerExit", Character("9"));
 		Assert.False(IsOpenAfterFrames(leaf));

@@ -315,8 +315,11 @@ end }";
         Application.AdTrackingEnabled = true;
         PlatformAdIdGetter on = new GameObject("AdId").AddComponent<PlatformAdIdGetter>();
         EngineLoop.RunFrame();
-        Assert.Equal("", off.GetPlatAdId());
-        Assert.Equal("38400000-8cf0-11bd-b23e-10b96e40000d", on.GetPlatAdId());
+        Lua()["off"] = off;
+        m_lua["on"] = on;
+        m_lua.DoString("off = off:GetPlatAdId() on = on:GetPlatAdId()");
+        Assert.Equal("", m_lua["off"]);
+        Assert.Equal("38400000-8cf0-11bd-b23e-10b96e40000d", m_lua["on"]);
     }
 
     [Fact]
@@ -325,11 +328,12 @@ end }";
         Application.platform = RuntimePlatform.Android;
         PlatformWrapper.Initialize();
         EngineLoop.RunFrame();
-        PlatformWrapper.Login(LuaLog("signin"));
+        Lua().DoString("PlatformWrapper.Login(logger('signin'))");
         EngineLoop.RunFrames(3);
+        m_lua.DoString("on = PlatformWrapper.IsLoggedIn() id = PlatformWrapper.GetPlayerID()");
         Assert.Equal("signin,true,nil;", LuaLogText);
-        Assert.True(PlatformWrapper.IsLoggedIn());
-        Assert.Equal(Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "g" + SystemInfo.deviceUniqueIdentifier, PlatformWrapper.GetPlayerID());
+        Assert.Equal(true, m_lua["on"]);
+        Assert.Equal(Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "g" + SystemInfo.deviceUniqueIdentifier, m_lua["id"]);
     }
 
     [Fact]
@@ -388,9 +392,8 @@ end }";
     public void AppLifeDelegatesFromLuaHearPauseFocusAndQuit()
     {
         AppLifeHandler life = new GameObject("AppLife").AddComponent<AppLifeHandler>();
-        life.OnPause = (AppLifeHandler.ApplicationPauseHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationPauseHandle), LuaLog("pause"));
-        life.OnFocus = (AppLifeHandler.ApplicationFocusHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationFocusHandle), LuaLog("focus"));
-        life.OnQuit = (AppLifeHandler.ApplicationQuitHandle)DelegateFactory.CreateDelegate(typeof(AppLifeHandler.ApplicationQuitHandle), LuaLog("quit"));
+        Lua()["life"] = life;
+        m_lua.DoString("life.OnPause = logger('pause') life.OnFocus = logger('focus') life.OnQuit = logger('quit')");
         EngineLoop.SendApplicationMessage("OnApplicationPause", true);
         EngineLoop.SendApplicationMessage("OnApplicationFocus", false);
         Application.Quit();
