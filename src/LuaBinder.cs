@@ -12,6 +12,15 @@ public static class LuaBinder
 		GlobalFontManagerWrap.Register(L);
 		GoogleMobAdStartUpWrap.Register(L);
 		IAPService_IAPProductWrap.Register(L);
+		LuaFramework_DownloadManagerWrap.Register(L);
+		LuaFramework_EventComponentWrap.Register(L);
+		LuaFramework_GameManagerWrap.Register(L);
+		LuaFramework_LBBFactoryWrap.Register(L);
+		LuaFramework_LRBFactoryWrap.Register(L);
+		LuaFramework_LuaComponentWrap.Register(L);
+		LuaFramework_LuaHelperWrap.Register(L);
+		LuaFramework_MoveMangerWrap.Register(L);
+		LuaFramework_PanelManagerWrap.Register(L);
 		LuaFramework_UtilWrap.Register(L);
 		PlayFabService_PlayFabAPIWrap.Register(L);
 		Spine_AnimationWrap.Register(L);

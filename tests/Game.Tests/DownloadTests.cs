@@ -20,7 +20,7 @@ public class DownloadTests : IDisposable
     readonly ConcurrentDictionary<string, byte[]> m_files = new ConcurrentDictionary<string, byte[]>();
     readonly HttpListener m_http = new HttpListener();
     readonly ManualResetEventSlim m_release = new ManualResetEventSlim(true);
-    readonly LuaState m_lua = new LuaState();
+    readonly LuaState m_lua;
     readonly DownloadManager m_down;
     readonly string m_data;
     readonly string m_url;
@@ -40,14 +40,19 @@ public class DownloadTests : IDisposable
         m_http.Start();
         Task.Run(ServeRequests);
         Task.Delay(60000).ContinueWith(t => m_http.Abort());
+        m_down = AppFacade.Instance.AddManager<DownloadManager>(ManagerName.Download);
+        LuaManager lua = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+        lua.InitStart();
+        m_lua = lua.GetLuaState();
+        m_lua["url"] = m_url;
         // Lua's handler keeps every event but progress as a line, and the range of the progress percent.
         m_lua.DoString(@"events = '' pmin = 0 pmax = 0
             handler = { OnEventMsg = function(needUpdate, id, total, percent, file, err)
                 if id == 2 then pmin = math.min(pmin, percent) pmax = math.max(pmax, percent) last = percent return end
-                events = events .. id .. ' ' .. tostring(needUpdate) .. ' ' .. total .. ' ' .. file .. ' ' .. err .. '\n' end }");
-        m_down = AppFacade.Instance.AddManager<DownloadManager>(ManagerName.Download);
-        m_down.SetLuatable(m_lua.GetTable("handler"));
-        m_down.SetUrl(m_url);
+                events = events .. id .. ' ' .. tostring(needUpdate) .. ' ' .. total .. ' ' .. file .. ' ' .. err .. '\n' end }
+            down = LuaFramework.LuaHelper.GetDownloadManager()
+            down:SetLuatable(handler)
+            down:SetUrl(url)");
     }
 
     public void Dispose()
@@ -114,6 +119,13 @@ public class DownloadTests : IDisposable
         return list;
     }
 
+    // A DownloadManager call as Lua makes it, and its result.
+    object Down(string method)
+    {
+        m_lua.DoString("result = down:" + method + "()");
+        return m_lua["result"];
+    }
+
     string Url(string name, string text)
     {
         return m_url + name + "?v=" + Util.md5(text);
@@ -140,11 +152,11 @@ public class DownloadTests : IDisposable
     {
         File.WriteAllText(m_data + "files.txt", Line("a.txt", "same") + Line("lua/b.txt", "old b"));
         string list = Serve("a.txt", "same", "lua/b.txt", "new b", "c.txt", "new c");
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 "));
-        Assert.False(m_down.Md5Check());
+        Assert.Equal(false, Down("Md5Check"));
 
-        m_down.StartDownloadBundles();
+        Down("ResumeDownload");
         Assert.True(RunUntil("4 "));
         Assert.Equal(new[] { "0 true 2  ", "3 true 0 " + Url("lua/b.txt", "new b") + " ", "3 true 0 " + Url("c.txt", "new c") + " ", "4 true 0  " }, Events());
         Assert.Equal("new b", File.ReadAllText(m_data + "lua/b.txt"));
@@ -160,18 +172,18 @@ public class DownloadTests : IDisposable
         string local = Line("same.txt", "s") + Line("changed.txt", "old") + Line("gone.txt", "g") + "short\n" + new string('x', 40) + "\n";
         File.WriteAllText(m_data + "files.txt", local);
         m_files["files.txt"] = Encoding.UTF8.GetBytes(local);
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 "));
         Assert.Equal("0 false 0  ", Events()[0]);
         Assert.Empty(m_down.mNeedDownloadFileList);
-        Assert.True(m_down.Md5Check());
+        Assert.Equal(true, Down("Md5Check"));
 
         Serve("same.txt", "s", "changed.txt", "new", "new.txt", "n");
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 ", 2));
         Assert.Equal("0 true 2  ", Events()[1]);
         Assert.Equal(new[] { "changed.txt", "new.txt" }, m_down.mNeedDownloadFileList);
-        Assert.False(m_down.Md5Check());
+        Assert.Equal(false, Down("Md5Check"));
     }
 
     [Fact]
@@ -181,12 +193,12 @@ public class DownloadTests : IDisposable
         Serve("big.txt", new string('a', 1000), "b.txt", new string('b', 100), "c.txt", new string('c', 200));
         m_stalled = "c.txt";
         m_release.Reset();
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 "));
         // Checking again before downloading must not add to the bytes to download.
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 ", 2));
-        m_down.StartDownloadBundles();
+        Down("ResumeDownload");
         // b.txt is in and c.txt half: 200 of the 300 bytes to download, however many frames pass.
         Assert.True(RunUntil("3 "));
         for (int i = 0; i < 3000 && (m_down.mCurWWW == null || m_down.mCurWWW.bytesDownloaded < 100); i++)
@@ -208,22 +220,22 @@ public class DownloadTests : IDisposable
     public void AnHttpErrorGivesTheErrorEventAndResumeRetriesUntilDone()
     {
         File.WriteAllText(m_data + "files.txt", string.Empty);
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("1 "));
         Assert.StartsWith("1 false 0 " + m_url + "files.txt?v=", Events()[0]);
 
         string list = Serve("a.txt", "a", "b.txt", "b");
         m_files.TryRemove("b.txt", out _);
-        m_down.ResumeDownload();
+        Down("ResumeDownload");
         Assert.True(RunUntil("0 "));
-        m_down.StartDownloadBundles();
+        Down("ResumeDownload");
         Assert.True(RunUntil("1 ", 2));
         Assert.Equal("1 true 0 " + Url("b.txt", "b") + " 404 Not Found", Events()[3]);
         EngineLoop.RunFrames(5);
         Assert.Equal(4, Events().Length);
 
         Serve("a.txt", "a", "b.txt", "b");
-        m_down.ResumeDownload();
+        Down("ResumeDownload");
         Assert.True(RunUntil("4 "));
         EngineLoop.RunFrames(5);
         Assert.Equal(new[] { "3 true 0 " + Url("a.txt", "a") + " ", "3 true 0 " + Url("b.txt", "b") + " ", "4 true 0  " }, Events().Skip(4));
@@ -238,9 +250,9 @@ public class DownloadTests : IDisposable
         File.WriteAllText(m_data + "files.txt", string.Empty);
         Serve("a.txt", "listed");
         m_files["a.txt"] = Encoding.UTF8.GetBytes("tampered");
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 "));
-        m_down.StartDownloadBundles();
+        Down("ResumeDownload");
         Assert.True(RunUntil("1 "));
         EngineLoop.RunFrames(5);
         Assert.Equal(new[] { "0 true 1  ", "1 true 0 " + Url("a.txt", "listed") + " md5Error" }, Events());
@@ -248,9 +260,9 @@ public class DownloadTests : IDisposable
         Assert.Equal(string.Empty, File.ReadAllText(m_data + "files.txt"));
 
         Serve("../evil.txt", "e");
-        m_down.StartDownloadVersionMap();
+        Down("StartDownloadVersionMap");
         Assert.True(RunUntil("0 ", 2));
-        m_down.StartDownloadBundles();
+        Down("ResumeDownload");
         Assert.True(RunUntil("1 ", 2));
         Assert.Equal("1 true 0 ../evil.txt pathError", Events()[3]);
         Assert.False(File.Exists(m_root + "/evil.txt"));

@@ -396,10 +396,12 @@ public class EditorTests : IDisposable
 		Assert.True(Vector3.Dot(cam.transform.forward, (target.transform.position - pos).normalized) > 0.9999f);
 	}
 
+	// The Lua state as the program joins it, with the wraps bound.
 	LuaState Lua(string chunk)
 	{
-		m_lua = new LuaState();
-		m_lua.Start();
+		LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+		manager.InitStart();
+		m_lua = manager.GetLuaState();
 		m_lua.DoString(chunk);
 		return m_lua;
 	}
@@ -420,13 +422,16 @@ public class EditorTests : IDisposable
 			function Npc:OnPointerDown(go, data) trace = trace .. 'Down;' end
 			function Npc:OnPointerUp(go, data) trace = trace .. 'Up;' end");
 		GameObject go = new GameObject("npc");
-		LuaTable npc = EventComponent.Add(go, lua.GetTable("Npc"), true);
+		lua["go"] = go;
+		lua.DoString("npc = LuaFramework.EventComponent.Add(go, Npc, true)");
+		LuaTable npc = (LuaTable)lua["npc"];
 		Assert.Equal("New;Awake;", lua["trace"]);
 		Assert.NotNull(go.GetComponent<MoveManger>());
 
 		EngineLoop.RunFrames(2);
 		Assert.Equal(2.0, npc["frames"]);
-		Assert.Equal(2.0, EventComponent.Get(go)["frames"]);
+		lua.DoString("frames = LuaFramework.EventComponent.Get(go).frames");
+		Assert.Equal(2.0, lua["frames"]);
 		Collider other = new GameObject("other").AddComponent<BoxCollider>();
 		go.SendMessage("OnTriggerEnter", other);
 		go.SendMessage("OnTriggerExit", other);
@@ -435,8 +440,8 @@ public class EditorTests : IDisposable
 		comp.OnPointerDown(new PointerEventData());
 		comp.OnPointerUp(new PointerEventData());
 		Assert.Equal("New;Awake;Start;Enter;Exit;Hit;Down;Up;", lua["trace"]);
-		lua.DoString("Plain = {}");
-		Assert.Null(EventComponent.Add(new GameObject("plain"), lua.GetTable("Plain"), false));
+		lua.DoString("plain = LuaFramework.EventComponent.Add(go, {}, false)");
+		Assert.Null(lua["plain"]);
 	}
 
 	[Fact]
@@ -445,9 +450,11 @@ public class EditorTests : IDisposable
 		LuaState lua = Lua("arrived = 0 function OnArrive() arrived = arrived + 1 end");
 		GameObject go = new GameObject("walker");
 		MoveManger mover = Add<MoveManger>(go);
-		mover.MoveTo(new Vector3(3, 0, 4), lua.GetFunction("OnArrive"));
-		Assert.True(mover.IsMoveing());
-		Assert.Equal(new Vector3(3, 0, 4), mover.GetCorners().Last());
+		lua["mover"] = mover;
+		lua["dest"] = new Vector3(3, 0, 4);
+		lua.DoString("mover:MoveTo(dest, OnArrive) moving = mover:IsMoveing() corners = mover:GetCorners()");
+		Assert.Equal(true, lua["moving"]);
+		Assert.Equal(new Vector3(3, 0, 4), ((Vector3[])lua["corners"]).Last());
 
 		EngineLoop.RunFrames(30);
 		Assert.InRange(go.transform.position.magnitude, 1.5f, 2.5f);
@@ -455,13 +462,15 @@ public class EditorTests : IDisposable
 		EngineLoop.RunFrames(60);
 		Assert.Equal(new Vector3(3, 0, 4), go.transform.position);
 		Assert.Equal(1.0, lua["arrived"]);
-		Assert.False(mover.IsMoveing());
-		Assert.Null(mover.GetCorners());
+		lua.DoString("moving = mover:IsMoveing() corners = mover:GetCorners()");
+		Assert.Equal(false, lua["moving"]);
+		Assert.Null(lua["corners"]);
 
 		// A stopped move keeps walking but no longer reports arrival.
-		mover.MoveTo(Vector3.zero, lua.GetFunction("OnArrive"));
+		lua["dest"] = Vector3.zero;
+		lua.DoString("mover:MoveTo(dest, OnArrive)");
 		mover.Stop();
-		mover.Resume();
+		lua.DoString("mover:Resume()");
 		EngineLoop.RunFrames(90);
 		Assert.Equal(Vector3.zero, go.transform.position);
 		Assert.Equal(1.0, lua["arrived"]);

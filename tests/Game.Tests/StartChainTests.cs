@@ -158,15 +158,19 @@ public class StartChainTests : IDisposable
     public void ExtractResourceCopiesTheFileListThenCallsItsLuaCallbackOnce()
     {
         Pack(Entry(1), "1.0.0");
-        GameManager game = AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
-        using (LuaState lua = new LuaState())
+        AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
+        LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
+        manager.InitStart();
+        using (LuaState lua = manager.GetLuaState())
         {
             lua.DoString("calls = 0 function done() calls = calls + 1 end");
             LuaFunction done = lua.GetFunction("done");
-            game.ExtractResource(done);
+            lua.DoString("game = LuaFramework.LuaHelper.GetGameManager() game:ExtractResource(done)");
             Assert.True(RunUntil(() => 1.0.Equals(lua["calls"])));
             EngineLoop.RunFrames(5);
             Assert.Equal(1.0, lua["calls"]);
+            // The game released its hold once: the test's own is the last.
+            done.Dispose();
             Assert.False(done.IsAlive);
             Assert.Equal(File.ReadAllText(m_package + "/files.txt"), File.ReadAllText(Util.DataPath + "files.txt"));
             Assert.False(File.Exists(Util.DataPath + "tmp_files.txt"));
@@ -174,7 +178,7 @@ public class StartChainTests : IDisposable
             // Once everything is extracted the callback runs at once.
             Directory.CreateDirectory(Util.DataPath + "lua");
             File.WriteAllText(Util.DataPath + "installVersionFile.txt", "1.0.0");
-            game.ExtractResource(lua.GetFunction("done"));
+            lua.DoString("game:ExtractResource(done)");
             Assert.Equal(2.0, lua["calls"]);
         }
     }

@@ -27,10 +27,11 @@ public class UtilAndComponentsTests : IDisposable
         LuaFramework_UtilWrap.Register(m_lua);
         m_lua.DoString(@"
             Util = LuaFramework.Util
-            log, got, h = {}, {}, {}
-            for _, n in ipairs({ 'awake', 'start', 'enable', 'disable', 'destroy', 'invisible', 'visible', 'clip', 'enter', 'exit',
+            log, got, h, hs = {}, {}, {}, {}
+            for i, n in ipairs({ 'awake', 'start', 'enable', 'disable', 'destroy', 'invisible', 'visible', 'clip', 'enter', 'exit',
                                  'renderimage', 'prerender', 'postrender', 'precull' }) do
                 h[n] = function(arg) log[#log + 1] = n; got[n] = arg end
+                hs[i] = h[n]
             end");
     }
 
@@ -160,10 +161,11 @@ public class UtilAndComponentsTests : IDisposable
     [Fact]
     public void LuaBaseComponentForwardsItsMessagesAndReleasesItsFunctionsOnDestroy()
     {
-        GameObject go = new GameObject("Door");
-        LuaFunction[] f = Handlers(BaseHandlers);
+        m_lua["go"] = new GameObject("Door");
         LuaFunction[] held = Handlers(BaseHandlers);
-        LuaBaseBehaviour lbb = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9]);
+        m_lua.DoString("lbb = LuaFramework.LBBFactory.AddLuaBaseComponent(go, 'Door', unpack(hs, 1, 10))");
+        GameObject go = (GameObject)m_lua["go"];
+        LuaBaseBehaviour lbb = (LuaBaseBehaviour)m_lua["lbb"];
         EngineLoop.RunFrame();
         Collider hand = new GameObject("Hand").AddComponent<BoxCollider>();
         go.SendMessage("OnBecameInvisible");
@@ -186,38 +188,43 @@ public class UtilAndComponentsTests : IDisposable
     public void FactoryHandsItsInfoToOneAwakeAndReplacesAComponentOfTheSameName()
     {
         GameObject go = new GameObject("Door");
-        Assert.Null(LBBFactory.AddLuaBaseComponent(null, "Door", null, null, null, null, null, null, null, null, null, null));
-        LuaFunction[] f = Handlers(new[] { "awake", "destroy" });
-        LuaBaseBehaviour first = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], null, null, null, f[1], null, null, null, null, null);
+        m_lua["go"] = go;
+        m_lua.DoString(@"
+            Add = LuaFramework.LBBFactory.AddLuaBaseComponent
+            none = Add(nil, 'Door', unpack({}, 1, 10))
+            first = Add(go, 'Door', h.awake, nil, nil, nil, h.destroy, unpack({}, 1, 5))");
         // The staged info went to that component's Awake only; a plain AddComponent wakes without it.
         go.AddComponent<LuaBaseBehaviour>();
-        f = Handlers(new[] { "awake", "destroy" });
-        LuaBaseBehaviour second = LBBFactory.AddLuaBaseComponent(go, "Door", f[0], null, null, null, f[1], null, null, null, null, null);
+        m_lua.DoString("second = Add(go, 'Door', h.awake, nil, nil, nil, h.destroy, unpack({}, 1, 5))");
 
-        Assert.True(first == null);
-        Assert.Same(second, LBBFactory.GetLuaBaseComponent(go, "Door"));
-        Assert.Equal("awake destroy awake", Log());
-        Assert.All(f, x => Assert.True(x.IsAlive));
+        Assert.Null(m_lua["none"]);
+        Assert.True((LuaBaseBehaviour)m_lua["first"] == null);
+        Assert.Same(m_lua["second"], LBBFactory.GetLuaBaseComponent(go, "Door"));
+        // The first one's release left the second's functions alive.
+        Object.Destroy(go);
+        EngineLoop.RunFrame();
+        Assert.Equal("awake destroy awake destroy", Log());
     }
 
     [Fact]
     public void LuaComponentAsksLbbManagerOnAwakeAndBindRoutesItsMessages()
     {
-        m_lua.DoString("LBBManager = { OnLuaComponentAwake = function(comp, name) log[#log + 1] = 'manager ' .. name; got.comp = comp end }");
+        m_lua.DoString(@"LBBManager = { OnLuaComponentAwake = function(comp, name)
+            log[#log + 1] = 'manager ' .. name; got.comp = comp
+            LuaFramework.LuaComponent.Bind(comp, name, unpack(hs, 1, 10))
+        end }");
         GameObject go = new GameObject("Chest");
         go.SetActive(false);
         LuaComponent comp = go.AddComponent<LuaComponent>();
         comp.CompName = "Chest";
-        go.SetActive(true);
-        LuaFunction[] f = Handlers(BaseHandlers);
         LuaFunction[] held = Handlers(BaseHandlers);
-        LuaComponent.Bind(comp, "Chest", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9]);
+        go.SetActive(true);
         EngineLoop.RunFrame();
         go.SendMessage("OnBecameVisible");
         Object.Destroy(go);
         EngineLoop.RunFrame();
 
-        Assert.Equal("manager Chest start visible disable destroy", Log());
+        Assert.Equal("manager Chest awake enable start visible disable destroy", Log());
         Assert.Same(comp, m_lua["got.comp"]);
         AssertReleasedOnce(held);
     }
@@ -226,9 +233,10 @@ public class UtilAndComponentsTests : IDisposable
     public void LuaRenderComponentForwardsCameraMessagesAndReleasesAllItsFunctions()
     {
         GameObject go = new GameObject("Camera");
-        LuaFunction[] f = Handlers(RenderHandlers);
+        m_lua["go"] = go;
         LuaFunction[] held = Handlers(RenderHandlers);
-        LuaRenderBehaviour lrb = LRBFactory.AddLuaRenderComponent(go, "Blur", f[0], f[1], f[2], f[3], f[4], f[5], f[6], f[7], f[8], f[9], f[10], f[11], f[12], f[13]);
+        m_lua.DoString("lrb = LuaFramework.LRBFactory.AddLuaRenderComponent(go, 'Blur', unpack(hs))");
+        LuaRenderBehaviour lrb = (LuaRenderBehaviour)m_lua["lrb"];
         EngineLoop.RunFrame();
         go.SendMessage("OnPreCull");
         go.SendMessage("OnPreRender");
@@ -246,14 +254,14 @@ public class UtilAndComponentsTests : IDisposable
     {
         AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
         AppFacade.Instance.AddManager<ResourceManagerAsyn>(ManagerName.ResourceAsyn);
-        PanelManager panels = AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
+        AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
         GameObject guiCamera = new GameObject("GuiCamera");
         guiCamera.tag = "GuiCamera";
         m_lua.DoString(@"
             MainPanel = { OnInit = function(go) log[#log + 1] = 'init'; got.init = go end }
-            function created(go) log[#log + 1] = 'created'; got.panel = go end");
-
-        panels.CreatePanel("Main", m_lua.GetFunction("created"));
+            function created(go) log[#log + 1] = 'created'; got.panel = go end
+            panels = LuaFramework.LuaHelper.GetPanelManager()
+            panels:CreatePanel('Main', created)");
         Assert.Equal(0, guiCamera.transform.childCount);
         EngineLoop.RunFrame();
         Transform panel = guiCamera.transform.Find("MainPanel");
@@ -261,13 +269,17 @@ public class UtilAndComponentsTests : IDisposable
         Assert.Same(panel.gameObject, m_lua["got.panel"]);
         Assert.Same(panel.gameObject, m_lua["got.init"]);
 
-        panels.CreatePanel("Main", m_lua.GetFunction("created"));
+        m_lua.DoString("panels:CreatePanel('Main', created)");
         EngineLoop.RunFrames(2);
         Assert.Equal(1, guiCamera.transform.childCount);
         Assert.Equal("init created", Log());
 
-        panels.ClosePanel("Main");
+        m_lua.DoString("panels:ClosePanel('Main') ok, err = pcall(panels.ClosePanel, panels, {})");
         EngineLoop.RunFrame();
         Assert.Equal(0, guiCamera.transform.childCount);
+        Assert.Contains("LuaFramework.PanelManager.ClosePanel: bad argument #2", (string)m_lua["err"]);
+        // The sync form loads and calls back at once.
+        m_lua.DoString("panels:CreatePanel('Main', created, false)");
+        Assert.Equal("init created init created", Log());
     }
 }

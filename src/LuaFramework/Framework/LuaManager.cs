@@ -56,5 +56,20 @@ namespace LuaFramework
         {
             return AppFacade.Instance.GetManager<LuaManager>(ManagerName.Lua);
         }
+
+        public static GameManager GetGameManager()
+        {
+            return AppFacade.Instance.GetManager<GameManager>(ManagerName.Game);
+        }
+
+        public static PanelManager GetPanelManager()
+        {
+            return AppFacade.Instance.GetManager<PanelManager>(ManagerName.Panel);
+        }
+
+        public static DownloadManager GetDownloadManager()
+        {
+            return AppFacade.Instance.GetManager<DownloadManager>(ManagerName.Download);
+        }
     }
 }
