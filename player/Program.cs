@@ -13,6 +13,7 @@ public static class Program
         Application.dataPath = Application.persistentDataPath + "/Assets";
         int frames = int.Parse(Setting(args, "--frames", "GAME_FRAMES", "300"));
 
+        RegisterAssets();
         BuildBootScene();
         for (int i = 0; i < frames && !EngineLoop.QuitRequested; i++)
         {
@@ -46,6 +47,23 @@ public static class Program
         GameObject main = new GameObject("Main");
         main.AddComponent<LuaFramework.Main>();
         return main;
+    }
+
+    /// <summary>
+    /// The Resources assets whose layout the code requires: the scene item with the children
+    /// SceneItem.Awake finds, and the grid line with its LineRenderer and material.
+    /// </summary>
+    public static void RegisterAssets()
+    {
+        GameObject item = new GameObject("Item");
+        foreach (string part in new[] { "EnterGrid", "Grid", "Model", "Coord" })
+        {
+            new GameObject(part).transform.SetParent(item.transform);
+        }
+        Resources.Register("CustomModels/Item/Item", item);
+        GameObject line = new GameObject("line");
+        line.AddComponent<LineRenderer>().sharedMaterial = new Material((Shader)null);
+        Resources.Register("CustomModels/Grid/line", line);
     }
 
     static string Setting(string[] args, string option, string env, string fallback)

@@ -29,10 +29,11 @@ public class AnimationSpProgress : MonoBehaviour {
         float add = Time.deltaTime * m_per;
         m_sp.fillAmount = m_sp.fillAmount + add;
 
-        float min = Mathf.Abs(m_sp.fillAmount - m_end);
-        // Finishing uses a 0.01 tolerance because fill builds up in per-frame steps.
-        if (min < 0.01)
+        // Fill builds up in per-frame steps, so it finishes on the step that reaches or passes the
+        // end, in either direction, and rests on the end.
+        if (m_per >= 0 ? m_sp.fillAmount >= m_end : m_sp.fillAmount <= m_end)
         {
+            m_sp.fillAmount = m_end;
             m_isStart = false;
             if (m_onFinish != null)
             {

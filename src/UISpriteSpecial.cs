@@ -99,7 +99,7 @@ public class UISpriteSpecial : UISprite
 
         varienAtlas = CreateAtlasVarient(atlas, effectType);
 
-        varienAtlas.name = atlas.name.Replace("(Clone)", string.Empty);
+        varienAtlas.name = atlas.name.Replace("(clone)", string.Empty);
 
 		if(Application.isPlaying)
 		{

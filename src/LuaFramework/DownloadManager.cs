@@ -217,6 +217,7 @@ namespace LuaFramework
                 //检测 下载的文件的MD5值 和服务器提供的MAD5 相不相同
                 //检测该文件的版本是否和服务器MD5是一样的 如果一样的说明下载成功 跳过继续下载剩余的 不一样则下载失败
                 if (Util.md5file(localFile) != GetRemoteFileMD5(file)) {
+                    File.Delete(localFile);
                     mCurEventMsg.init(true,mEventId_OnError,0,0.0f,url,"md5Error");
                     DispatchMsg();
                     PauseDownload();

@@ -73,6 +73,24 @@ namespace LuaFramework
         }
         private void Update()
         {
+            // A drag started by ForceDragObj follows the cell under the mouse while the button is
+            // held, and ends on release.
+            if (m_isDragingItem)
+            {
+                if (Input.GetMouseButton(0))
+                {
+                    m_lastDragingObj.OnDragUpdate(PickingGrid);
+                    if (DragUpdateCallBack != null)
+                        DragUpdateCallBack.Invoke(m_lastDragingObj);
+                }
+                else
+                {
+                    m_lastDragingObj.OnDragEnd();
+                    m_isPressed = false;
+                    m_isDragingItem = false;
+                    m_lastDragingObj = null;
+                }
+            }
             // Subscribers run each frame in the order they subscribed.
             if (OnUpdate != null)
                 OnUpdate.Invoke();

@@ -455,7 +455,7 @@ namespace LuaFramework
 
         public static Bounds CalcUIBounds(Transform t, Transform relativeRoot, bool includeInactive, bool considerInvisible = false)
         {
-            return NGUIMath.CalculateRelativeWidgetBounds(relativeRoot, t, includeInactive);
+            return NGUIMath.CalculateRelativeWidgetBounds(relativeRoot, t, includeInactive, considerInvisible);
         }
 
         public static string[] GetListOfAtlasSprites(UIAtlas atlas)
@@ -589,7 +589,7 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// Local notifications are the device's; without one nothing is scheduled.
+        /// Local notifications are the device's: each is scheduled there and gets its own id.
         /// </summary>
         public static void SendLocalNotification(int seconds, string message, string text)
         {
@@ -598,8 +598,7 @@ namespace LuaFramework
 
         public static int SendLocalNotificationWithRet(int seconds, string message, string text)
         {
-            Debug.Log("LocalNotification in " + seconds + "s: " + message + " " + text);
-            return 0;
+            return LocalNotifications.Schedule(seconds, message, text);
         }
 
         public static void BeginSample(int pkey)

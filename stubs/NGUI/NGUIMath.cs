@@ -24,10 +24,10 @@ public static partial class NGUIMath
         return offset;
     }
 
-    // Bounds of every widget under content, in relativeTo's space.
-    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive = false)
+    // Bounds of every widget under content, in relativeTo's space; an invisible one (alpha 0) only if asked.
+    public static Bounds CalculateRelativeWidgetBounds(Transform relativeTo, Transform content, bool considerInactive = false, bool considerInvisible = true)
     {
-        UIWidget[] widgets = content.GetComponentsInChildren<UIWidget>(considerInactive);
+        UIWidget[] widgets = System.Array.FindAll(content.GetComponentsInChildren<UIWidget>(considerInactive), w => considerInvisible || w.color.a > 0f);
         if (widgets.Length == 0) return new Bounds(Vector3.zero, Vector3.zero);
 
         bool first = true;

@@ -148,6 +148,8 @@ namespace UnityEngine
                 if (c is Behaviour b)
                     ((Behaviour)n).m_enabled = b.m_enabled;
                 dst.AttachComponent(n);
+                if (n is MonoBehaviour mb)
+                    EngineLoop.Register(mb);
                 map[c] = n;
                 pairs.Add(new KeyValuePair<Component, Component>(c, n));
             }

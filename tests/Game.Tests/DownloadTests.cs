@@ -246,6 +246,8 @@ public class DownloadTests : IDisposable
         Assert.Equal(new[] { "0 true 1  ", "1 true 0 " + Url("a.txt", "listed") + " md5Error" }, Events());
         Assert.True(m_down.mPauseDownload);
         Assert.Equal(string.Empty, File.ReadAllText(m_data + "files.txt"));
+        AppFacade.Instance.AddManager<GameManager>(ManagerName.Game).CopyHotFix();
+        Assert.False(File.Exists(m_data + "a.txt"));
 
         Serve("../evil.txt", "e");
         m_down.StartDownloadVersionMap();

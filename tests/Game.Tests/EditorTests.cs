@@ -274,10 +274,7 @@ public class EditorTests : IDisposable
 		Assert.Equal(new Vector3(2, 0, 1), plane.transform.localPosition);
 		Assert.Equal(new Vector2(4, 2), plane.GetComponentInChildren<Renderer>().sharedMaterial.mainTextureScale);
 
-		// The line template, as the project's Resources folder holds it.
-		GameObject tpl = new GameObject("line");
-		tpl.AddComponent<LineRenderer>().sharedMaterial = new Material((Shader)null);
-		Resources.Register("CustomModels/Grid/line", tpl);
+		Program.RegisterAssets();
 		GameObject focus = new GameObject("Focus");
 		Add<CameraManager>(new GameObject("Cam"), c => c.Target = focus.transform);
 		GridLinePlane.Init();
@@ -327,10 +324,9 @@ public class EditorTests : IDisposable
 	[Fact]
 	public void SceneItem_ShowsModel_MovesRotatesAndEditsEntrances()
 	{
-		GameObject tpl = new GameObject("Item");
-		foreach (string part in new[] { "EnterGrid", "Grid", "Model", "Coord" })
-			new GameObject(part).transform.parent = tpl.transform;
-		Resources.Register("CustomModels/Item/Item", tpl);
+		Program.RegisterAssets();
+		// The model prefab carries a script, which its copy under the item runs.
+		Add<AnimationRotate>((GameObject)Resources.Load("BuildingPrefabs/Model/Bed"), r => { r.RotateY = 90; r.speed = 1; });
 		Fresh<SceneItemFactory>();
 		GridFactory.Instance.Init();
 		Camera cam = Ground();
@@ -350,20 +346,30 @@ public class EditorTests : IDisposable
 		Assert.Equal(new[] { new Vector3(0.5f, 0, 0.5f), new Vector3(1.5f, 0, 0.5f) }, Cells(grid));
 		Assert.Equal(new[] { new Vector3(0.5f, 0, -0.5f) }, Cells(item.transform.Find("EnterGrid")));
 
-		// Dragging onto another placement shows red and snaps back; a free spot is kept.
+		// A forced drag follows the mouse cell by cell while the button is held: onto another
+		// placement it shows red; released on a free spot, the item is kept there.
 		IClickable click = item.GetClickable();
+		Input.SetMouseButton(0, true);
 		InputManager.Inst.ForceDragObj(click, Vector2.zero);
 		Assert.True(grid.gameObject.activeSelf);
-		click.OnDragUpdate(new Vector2(4, 5));
+		PointAt(cam, 4.5f, 5.5f);
+		EngineLoop.RunFrame();
+		Assert.Equal(new Vector3(4, 0, 5), item.transform.localPosition);
 		Assert.Equal(GridColor.Green, grid.GetComponent<GridRenderer>().GetColorAtPos(0, 0));
 		Assert.Equal(GridColor.Red, grid.GetComponent<GridRenderer>().GetColorAtPos(1, 0));
-		click.OnDragEnd();
-		Assert.Equal(Vector3.zero, item.transform.localPosition);
-		click.OnDragStart(Vector2.zero);
-		click.OnDragUpdate(new Vector2(2, 3));
-		click.OnDragEnd();
+		PointAt(cam, 2.5f, 3.5f);
+		EngineLoop.RunFrame();
+		Assert.Equal(new Vector3(2, 0, 3), item.transform.localPosition);
+		Input.SetMouseButton(0, false);
+		EngineLoop.RunFrames(2);
 		Assert.Equal(new Vector2(2, 3), info.Pos);
 		Assert.False(grid.gameObject.activeSelf);
+		Assert.True(item.GetModel().transform.localEulerAngles.y > 0);
+		// An invalid drop snaps back.
+		click.OnDragStart(Vector2.zero);
+		click.OnDragUpdate(new Vector2(3, 2));
+		click.OnDragEnd();
+		Assert.Equal(new Vector3(2, 0, 3), item.transform.localPosition);
 
 		Assert.True(item.RotateClockWise());
 		Assert.Equal(90, info.Rotate);

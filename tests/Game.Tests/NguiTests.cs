@@ -400,13 +400,13 @@ public class NguiTests
             GameObject go = new GameObject("Progress");
             UISprite sprite = go.AddComponent<UISprite>();
             AnimationSpProgress anim = go.AddComponent<AnimationSpProgress>();
-            anim.StartMovie(0f, 1f, 1f, lua.GetFunction("onDone"));
+            anim.StartMovie(0f, 0.5f, 0.45f, lua.GetFunction("onDone"));
 
-            EngineLoop.RunFrames(15);
-            Assert.Equal(0.5f, sprite.fillAmount, 3);
+            EngineLoop.RunFrames(9);
+            Assert.Equal(1f / 3, sprite.fillAmount, 3);
             Assert.Equal(0.0, lua["done"]);
             EngineLoop.RunFrames(20);
-            Assert.Equal(1f, sprite.fillAmount, 3);
+            Assert.Equal(0.5f, sprite.fillAmount, 3);
             Assert.Equal(1.0, lua["done"]);
         }
         finally

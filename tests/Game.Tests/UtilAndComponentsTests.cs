@@ -93,7 +93,8 @@ public class UtilAndComponentsTests : IDisposable
             ends, notEnds = Util.EndWith('Start/Game.lua', '.lua'), Util.EndWith('Game.lua', '.txt')
             Util.AddClick(button, function(go) clicked = go end)
             ticks = 0
-            timer = Util.AddTimer(100, 0, function() ticks = ticks + 1 end)");
+            timer = Util.AddTimer(100, 0, function() ticks = ticks + 1 end)
+            first, second = Util.SendLocalNotificationWithRet(60, 'Clinic', 'Open'), Util.SendLocalNotificationWithRet(60, 'Clinic', 'Open')");
 
         Assert.Equal("900150983cd24fb0d6963f7d28e17f72", m_lua["hash"]);
         Assert.Equal(42.0, m_lua["i"]);
@@ -106,6 +107,7 @@ public class UtilAndComponentsTests : IDisposable
         Assert.Equal(1.0, m_lua["host"]);
         Assert.Equal(true, m_lua["ends"]);
         Assert.Equal(false, m_lua["notEnds"]);
+        Assert.NotEqual(m_lua["first"], m_lua["second"]);
 
         button.SendMessage("OnClick");
         Assert.Same(button, m_lua["clicked"]);
@@ -244,7 +246,9 @@ public class UtilAndComponentsTests : IDisposable
     [Fact]
     public void PanelManagerCreatesOnePanelUnderTheGuiCameraAndClosesIt()
     {
-        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
+        // The panel prefab carries a script, which the panel made from it runs.
+        GameObject prefab = AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource).LoadAsset<GameObject>("main", "MainPanel");
+        prefab.AddComponent<AnimationRotate>().RotateY = 90;
         AppFacade.Instance.AddManager<ResourceManagerAsyn>(ManagerName.ResourceAsyn);
         PanelManager panels = AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
         GameObject guiCamera = new GameObject("GuiCamera");
@@ -263,6 +267,7 @@ public class UtilAndComponentsTests : IDisposable
 
         panels.CreatePanel("Main", m_lua.GetFunction("created"));
         EngineLoop.RunFrames(2);
+        Assert.True(panel.localEulerAngles.y > 0);
         Assert.Equal(1, guiCamera.transform.childCount);
         Assert.Equal("init created", Log());
 
