@@ -6,32 +6,10 @@ public class AnimationSpProgressWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(AnimationSpProgress), typeof(UnityEngine.MonoBehaviour));
-		L.RegFunction("StartMovie", StartMovie);
 		L.RegFunction("StopMovie", StopMovie);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", ToLua.op_ToString);
 		L.EndClass();
-	}
-
-	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int StartMovie(IntPtr L)
-	{
-		try
-		{
-			ToLua.CheckArgsCount(L, 5);
-			AnimationSpProgress obj = (AnimationSpProgress)ToLua.CheckObject<AnimationSpProgress>(L, 1);
-			float start = (float)LuaDLL.luaL_checknumber(L, 2);
-			float end = (float)LuaDLL.luaL_checknumber(L, 3);
-			float time = (float)LuaDLL.luaL_checknumber(L, 4);
-			// nil is allowed: the movie then ends without a callback.
-			LuaFunction onFinish = (LuaFunction)ToLua.CheckObject<LuaFunction>(L, 5);
-			obj.StartMovie(start, end, time, onFinish);
-			return 0;
-		}
-		catch (Exception e)
-		{
-			return LuaDLL.toluaL_exception(L, e);
-		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

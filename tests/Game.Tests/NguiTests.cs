@@ -391,20 +391,19 @@ public class NguiTests
     [Fact]
     public void AnimationSpProgressFillsItsSpriteThenCallsLua()
     {
-        LuaState lua = GameLua.Start("done = 0");
+        LuaState lua = GameLua.Start("done = 0 function onDone() done = done + 1 end");
         try
         {
             GameObject go = new GameObject("Progress");
             UISprite sprite = go.AddComponent<UISprite>();
-            go.AddComponent<AnimationSpProgress>();
-            lua["go"] = go;
-            lua.DoString("go:GetComponent('AnimationSpProgress'):StartMovie(0, 1, 1, function() done = done + 1 end)");
+            AnimationSpProgress anim = go.AddComponent<AnimationSpProgress>();
+            anim.StartMovie(0f, 0.5f, 0.45f, lua.GetFunction("onDone"));
 
-            EngineLoop.RunFrames(15);
-            Assert.Equal(0.5f, sprite.fillAmount, 3);
+            EngineLoop.RunFrames(9);
+            Assert.Equal(1f / 3, sprite.fillAmount, 3);
             Assert.Equal(0.0, lua["done"]);
             EngineLoop.RunFrames(20);
-            Assert.Equal(1f, sprite.fillAmount, 3);
+            Assert.Equal(0.5f, sprite.fillAmount, 3);
             Assert.Equal(1.0, lua["done"]);
         }
         finally
