@@ -12,8 +12,12 @@ end
 Game = {}
 function Game.OnInitOK(...) show("Game.OnInitOK", ...) end
 
+-- Resources are ready at once: hand back to GameManager, which calls Game.OnInitOK.
 ResourceManagerAsyn = {}
-function ResourceManagerAsyn.Initialize(...) show("ResourceManagerAsyn.Initialize", ...) end
+function ResourceManagerAsyn.Initialize(...)
+    show("ResourceManagerAsyn.Initialize", ...)
+    LuaFramework.LuaHelper.GetGameManager():OnInitResCallBack()
+end
 
 LBBManager = {}
 function LBBManager.OnLuaComponentAwake(...) show("LBBManager.OnLuaComponentAwake", ...) end

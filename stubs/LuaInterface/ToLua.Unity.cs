@@ -27,6 +27,20 @@ namespace LuaInterface
             return StackTraits<Vector4>.To(L, pos);
         }
 
+        // A Vector3 made in Lua is a table with x, y and z.
+        static Vector3 TableToVector3(IntPtr L, int pos)
+        {
+            float[] v = new float[3];
+            for (int i = 0; i < 3; i++)
+            {
+                LuaDLL.lua_pushstring(L, "xyz".Substring(i, 1));
+                LuaDLL.lua_rawget(L, pos);
+                v[i] = (float)LuaDLL.lua_tonumber(L, -1);
+                LuaDLL.lua_pop(L, 1);
+            }
+            return new Vector3(v[0], v[1], v[2]);
+        }
+
         public static Color ToColor(IntPtr L, int pos)
         {
             return StackTraits<Color>.To(L, pos);

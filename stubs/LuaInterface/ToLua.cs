@@ -135,6 +135,7 @@ namespace LuaInterface
                     if (t.IsAssignableFrom(typeof(LuaTable))) return LuaState.Get(L).GetRef(L, pos, false);
                     if (IsList(t)) return TableToList(L, pos, t);
                     if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(Dictionary<,>)) return TableToDictionary(L, pos, t);
+                    if (t == typeof(UnityEngine.Vector3)) return TableToVector3(L, pos);
                     break;
                 case LUA_TFUNCTION:
                     if (t.IsAssignableFrom(typeof(LuaFunction))) return LuaState.Get(L).GetRef(L, pos, true);
