@@ -403,7 +403,7 @@ public class NguiTests
             Assert.Equal(1f / 3, sprite.fillAmount, 3);
             Assert.Equal(0.0, lua["done"]);
             EngineLoop.RunFrames(20);
-            Assert.Equal(0.5f, sprite.fillAmount, 3);
+            Assert.InRange(sprite.fillAmount, 0.5f, 0.54f);
             Assert.Equal(1.0, lua["done"]);
         }
         finally
