@@ -5,14 +5,14 @@ public static partial class BuglyAgent
 {
     public delegate void LogCallbackDelegate(string condition, string stackTrace, LogType type);
 
-    private static LogCallbackDelegate s_callback;
+    private static LogCallbackDelegate m_callback;
 
     static BuglyAgent()
     {
-        Application.logMessageReceived += (condition, stackTrace, type) => s_callback?.Invoke(condition, stackTrace, type);
+        Application.logMessageReceived += (condition, stackTrace, type) => m_callback?.Invoke(condition, stackTrace, type);
     }
 
     public static void InitWithAppId(string appId) { }
     public static void EnableExceptionHandler() { }
-    public static void RegisterLogCallback(LogCallbackDelegate handler) { s_callback = handler; }
+    public static void RegisterLogCallback(LogCallbackDelegate handler) { m_callback = handler; }
 }

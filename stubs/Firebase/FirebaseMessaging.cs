@@ -27,12 +27,12 @@ namespace Firebase.Messaging
 
     public static class FirebaseMessaging
     {
-        static readonly string s_token = Guid.NewGuid().ToString("N");
+        static readonly string m_token = Guid.NewGuid().ToString("N");
 
         // The token is known from start-up, so each listener is told it when it is added.
         public static event EventHandler<TokenReceivedEventArgs> TokenReceived
         {
-            add { value(null, new TokenReceivedEventArgs { Token = s_token }); }
+            add { value(null, new TokenReceivedEventArgs { Token = m_token }); }
             remove { }
         }
 

@@ -47,8 +47,8 @@ namespace GoogleMobileAds.Api
         /// <summary>Set by a test: the viewer closes the ad before the reward.</summary>
         public static bool CloseWithoutReward;
 
-        static RewardBasedVideoAd s_instance;
-        static AdDispatcher s_dispatcher;
+        static RewardBasedVideoAd m_instance;
+        static AdDispatcher m_dispatcher;
         bool m_loaded;
 
         public event EventHandler<EventArgs> OnAdLoaded;
@@ -64,14 +64,14 @@ namespace GoogleMobileAds.Api
         {
             get
             {
-                if (s_dispatcher == null)
+                if (m_dispatcher == null)
                 {
                     GameObject go = new GameObject("GoogleMobileAdsDispatcher");
                     UnityEngine.Object.DontDestroyOnLoad(go);
-                    s_dispatcher = go.AddComponent<AdDispatcher>();
-                    s_instance = new RewardBasedVideoAd();
+                    m_dispatcher = go.AddComponent<AdDispatcher>();
+                    m_instance = new RewardBasedVideoAd();
                 }
-                return s_instance;
+                return m_instance;
             }
         }
 
@@ -79,7 +79,7 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request, string adUnitId)
         {
-            s_dispatcher.Pending.Enqueue(() =>
+            m_dispatcher.Pending.Enqueue(() =>
             {
                 if (FailToLoad)
                 {
@@ -96,7 +96,7 @@ namespace GoogleMobileAds.Api
             if (!m_loaded)
                 return;
             m_loaded = false;
-            s_dispatcher.Pending.Enqueue(() =>
+            m_dispatcher.Pending.Enqueue(() =>
             {
                 OnAdOpening?.Invoke(this, EventArgs.Empty);
                 OnAdStarted?.Invoke(this, EventArgs.Empty);

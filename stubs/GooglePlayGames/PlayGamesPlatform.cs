@@ -33,12 +33,12 @@ namespace GooglePlayGames
             }
         }
 
-        static PlayGamesPlatform s_instance;
-        static SignInDispatcher s_dispatcher;
+        static PlayGamesPlatform m_instance;
+        static SignInDispatcher m_dispatcher;
 
         public static bool DebugLogEnabled;
 
-        public static PlayGamesPlatform Instance { get { return s_instance ?? (s_instance = new PlayGamesPlatform()); } }
+        public static PlayGamesPlatform Instance { get { return m_instance ?? (m_instance = new PlayGamesPlatform()); } }
 
         public static void InitializeInstance(PlayGamesClientConfiguration configuration) { }
 
@@ -55,13 +55,13 @@ namespace GooglePlayGames
 
         public void Authenticate(Action<bool, string> callback)
         {
-            if (s_dispatcher == null)
+            if (m_dispatcher == null)
             {
                 GameObject go = new GameObject("PlayGamesSignIn");
                 UnityEngine.Object.DontDestroyOnLoad(go);
-                s_dispatcher = go.AddComponent<SignInDispatcher>();
+                m_dispatcher = go.AddComponent<SignInDispatcher>();
             }
-            s_dispatcher.Pending.Enqueue(() =>
+            m_dispatcher.Pending.Enqueue(() =>
             {
                 authenticated = true;
                 if (DebugLogEnabled)

@@ -96,9 +96,9 @@ return rt";
             public int GetHashCode(object o) { return o is Enum ? o.GetHashCode() : RuntimeHelpers.GetHashCode(o); }
         }
 
-        static readonly Dictionary<IntPtr, LuaState> s_states = new Dictionary<IntPtr, LuaState>();
-        static readonly LuaCSFunction s_dispatch = Dispatch;
-        static readonly IntPtr s_dispatchPtr = Marshal.GetFunctionPointerForDelegate(s_dispatch);
+        static readonly Dictionary<IntPtr, LuaState> m_states = new Dictionary<IntPtr, LuaState>();
+        static readonly LuaCSFunction m_dispatch = Dispatch;
+        static readonly IntPtr m_dispatchPtr = Marshal.GetFunctionPointerForDelegate(m_dispatch);
 
         public IntPtr L;
         readonly List<LuaCSFunction> m_funcs = new List<LuaCSFunction>();
@@ -120,7 +120,7 @@ return rt";
         {
             L = luaL_newstate();
             luaL_openlibs(L);
-            s_states[L] = this;
+            m_states[L] = this;
             lua_pushstring(L, "cs.state");
             lua_pushlightuserdata(L, L);
             lua_rawset(L, LUA_REGISTRYINDEX);
@@ -149,12 +149,12 @@ return rt";
         public static LuaState Get(IntPtr L)
         {
             LuaState s;
-            if (s_states.TryGetValue(L, out s)) return s;
+            if (m_states.TryGetValue(L, out s)) return s;
             lua_pushstring(L, "cs.state");
             lua_rawget(L, LUA_REGISTRYINDEX);
             IntPtr main = lua_touserdata(L, -1);
             lua_pop(L, 1);
-            s_states.TryGetValue(main, out s);
+            m_states.TryGetValue(main, out s);
             return s;
         }
 
@@ -304,7 +304,7 @@ return rt";
         {
             if (L == IntPtr.Zero) return;
             lua_close(L);
-            s_states.Remove(L);
+            m_states.Remove(L);
             L = IntPtr.Zero;
             foreach (LuaBaseRef r in m_refs.Values) r.m_ref = 0;
             m_refs.Clear();
@@ -453,7 +453,7 @@ return rt";
         {
             m_funcs.Add(f);
             lua_pushnumber(L, m_funcs.Count - 1);
-            lua_pushcclosure(L, s_dispatchPtr, 1);
+            lua_pushcclosure(L, m_dispatchPtr, 1);
             if (!trampoline) return;
             PushRt("wrap");
             lua_insert(L, -2);

@@ -8,12 +8,12 @@ namespace LuaInterface
 {
     public static partial class ToLua
     {
-        static readonly string[] s_typeNames = { "no value", "nil", "boolean", "userdata", "number", "string", "table", "function", "userdata", "thread" };
+        static readonly string[] m_typeNames = { "no value", "nil", "boolean", "userdata", "number", "string", "table", "function", "userdata", "thread" };
 
         internal static LuaException ArgError(IntPtr L, int pos, string expected)
         {
             object o = lua_type(L, pos) == LUA_TUSERDATA ? ToObject(L, pos) : null;
-            string got = o != null ? LuaMisc.GetTypeName(o.GetType()) : s_typeNames[lua_type(L, pos) + 1];
+            string got = o != null ? LuaMisc.GetTypeName(o.GetType()) : m_typeNames[lua_type(L, pos) + 1];
             return new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", pos, expected, got));
         }
 

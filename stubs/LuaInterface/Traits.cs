@@ -7,18 +7,18 @@ namespace LuaInterface
 {
     public static class TypeChecker
     {
-        static readonly Dictionary<Type, DelegateFactory.DelegateCreate> s_creators = new Dictionary<Type, DelegateFactory.DelegateCreate>();
+        static readonly Dictionary<Type, DelegateFactory.DelegateCreate> m_creators = new Dictionary<Type, DelegateFactory.DelegateCreate>();
 
         internal static void AddCreator(Type t, DelegateFactory.DelegateCreate create)
         {
-            s_creators[t] = create;
+            m_creators[t] = create;
         }
 
         // One wrapper per Lua function (cached on the state), so the same function gives equal delegates.
         internal static Delegate CreateDelegate(Type t, LuaFunction func)
         {
             DelegateFactory.DelegateCreate create;
-            if (!s_creators.TryGetValue(t, out create)) throw new LuaException(string.Format("Delegate {0} not register", LuaMisc.GetTypeName(t)));
+            if (!m_creators.TryGetValue(t, out create)) throw new LuaException(string.Format("Delegate {0} not register", LuaMisc.GetTypeName(t)));
             LuaState state = func.GetLuaState();
             LuaDelegate target = state.GetLuaDelegate(func);
             Delegate d = target != null && target.method != null ? Delegate.CreateDelegate(t, target, target.method, false) : null;

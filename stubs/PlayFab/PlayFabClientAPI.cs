@@ -40,35 +40,35 @@ namespace PlayFab
             }
         }
 
-        static readonly Dictionary<string, Player> s_players = new Dictionary<string, Player>();
-        static readonly Dictionary<string, string> s_accounts = new Dictionary<string, string>();
-        static readonly Dictionary<string, Group> s_groups = new Dictionary<string, Group>();
-        static readonly JsonSerializerOptions s_json = new JsonSerializerOptions { IncludeFields = true, DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull };
-        static PlayFabHttp s_http;
-        static Player s_current;
+        static readonly Dictionary<string, Player> m_players = new Dictionary<string, Player>();
+        static readonly Dictionary<string, string> m_accounts = new Dictionary<string, string>();
+        static readonly Dictionary<string, Group> m_groups = new Dictionary<string, Group>();
+        static readonly JsonSerializerOptions m_json = new JsonSerializerOptions { IncludeFields = true, DefaultIgnoreCondition = System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingNull };
+        static PlayFabHttp m_http;
+        static Player m_current;
 
         /// <summary>Title data as set on the backend (empty unless a test fills it).</summary>
         public static readonly Dictionary<string, string> TitleData = new Dictionary<string, string>();
         /// <summary>Billing: the store's verdict on a validation request; unset (the default), every receipt is unpaid. Only tests set it.</summary>
         public static Func<object, bool> ReceiptVerdict;
 
-        public static bool IsClientLoggedIn() { return s_current != null; }
-        public static void ForgetAllCredentials() { s_current = null; }
+        public static bool IsClientLoggedIn() { return m_current != null; }
+        public static void ForgetAllCredentials() { m_current = null; }
 
         static void Send<T>(string api, bool needsLogin, Func<T> work, Action<T> resultCallback, Action<PlayFabError> errorCallback, object customData) where T : PlayFabResultCommon
         {
-            if (s_http == null)
+            if (m_http == null)
             {
                 GameObject go = new GameObject("PlayFabHttp");
                 UnityEngine.Object.DontDestroyOnLoad(go);
-                s_http = go.AddComponent<PlayFabHttp>();
+                m_http = go.AddComponent<PlayFabHttp>();
             }
-            s_http.Pending.Enqueue(() =>
+            m_http.Pending.Enqueue(() =>
             {
                 T result;
                 try
                 {
-                    if (needsLogin && s_current == null)
+                    if (needsLogin && m_current == null)
                         throw new Fail(PlayFabErrorCode.NotAuthenticated, "Must be logged in to call this method");
                     result = work();
                 }
@@ -78,7 +78,7 @@ namespace PlayFab
                     return;
                 }
                 result.CustomData = customData;
-                result.JsonResponse = JsonSerializer.Serialize(result, result.GetType(), s_json);
+                result.JsonResponse = JsonSerializer.Serialize(result, result.GetType(), m_json);
                 resultCallback?.Invoke(result);
             });
         }
@@ -87,47 +87,47 @@ namespace PlayFab
         {
             string key = kind + ":" + id;
             bool created = false;
-            if (!s_accounts.TryGetValue(key, out string playFabId))
+            if (!m_accounts.TryGetValue(key, out string playFabId))
             {
                 if (!create)
                     throw new Fail(PlayFabErrorCode.AccountNotFound, "User not found");
-                playFabId = (s_players.Count + 1).ToString("X16");
-                s_players[playFabId] = new Player { Id = playFabId };
-                s_accounts[key] = playFabId;
+                playFabId = (m_players.Count + 1).ToString("X16");
+                m_players[playFabId] = new Player { Id = playFabId };
+                m_accounts[key] = playFabId;
                 created = true;
             }
-            s_current = s_players[playFabId];
+            m_current = m_players[playFabId];
             return new LoginResult
             {
                 PlayFabId = playFabId,
                 SessionTicket = playFabId + "-" + Guid.NewGuid().ToString("N"),
                 NewlyCreated = created,
                 // The profile comes back only when the login asks for it with profile constraints.
-                InfoResultPayload = info != null && info.ProfileConstraints != null ? new GetPlayerCombinedInfoResultPayload { PlayerProfile = Profile(s_current) } : null,
+                InfoResultPayload = info != null && info.ProfileConstraints != null ? new GetPlayerCombinedInfoResultPayload { PlayerProfile = Profile(m_current) } : null,
             };
         }
 
         static T Link<T>(string kind, string id, bool force) where T : PlayFabResultCommon, new()
         {
             string key = kind + ":" + id;
-            if (s_accounts.TryGetValue(key, out string owner) && owner != s_current.Id && !force)
+            if (m_accounts.TryGetValue(key, out string owner) && owner != m_current.Id && !force)
                 throw new Fail(PlayFabErrorCode.LinkedAccountAlreadyClaimed, "Account already linked to another player");
-            s_accounts[key] = s_current.Id;
+            m_accounts[key] = m_current.Id;
             return new T();
         }
 
         static T Unlink<T>(string kind) where T : PlayFabResultCommon, new()
         {
-            foreach (string key in s_accounts.Where(a => a.Key.StartsWith(kind + ":") && a.Value == s_current.Id).Select(a => a.Key).ToList())
-                s_accounts.Remove(key);
+            foreach (string key in m_accounts.Where(a => a.Key.StartsWith(kind + ":") && a.Value == m_current.Id).Select(a => a.Key).ToList())
+                m_accounts.Remove(key);
             return new T();
         }
 
         static Player Find(string playFabId)
         {
             if (playFabId == null)
-                return s_current;
-            if (!s_players.TryGetValue(playFabId, out Player p))
+                return m_current;
+            if (!m_players.TryGetValue(playFabId, out Player p))
                 throw new Fail(PlayFabErrorCode.AccountNotFound, "User not found");
             return p;
         }
@@ -177,7 +177,7 @@ namespace PlayFab
         { Send("GetPlayerProfile", true, () => new GetPlayerProfileResult { PlayerProfile = Profile(Find(request.PlayFabId)) }, resultCallback, errorCallback, customData); }
 
         public static void UpdateAvatarUrl(UpdateAvatarUrlRequest request, Action<EmptyResponse> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("UpdateAvatarUrl", true, () => { s_current.Avatar = request.ImageUrl; return new EmptyResponse(); }, resultCallback, errorCallback, customData); }
+        { Send("UpdateAvatarUrl", true, () => { m_current.Avatar = request.ImageUrl; return new EmptyResponse(); }, resultCallback, errorCallback, customData); }
 
         public static void UpdateUserTitleDisplayName(UpdateUserTitleDisplayNameRequest request, Action<UpdateUserTitleDisplayNameResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
         {
@@ -185,7 +185,7 @@ namespace PlayFab
             {
                 if (string.IsNullOrEmpty(request.DisplayName))
                     throw new Fail(PlayFabErrorCode.InvalidParams, "DisplayName is required");
-                s_current.Name = request.DisplayName;
+                m_current.Name = request.DisplayName;
                 return new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName };
             }, resultCallback, errorCallback, customData);
         }
@@ -207,8 +207,8 @@ namespace PlayFab
         {
             Send("UpdateUserData", true, () =>
             {
-                Apply(s_current.Data, request.Data, request.KeysToRemove, v => v);
-                return new UpdateUserDataResult { DataVersion = ++s_current.DataVersion };
+                Apply(m_current.Data, request.Data, request.KeysToRemove, v => v);
+                return new UpdateUserDataResult { DataVersion = ++m_current.DataVersion };
             }, resultCallback, errorCallback, customData);
         }
 
@@ -216,7 +216,7 @@ namespace PlayFab
         {
             Send("GetSharedGroupData", true, () =>
             {
-                if (!s_groups.TryGetValue(request.SharedGroupId ?? "", out Group g))
+                if (!m_groups.TryGetValue(request.SharedGroupId ?? "", out Group g))
                     throw new Fail(PlayFabErrorCode.SharedGroupNotFound, "SharedGroup not found");
                 return new GetSharedGroupDataResult
                 {
@@ -232,11 +232,11 @@ namespace PlayFab
             {
                 if (string.IsNullOrEmpty(request.SharedGroupId))
                     throw new Fail(PlayFabErrorCode.InvalidParams, "SharedGroupId is required");
-                if (!s_groups.TryGetValue(request.SharedGroupId, out Group g))
-                    s_groups[request.SharedGroupId] = g = new Group();
-                if (!g.Members.Contains(s_current.Id))
-                    g.Members.Add(s_current.Id);
-                Apply(g.Data, request.Data, request.KeysToRemove, v => new SharedGroupDataRecord { Value = v, LastUpdatedBy = s_current.Id });
+                if (!m_groups.TryGetValue(request.SharedGroupId, out Group g))
+                    m_groups[request.SharedGroupId] = g = new Group();
+                if (!g.Members.Contains(m_current.Id))
+                    g.Members.Add(m_current.Id);
+                Apply(g.Data, request.Data, request.KeysToRemove, v => new SharedGroupDataRecord { Value = v, LastUpdatedBy = m_current.Id });
                 return new UpdateSharedGroupDataResult();
             }, resultCallback, errorCallback, customData);
         }
@@ -246,21 +246,21 @@ namespace PlayFab
             Send("AddFriend", true, () =>
             {
                 Player friend = Find(request.FriendPlayFabId ?? "");
-                bool created = !s_current.Friends.Contains(friend.Id);
+                bool created = !m_current.Friends.Contains(friend.Id);
                 if (created)
-                    s_current.Friends.Add(friend.Id);
+                    m_current.Friends.Add(friend.Id);
                 return new AddFriendResult { Created = created };
             }, resultCallback, errorCallback, customData);
         }
 
         public static void RemoveFriend(RemoveFriendRequest request, Action<RemoveFriendResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
-        { Send("RemoveFriend", true, () => { s_current.Friends.Remove(request.FriendPlayFabId); return new RemoveFriendResult(); }, resultCallback, errorCallback, customData); }
+        { Send("RemoveFriend", true, () => { m_current.Friends.Remove(request.FriendPlayFabId); return new RemoveFriendResult(); }, resultCallback, errorCallback, customData); }
 
         public static void GetFriendsList(GetFriendsListRequest request, Action<GetFriendsListResult> resultCallback, Action<PlayFabError> errorCallback, object customData = null)
         {
             Send("GetFriendsList", true, () => new GetFriendsListResult
             {
-                Friends = s_current.Friends.Select(id => s_players[id]).Select(p => new FriendInfo { FriendPlayFabId = p.Id, TitleDisplayName = p.Name, Profile = Profile(p) }).ToList(),
+                Friends = m_current.Friends.Select(id => m_players[id]).Select(p => new FriendInfo { FriendPlayFabId = p.Id, TitleDisplayName = p.Name, Profile = Profile(p) }).ToList(),
             }, resultCallback, errorCallback, customData);
         }
 
@@ -268,7 +268,7 @@ namespace PlayFab
         {
             Send("GetFriendLeaderboard", true, () =>
             {
-                var rows = s_current.Friends.Select(id => s_players[id]).Append(s_current)
+                var rows = m_current.Friends.Select(id => m_players[id]).Append(m_current)
                     .Where(p => p.Stats.ContainsKey(request.StatisticName ?? ""))
                     .OrderByDescending(p => p.Stats[request.StatisticName]).ToList();
                 return new GetLeaderboardResult
@@ -284,7 +284,7 @@ namespace PlayFab
             Send("UpdatePlayerStatistics", true, () =>
             {
                 foreach (StatisticUpdate s in request.Statistics)
-                    s_current.Stats[s.StatisticName] = s.Value;
+                    m_current.Stats[s.StatisticName] = s.Value;
                 return new UpdatePlayerStatisticsResult();
             }, resultCallback, errorCallback, customData);
         }

@@ -20,7 +20,7 @@ namespace UnityEngine
         public static event LogCallback logMessageReceived;
         public static event LogCallback logMessageReceivedThreaded;
 
-        private static bool? s_isMobile;
+        private static bool? m_isMobile;
 
         public static string streamingAssetsPath { get; set; } = FromEnv("GAME_STREAMING_ASSETS", "StreamingAssets");
         public static string persistentDataPath { get; set; } = FromEnv("GAME_PERSISTENT_DATA", "PersistentData");
@@ -28,8 +28,8 @@ namespace UnityEngine
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isMobilePlatform
         {
-            get { return s_isMobile ?? (platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer); }
-            set { s_isMobile = value; }
+            get { return m_isMobile ?? (platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer); }
+            set { m_isMobile = value; }
         }
         public static bool isPlaying { get; set; } = true;
         public static int targetFrameRate { get; set; } = -1;
@@ -68,8 +68,8 @@ namespace UnityEngine
         public static int width { get; set; } = 1280;
         public static int height { get; set; } = 720;
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        private static Rect? s_safeArea;
-        public static Rect safeArea { get { return s_safeArea ?? new Rect(0f, 0f, width, height); } set { s_safeArea = value; } }
+        private static Rect? m_safeArea;
+        public static Rect safeArea { get { return m_safeArea ?? new Rect(0f, 0f, width, height); } set { m_safeArea = value; } }
     }
 
     public static partial class SleepTimeout
@@ -80,20 +80,20 @@ namespace UnityEngine
 
     public static partial class SystemInfo
     {
-        private static string s_id;
+        private static string m_id;
 
         public static string deviceUniqueIdentifier
         {
             get
             {
-                if (s_id == null)
+                if (m_id == null)
                 {
                     byte[] h = MD5.HashData(Encoding.UTF8.GetBytes(Environment.MachineName));
-                    s_id = BitConverter.ToString(h).Replace("-", string.Empty).ToLowerInvariant();
+                    m_id = BitConverter.ToString(h).Replace("-", string.Empty).ToLowerInvariant();
                 }
-                return s_id;
+                return m_id;
             }
-            set { s_id = value; }
+            set { m_id = value; }
         }
     }
 }

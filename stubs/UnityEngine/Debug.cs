@@ -75,7 +75,7 @@ namespace UnityEngine
     // The engine's own handler: every line goes to stdout with its type and to Application's log events.
     internal sealed class DebugLogHandler : ILogHandler
     {
-        private static readonly object s_lock = new object();
+        private static readonly object m_lock = new object();
 
         public void LogFormat(LogType logType, Object context, string format, params object[] args)
         {
@@ -91,7 +91,7 @@ namespace UnityEngine
 
         private static void Write(string condition, string stackTrace, LogType type)
         {
-            lock (s_lock)
+            lock (m_lock)
             {
                 Console.Out.WriteLine("[" + type + "] " + condition);
                 if (type == LogType.Exception)
@@ -103,13 +103,13 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-        private static readonly ILogger s_Logger = new Logger(new DebugLogHandler());
+        private static readonly ILogger m_Logger = new Logger(new DebugLogHandler());
 
-        public static ILogger unityLogger { get { return s_Logger; } }
+        public static ILogger unityLogger { get { return m_Logger; } }
 
-        public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
-        public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
-        public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
-        public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
+        public static void Log(object message) { m_Logger.Log(LogType.Log, message); }
+        public static void LogWarning(object message) { m_Logger.Log(LogType.Warning, message); }
+        public static void LogError(object message) { m_Logger.Log(LogType.Error, message); }
+        public static void LogException(Exception exception) { m_Logger.LogException(exception, null); }
     }
 }

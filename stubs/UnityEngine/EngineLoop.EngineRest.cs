@@ -11,18 +11,18 @@ namespace UnityEngine
 
     public static partial class EngineLoop
     {
-        static readonly List<Behaviour> s_parts = new List<Behaviour>();
+        static readonly List<Behaviour> m_parts = new List<Behaviour>();
 
         internal static void AddPart(Behaviour part)
         {
-            s_parts.Add(part);
+            m_parts.Add(part);
         }
 
         // Called by RunFrame after Update: steps each enabled engine component on an active object.
         internal static void UpdateEngineParts()
         {
-            s_parts.RemoveAll(p => p == null);
-            foreach (Behaviour p in s_parts.ToArray())
+            m_parts.RemoveAll(p => p == null);
+            foreach (Behaviour p in m_parts.ToArray())
             {
                 if (p != null && p.isActiveAndEnabled) ((IFrameUpdate)p).FrameUpdate();
             }
@@ -30,7 +30,7 @@ namespace UnityEngine
 
         static partial void ResetRest()
         {
-            s_parts.Clear();
+            m_parts.Clear();
             Input.ResetState();
             GUI.ClickedButton = null;
         }

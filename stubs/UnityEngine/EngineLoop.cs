@@ -11,28 +11,28 @@ namespace UnityEngine
         public static float FrameTime = 1f / 30f;
         public static bool QuitRequested { get; internal set; }
 
-        private static readonly List<GameObject> s_gameObjects = new List<GameObject>();
-        private static readonly List<MonoBehaviour> s_behaviours = new List<MonoBehaviour>();
-        private static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
-        private static readonly List<KeyValuePair<Object, float>> s_destroys = new List<KeyValuePair<Object, float>>();
-        private static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> s_messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
-        private static bool s_inFrame;
-        private static bool s_endOfFrame;
+        private static readonly List<GameObject> m_gameObjects = new List<GameObject>();
+        private static readonly List<MonoBehaviour> m_behaviours = new List<MonoBehaviour>();
+        private static readonly List<Coroutine> m_coroutines = new List<Coroutine>();
+        private static readonly List<KeyValuePair<Object, float>> m_destroys = new List<KeyValuePair<Object, float>>();
+        private static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> m_messages = new Dictionary<KeyValuePair<Type, string>, MethodInfo>();
+        private static bool m_inFrame;
+        private static bool m_endOfFrame;
 
-        internal static List<GameObject> GameObjects { get { return s_gameObjects; } }
-        internal static List<Coroutine> Coroutines { get { return s_coroutines; } }
-        internal static void Register(GameObject go) { s_gameObjects.Add(go); }
-        internal static void Unregister(GameObject go) { s_gameObjects.Remove(go); }
-        internal static void Register(MonoBehaviour mb) { s_behaviours.Add(mb); }
-        internal static void ScheduleDestroy(Object obj, float delay) { s_destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + delay)); }
+        internal static List<GameObject> GameObjects { get { return m_gameObjects; } }
+        internal static List<Coroutine> Coroutines { get { return m_coroutines; } }
+        internal static void Register(GameObject go) { m_gameObjects.Add(go); }
+        internal static void Unregister(GameObject go) { m_gameObjects.Remove(go); }
+        internal static void Register(MonoBehaviour mb) { m_behaviours.Add(mb); }
+        internal static void ScheduleDestroy(Object obj, float delay) { m_destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + delay)); }
 
         // One frame in Unity's order: Start, Update, engine parts, coroutines, LateUpdate, OnGUI, end-of-frame waits, deferred Destroy.
         public static void RunFrame()
         {
-            s_inFrame = true;
+            m_inFrame = true;
             Time.Advance(FrameTime);
-            s_behaviours.RemoveAll(b => b.m_destroyed);
-            MonoBehaviour[] all = s_behaviours.ToArray();
+            m_behaviours.RemoveAll(b => b.m_destroyed);
+            MonoBehaviour[] all = m_behaviours.ToArray();
             foreach (MonoBehaviour b in all)
                 if (b.m_live && !b.m_started && !b.m_destroyed)
                 {
@@ -44,16 +44,16 @@ namespace UnityEngine
             StepCoroutines(false);
             SendLive(all, "LateUpdate");
             SendLive(all, "OnGUI");
-            s_endOfFrame = true;
+            m_endOfFrame = true;
             StepCoroutines(true);
-            s_endOfFrame = false;
-            foreach (KeyValuePair<Object, float> d in s_destroys.ToArray())
+            m_endOfFrame = false;
+            foreach (KeyValuePair<Object, float> d in m_destroys.ToArray())
                 if (d.Value <= Time.time)
                 {
-                    s_destroys.Remove(d);
+                    m_destroys.Remove(d);
                     Object.DestroyImmediate(d.Key);
                 }
-            s_inFrame = false;
+            m_inFrame = false;
         }
 
         public static void RunFrames(int n)
@@ -65,14 +65,14 @@ namespace UnityEngine
         // Destroys every object now and clears the engine's static state (for tests).
         public static void Reset()
         {
-            foreach (GameObject go in s_gameObjects.ToArray())
+            foreach (GameObject go in m_gameObjects.ToArray())
                 if (go.transform.parent == null)
                     Object.DestroyImmediate(go);
-            s_gameObjects.Clear();
-            s_behaviours.Clear();
-            s_coroutines.Clear();
-            s_destroys.Clear();
-            s_inFrame = s_endOfFrame = false;
+            m_gameObjects.Clear();
+            m_behaviours.Clear();
+            m_coroutines.Clear();
+            m_destroys.Clear();
+            m_inFrame = m_endOfFrame = false;
             QuitRequested = false;
             FrameTime = 1f / 30f;
             Time.Reset();
@@ -85,7 +85,7 @@ namespace UnityEngine
         // OnApplicationPause/Focus/Quit and the like, to every script of an active object.
         public static void SendApplicationMessage(string name, object arg = null)
         {
-            foreach (MonoBehaviour b in s_behaviours.ToArray())
+            foreach (MonoBehaviour b in m_behaviours.ToArray())
                 if (b.m_awoken && !b.m_destroyed && b.gameObject.activeInHierarchy)
                     Send(b, name, arg, arg != null);
         }
@@ -101,13 +101,13 @@ namespace UnityEngine
         {
             KeyValuePair<Type, string> key = new KeyValuePair<Type, string>(type, name);
             MethodInfo found;
-            if (s_messages.TryGetValue(key, out found))
+            if (m_messages.TryGetValue(key, out found))
                 return found;
             for (Type t = type; found == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     if (m.Name == name && m.GetParameters().Length <= 1 && (found == null || m.GetParameters().Length == 0))
                         found = m;
-            s_messages[key] = found;
+            m_messages[key] = found;
             return found;
         }
 
@@ -137,21 +137,21 @@ namespace UnityEngine
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             Coroutine c = new Coroutine(owner, routine);
-            s_coroutines.Add(c);
+            m_coroutines.Add(c);
             Advance(c);
             return c;
         }
 
         private static void StepCoroutines(bool endOfFrame)
         {
-            foreach (Coroutine c in s_coroutines.ToArray())
+            foreach (Coroutine c in m_coroutines.ToArray())
             {
                 if (Object.IsNull(c.m_owner))
                     c.m_done = true;
                 if (!c.m_done && Ready(c, endOfFrame))
                     Advance(c);
             }
-            s_coroutines.RemoveAll(c => c.m_done);
+            m_coroutines.RemoveAll(c => c.m_done);
         }
 
         private static bool Ready(Coroutine c, bool endOfFrame)
@@ -202,7 +202,7 @@ namespace UnityEngine
                 }
                 c.m_wait = y;
                 c.m_frame = Time.frameCount;
-                if (y is WaitForEndOfFrame && s_inFrame && !s_endOfFrame)
+                if (y is WaitForEndOfFrame && m_inFrame && !m_endOfFrame)
                     c.m_frame--;
                 if (y is WaitForSeconds s)
                     c.m_resumeAt = Time.time + s.m_Seconds;

@@ -42,11 +42,11 @@ namespace UnityEngine
         }
 
         // Sends Awake/OnEnable/OnDisable to the behaviours of this hierarchy whose state changed.
-        internal static int s_building;
+        internal static int m_building;
 
         internal void RefreshTree()
         {
-            if (s_building > 0)
+            if (m_building > 0)
                 return;
             foreach (Component c in m_components.ToArray())
                 if (c is MonoBehaviour mb)

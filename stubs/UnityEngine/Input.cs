@@ -22,36 +22,36 @@ namespace UnityEngine
     // (set during a frame, until the end of the next one).
     public partial class Input
     {
-        static HashSet<KeyCode> s_held = new HashSet<KeyCode>();
-        static Dictionary<KeyCode, int> s_down = new Dictionary<KeyCode, int>();
-        static Dictionary<KeyCode, int> s_up = new Dictionary<KeyCode, int>();
-        static Touch[] s_touches = new Touch[0];
+        static HashSet<KeyCode> m_held = new HashSet<KeyCode>();
+        static Dictionary<KeyCode, int> m_down = new Dictionary<KeyCode, int>();
+        static Dictionary<KeyCode, int> m_up = new Dictionary<KeyCode, int>();
+        static Touch[] m_touches = new Touch[0];
 
         public static Vector3 mousePosition { get; set; }
 
         public static Touch[] touches
         {
-            get { return (Touch[])s_touches.Clone(); }
-            set { s_touches = value == null ? new Touch[0] : (Touch[])value.Clone(); }
+            get { return (Touch[])m_touches.Clone(); }
+            set { m_touches = value == null ? new Touch[0] : (Touch[])value.Clone(); }
         }
 
-        public static int touchCount { get { return s_touches.Length; } }
+        public static int touchCount { get { return m_touches.Length; } }
 
         public static Touch GetTouch(int index)
         {
-            return s_touches[index];
+            return m_touches[index];
         }
 
         public static void SetKey(KeyCode key, bool down)
         {
-            if (down == s_held.Contains(key)) return;
-            if (down) s_held.Add(key); else s_held.Remove(key);
-            (down ? s_down : s_up)[key] = Time.frameCount + 1;
+            if (down == m_held.Contains(key)) return;
+            if (down) m_held.Add(key); else m_held.Remove(key);
+            (down ? m_down : m_up)[key] = Time.frameCount + 1;
         }
 
-        public static bool GetKey(KeyCode key) { return s_held.Contains(key); }
-        public static bool GetKeyDown(KeyCode key) { return Edge(s_down, key); }
-        public static bool GetKeyUp(KeyCode key) { return Edge(s_up, key); }
+        public static bool GetKey(KeyCode key) { return m_held.Contains(key); }
+        public static bool GetKeyDown(KeyCode key) { return Edge(m_down, key); }
+        public static bool GetKeyUp(KeyCode key) { return Edge(m_up, key); }
 
         static bool Edge(Dictionary<KeyCode, int> edges, KeyCode key)
         {
@@ -67,10 +67,10 @@ namespace UnityEngine
 
         internal static void ResetState()
         {
-            s_held.Clear();
-            s_down.Clear();
-            s_up.Clear();
-            s_touches = new Touch[0];
+            m_held.Clear();
+            m_down.Clear();
+            m_up.Clear();
+            m_touches = new Touch[0];
             mousePosition = Vector3.zero;
         }
     }

@@ -5,8 +5,8 @@ namespace UnityEngine
 {
     public static partial class JsonUtility
     {
-        private static readonly JsonSerializerOptions s_options = new JsonSerializerOptions { IncludeFields = true };
+        private static readonly JsonSerializerOptions m_options = new JsonSerializerOptions { IncludeFields = true };
 
-        public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, s_options); }
+        public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, m_options); }
     }
 }

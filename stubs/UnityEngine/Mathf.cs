@@ -49,9 +49,9 @@ namespace UnityEngine
 
     public static partial class Random
     {
-        private static System.Random s_random = new System.Random();
+        private static System.Random m_random = new System.Random();
 
         // Float range includes max; int range excludes it, as in Unity.
-        public static float Range(float min, float max) { return min + (max - min) * (float)s_random.NextDouble(); }
+        public static float Range(float min, float max) { return min + (max - min) * (float)m_random.NextDouble(); }
     }
 }

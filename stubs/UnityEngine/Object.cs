@@ -16,8 +16,8 @@ namespace UnityEngine
 
     public partial class Object
     {
-        private static int s_nextId;
-        private int m_instanceId = System.Threading.Interlocked.Increment(ref s_nextId);
+        private static int m_nextId;
+        private int m_instanceId = System.Threading.Interlocked.Increment(ref m_nextId);
         private string m_name = string.Empty;
         internal bool m_destroyed;
 
@@ -101,7 +101,7 @@ namespace UnityEngine
             {
                 // Assets (materials, meshes...) are copied shallowly; their own lists and tables are copied one level.
                 Object copy = (Object)original.MemberwiseClone();
-                copy.m_instanceId = System.Threading.Interlocked.Increment(ref s_nextId);
+                copy.m_instanceId = System.Threading.Interlocked.Increment(ref m_nextId);
                 copy.m_name = original.name + "(Clone)";
                 foreach (FieldInfo f in Fields(copy.GetType(), true))
                     f.SetValue(copy, CopyCollection(f.GetValue(copy), null));
@@ -109,7 +109,7 @@ namespace UnityEngine
             }
             Dictionary<Object, Object> map = new Dictionary<Object, Object>();
             List<KeyValuePair<Component, Component>> pairs = new List<KeyValuePair<Component, Component>>();
-            GameObject.s_building++;
+            GameObject.m_building++;
             GameObject root = CloneTree(srcGo, map, pairs);
             root.name = srcGo.name + "(Clone)";
             foreach (KeyValuePair<Component, Component> p in pairs)
@@ -122,7 +122,7 @@ namespace UnityEngine
                 t.position = position.Value;
                 t.rotation = rotation.Value;
             }
-            GameObject.s_building--;
+            GameObject.m_building--;
             root.RefreshTree();
             return map[original];
         }
@@ -233,14 +233,14 @@ namespace UnityEngine
             return n;
         }
 
-        private static readonly Dictionary<KeyValuePair<Type, bool>, List<FieldInfo>> s_fields = new Dictionary<KeyValuePair<Type, bool>, List<FieldInfo>>();
+        private static readonly Dictionary<KeyValuePair<Type, bool>, List<FieldInfo>> m_fields = new Dictionary<KeyValuePair<Type, bool>, List<FieldInfo>>();
 
         // Instance fields below the engine's own base classes; all of them, or only the serialized ones.
         private static List<FieldInfo> Fields(Type type, bool all)
         {
             KeyValuePair<Type, bool> key = new KeyValuePair<Type, bool>(type, all);
             List<FieldInfo> r;
-            if (s_fields.TryGetValue(key, out r))
+            if (m_fields.TryGetValue(key, out r))
                 return r;
             r = new List<FieldInfo>();
             for (Type t = type; t != null && t != typeof(Object) && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
@@ -253,7 +253,7 @@ namespace UnityEngine
                         r.Add(f);
                 }
             }
-            s_fields[key] = r;
+            m_fields[key] = r;
             return r;
         }
     }

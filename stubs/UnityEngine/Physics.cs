@@ -6,14 +6,14 @@ namespace UnityEngine
 {
     public partial class Collider : Component
     {
-        static List<Collider> s_all = new List<Collider>();
+        static List<Collider> m_all = new List<Collider>();
 
         public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
 
         public Collider()
         {
-            s_all.Add(this);
+            m_all.Add(this);
         }
 
         // Colliders that still exist, for ray casts.
@@ -21,8 +21,8 @@ namespace UnityEngine
         {
             get
             {
-                s_all.RemoveAll(c => c == null);
-                return s_all;
+                m_all.RemoveAll(c => c == null);
+                return m_all;
             }
         }
 
@@ -119,12 +119,12 @@ namespace UnityEngine
     public partial struct LayerMask
     {
         // Unity's built-in layers, then the layers this game's scenes use.
-        static string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground", "Clickable",
+        static string[] m_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground", "Clickable",
             "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
 
         public static int NameToLayer(string layerName)
         {
-            int i = Array.IndexOf(s_names, layerName);
+            int i = Array.IndexOf(m_names, layerName);
             return string.IsNullOrEmpty(layerName) ? -1 : i;
         }
     }

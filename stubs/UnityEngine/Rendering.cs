@@ -16,17 +16,17 @@ namespace UnityEngine
 
     public partial class Shader : Object
     {
-        static Dictionary<string, Shader> s_found = new Dictionary<string, Shader>();
+        static Dictionary<string, Shader> m_found = new Dictionary<string, Shader>();
 
         // A named shader object; the same name gives the same shader while it lives.
         public static Shader Find(string name)
         {
             Shader s;
-            if (!s_found.TryGetValue(name, out s) || s == null)
+            if (!m_found.TryGetValue(name, out s) || s == null)
             {
                 s = new Shader();
                 s.name = name;
-                s_found[name] = s;
+                m_found[name] = s;
             }
             return s;
         }

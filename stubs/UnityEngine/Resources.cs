@@ -7,12 +7,12 @@ namespace UnityEngine
 {
     public partial class Resources
     {
-        static Dictionary<string, Object> s_assets = new Dictionary<string, Object>();
+        static Dictionary<string, Object> m_assets = new Dictionary<string, Object>();
 
         // Not a Unity API: makes Load(path) return the given asset, as a project's Resources folder would.
         public static void Register(string path, Object asset)
         {
-            s_assets[path] = asset;
+            m_assets[path] = asset;
         }
 
         public static Object Load(string path)
@@ -28,12 +28,12 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance)
         {
             Object asset;
-            if (s_assets.TryGetValue(path, out asset) && asset != null && Placeholders.Fits(asset, systemTypeInstance))
+            if (m_assets.TryGetValue(path, out asset) && asset != null && Placeholders.Fits(asset, systemTypeInstance))
             {
                 return Placeholders.As(asset, systemTypeInstance);
             }
             asset = Placeholders.Make(Path.GetFileName(path), systemTypeInstance);
-            s_assets[path] = asset;
+            m_assets[path] = asset;
             return asset;
         }
 

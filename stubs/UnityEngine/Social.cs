@@ -41,12 +41,12 @@ namespace UnityEngine
 {
     public static partial class Social
     {
-        static ISocialPlatform s_active;
+        static ISocialPlatform m_active;
 
         public static ISocialPlatform Active
         {
-            get { return s_active ?? (s_active = new Local()); }
-            set { s_active = value; }
+            get { return m_active ?? (m_active = new Local()); }
+            set { m_active = value; }
         }
 
         public static ILocalUser localUser { get { return Active.localUser; } }

@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public partial class WWW : CustomYieldInstruction, IDisposable
     {
-        private static readonly HttpClient s_client = new HttpClient();
+        private static readonly HttpClient m_client = new HttpClient();
         private readonly CancellationTokenSource m_cancel = new CancellationTokenSource();
         private volatile bool m_isDone;
         private byte[] m_bytes = new byte[0];
@@ -38,7 +38,7 @@ namespace UnityEngine
             {
                 if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                 {
-                    using (HttpResponseMessage r = await s_client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
+                    using (HttpResponseMessage r = await m_client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
                     {
                         m_total = r.Content.Headers.ContentLength ?? -1;
                         m_bytes = await Read(await r.Content.ReadAsStreamAsync());
