@@ -183,11 +183,8 @@ namespace LuaFramework
     /// </summary>
     public class LuaBehaviour : MonoBehaviour
     {
-        AssetBundle m_bundle;
-
         public void OnInit(AssetBundle bundle, string text = null)
         {
-            m_bundle = bundle;
             Util.CallMethod(name, "OnInit", gameObject, text);
         }
     }
