@@ -31,7 +31,7 @@ namespace Spine
 
 	public partial class Bone : IUpdatable
 	{
-		const float DegRad = (float)(Math.PI / 180), RadDeg = (float)(180 / Math.PI);
+		const float ToRadians = (float)(Math.PI / 180), ToDegrees = (float)(180 / Math.PI);
 
 		public static bool yDown;
 
@@ -39,10 +39,10 @@ namespace Spine
 		public Skeleton Skeleton { get; private set; }
 		public Bone Parent { get; private set; }
 		public ExposedList<Bone> Children { get; private set; }
-		// Local pose, and the applied pose the world transform was last computed from.
+		// Local pose, and the pose the world transform was last computed from.
 		public float X, Y, Rotation, ScaleX, ScaleY, ShearX, ShearY;
 		public float AX, AY, AppliedRotation, AScaleX, AScaleY, AShearX, AShearY;
-		// World matrix [A B; C D] plus translation.
+		// World matrix: columns (A, C) and (B, D) are the bone's x and y axes, (WorldX, WorldY) its origin.
 		public float A { get; private set; }
 		public float B { get; private set; }
 		public float C { get; private set; }
@@ -59,22 +59,19 @@ namespace Spine
 			SetToSetupPose();
 		}
 
-		public float WorldRotationX { get { return (float)Math.Atan2(C, A) * RadDeg; } }
-		public float WorldRotationY { get { return (float)Math.Atan2(D, B) * RadDeg; } }
+		static float Angle(float x, float y)
+		{
+			return (float)Math.Atan2(y, x) * ToDegrees;
+		}
+
+		public float WorldRotationX { get { return Angle(A, C); } }
+		public float WorldRotationY { get { return Angle(B, D); } }
 		public float WorldScaleX { get { return (float)Math.Sqrt(A * A + C * C); } }
 		public float WorldScaleY { get { return (float)Math.Sqrt(B * B + D * D); } }
 
-		// The world rotation of each axis expressed in the parent's space.
-		public float WorldToLocalRotationX { get { return ParentLocalAngle(A, C); } }
-		public float WorldToLocalRotationY { get { return ParentLocalAngle(B, D); } }
-
-		float ParentLocalAngle(float x, float y)
-		{
-			if (Parent == null)
-				return AppliedRotation;
-			Bone p = Parent;
-			return (float)Math.Atan2(p.A * y - p.C * x, p.D * x - p.B * y) * RadDeg;
-		}
+		// Directions of the bone's world axes as seen from its parent.
+		public float WorldToLocalRotationX { get { return Parent == null ? AppliedRotation : Parent.WorldToLocalRotation(WorldRotationX); } }
+		public float WorldToLocalRotationY { get { return Parent == null ? AppliedRotation : Parent.WorldToLocalRotation(WorldRotationY); } }
 
 		public void Update()
 		{
@@ -86,6 +83,8 @@ namespace Spine
 			Update();
 		}
 
+		// World = parent's world × local, the local being: move to (x, y), turn, shear each axis, scale.
+		// The root's parent is the skeleton: its position, mirrored by FlipX and FlipY (FlipY against yDown).
 		public void UpdateWorldTransform(float x, float y, float rotation, float scaleX, float scaleY, float shearX, float shearY)
 		{
 			AX = x;
@@ -95,40 +94,39 @@ namespace Spine
 			AScaleY = scaleY;
 			AShearX = shearX;
 			AShearY = shearY;
-			float rx = (rotation + shearX) * DegRad, ry = (rotation + 90 + shearY) * DegRad;
-			float la = (float)Math.Cos(rx) * scaleX, lb = (float)Math.Cos(ry) * scaleY;
-			float lc = (float)Math.Sin(rx) * scaleX, ld = (float)Math.Sin(ry) * scaleY;
-			if (Parent == null)
+			float xAxis = (rotation + shearX) * ToRadians, yAxis = (rotation + shearY) * ToRadians;
+			float xx = (float)Math.Cos(xAxis) * scaleX, xy = (float)Math.Sin(xAxis) * scaleX;
+			float yx = -(float)Math.Sin(yAxis) * scaleY, yy = (float)Math.Cos(yAxis) * scaleY;
+			float pa, pb, pc, pd, px, py;
+			if (Parent != null)
 			{
-				// The root takes the skeleton's position and flips.
-				Skeleton s = Skeleton;
-				if (s.FlipX)
-				{
-					x = -x;
-					la = -la;
-					lb = -lb;
-				}
-				if (s.FlipY != yDown)
-				{
-					y = -y;
-					lc = -lc;
-					ld = -ld;
-				}
-				A = la;
-				B = lb;
-				C = lc;
-				D = ld;
-				WorldX = x + s.X;
-				WorldY = y + s.Y;
-				return;
+				pa = Parent.A;
+				pb = Parent.B;
+				pc = Parent.C;
+				pd = Parent.D;
+				px = Parent.WorldX;
+				py = Parent.WorldY;
 			}
-			Bone p = Parent;
-			WorldX = p.A * x + p.B * y + p.WorldX;
-			WorldY = p.C * x + p.D * y + p.WorldY;
-			A = p.A * la + p.B * lc;
-			B = p.A * lb + p.B * ld;
-			C = p.C * la + p.D * lc;
-			D = p.C * lb + p.D * ld;
+			else
+			{
+				pa = Skeleton.FlipX ? -1 : 1;
+				pd = Skeleton.FlipY != yDown ? -1 : 1;
+				pb = pc = 0;
+				px = Skeleton.X;
+				py = Skeleton.Y;
+			}
+			WorldX = pa * x + pb * y + px;
+			WorldY = pc * x + pd * y + py;
+			SetAxes(pa, pb, pc, pd, xx, yx, xy, yy);
+		}
+
+		// The world axes become the matrix product [a b; c d] × [e f; g h].
+		void SetAxes(float a, float b, float c, float d, float e, float f, float g, float h)
+		{
+			A = a * e + b * g;
+			B = a * f + b * h;
+			C = c * e + d * g;
+			D = c * f + d * h;
 		}
 
 		public void SetToSetupPose()
@@ -143,41 +141,38 @@ namespace Spine
 			ShearY = d.ShearY;
 		}
 
+		// Solves world = matrix × local + origin for local.
 		public void WorldToLocal(float worldX, float worldY, out float localX, out float localY)
 		{
-			float invDet = 1 / (A * D - B * C);
-			float x = worldX - WorldX, y = worldY - WorldY;
-			localX = (x * D - y * B) * invDet;
-			localY = (y * A - x * C) * invDet;
+			float dx = worldX - WorldX, dy = worldY - WorldY, det = A * D - B * C;
+			localX = (D * dx - B * dy) / det;
+			localY = (A * dy - C * dx) / det;
 		}
 
 		public void LocalToWorld(float localX, float localY, out float worldX, out float worldY)
 		{
-			worldX = localX * A + localY * B + WorldX;
-			worldY = localX * C + localY * D + WorldY;
+			worldX = A * localX + B * localY + WorldX;
+			worldY = C * localX + D * localY + WorldY;
 		}
 
+		// The world direction taken into the bone's axes (by the inverse matrix times its determinant).
 		public float WorldToLocalRotation(float worldRotation)
 		{
-			float sin = (float)Math.Sin(worldRotation * DegRad), cos = (float)Math.Cos(worldRotation * DegRad);
-			return (float)Math.Atan2(A * sin - C * cos, D * cos - B * sin) * RadDeg;
+			float dx = (float)Math.Cos(worldRotation * ToRadians), dy = (float)Math.Sin(worldRotation * ToRadians);
+			return Angle(D * dx - B * dy, A * dy - C * dx);
 		}
 
 		public float LocalToWorldRotation(float localRotation)
 		{
-			float sin = (float)Math.Sin(localRotation * DegRad), cos = (float)Math.Cos(localRotation * DegRad);
-			return (float)Math.Atan2(cos * C + sin * D, cos * A + sin * B) * RadDeg;
+			float dx = (float)Math.Cos(localRotation * ToRadians), dy = (float)Math.Sin(localRotation * ToRadians);
+			return Angle(A * dx + B * dy, C * dx + D * dy);
 		}
 
-		// Turns the world matrix by degrees; local values are left as they are.
+		// Turns the world axes by degrees about the bone's origin; the local pose is left as it is.
 		public void RotateWorld(float degrees)
 		{
-			float cos = (float)Math.Cos(degrees * DegRad), sin = (float)Math.Sin(degrees * DegRad);
-			float a = A, b = B, c = C, d = D;
-			A = cos * a - sin * c;
-			B = cos * b - sin * d;
-			C = sin * a + cos * c;
-			D = sin * b + cos * d;
+			float cos = (float)Math.Cos(degrees * ToRadians), sin = (float)Math.Sin(degrees * ToRadians);
+			SetAxes(cos, -sin, sin, cos, A, B, C, D);
 		}
 
 		public override string ToString()

@@ -125,7 +125,7 @@ namespace Spine
 		public T Pop()
 		{
 			if (Count == 0)
-				throw new InvalidOperationException("List is empty. Nothing to pop.");
+				throw new InvalidOperationException("Pop on an empty ExposedList");
 			T item = Items[--Count];
 			Items[Count] = default(T);
 			return item;

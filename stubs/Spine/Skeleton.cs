@@ -188,7 +188,7 @@ namespace Spine
 		{
 			Skin skin = Data.FindSkin(skinName);
 			if (skin == null)
-				throw new ArgumentException("Skin not found: " + skinName, "skinName");
+				throw new ArgumentException("no skin named " + skinName, "skinName");
 			SetSkin(skin);
 		}
 
@@ -211,13 +211,13 @@ namespace Spine
 		{
 			int i = FindSlotIndex(slotName);
 			if (i < 0)
-				throw new Exception("Slot not found: " + slotName);
+				throw new ArgumentException("no slot named " + slotName, "slotName");
 			Attachment attachment = null;
 			if (attachmentName != null)
 			{
 				attachment = GetAttachment(i, attachmentName);
 				if (attachment == null)
-					throw new Exception("Attachment not found: " + attachmentName + ", for slot: " + slotName);
+					throw new ArgumentException("slot " + slotName + " has no attachment named " + attachmentName, "attachmentName");
 			}
 			Slots.Items[i].Attachment = attachment;
 		}
@@ -227,30 +227,39 @@ namespace Spine
 			Time += delta;
 		}
 
-		// World-space box around the region attachments in draw order; vertexBuffer is reused as scratch.
+		// The box around the world corners of the region attachments shown; vertexBuffer is reused as
+		// scratch. With no region shown the box is empty, at the origin.
 		public void GetBounds(out float x, out float y, out float width, out float height, ref float[] vertexBuffer)
 		{
-			float[] temp = vertexBuffer == null || vertexBuffer.Length < 8 ? new float[8] : vertexBuffer;
-			float minX = int.MaxValue, minY = int.MaxValue, maxX = int.MinValue, maxY = int.MinValue;
+			if (vertexBuffer == null || vertexBuffer.Length < 8)
+				vertexBuffer = new float[8];
+			float left = 0, bottom = 0, right = 0, top = 0;
+			bool first = true;
 			foreach (Slot slot in DrawOrder)
 			{
 				RegionAttachment region = slot.Attachment as RegionAttachment;
 				if (region == null)
 					continue;
-				region.ComputeWorldVertices(slot.Bone, temp, 0);
+				region.ComputeWorldVertices(slot.Bone, vertexBuffer, 0);
 				for (int i = 0; i < 8; i += 2)
 				{
-					minX = Math.Min(minX, temp[i]);
-					minY = Math.Min(minY, temp[i + 1]);
-					maxX = Math.Max(maxX, temp[i]);
-					maxY = Math.Max(maxY, temp[i + 1]);
+					float cornerX = vertexBuffer[i], cornerY = vertexBuffer[i + 1];
+					if (first)
+					{
+						left = right = cornerX;
+						bottom = top = cornerY;
+						first = false;
+					}
+					left = Math.Min(left, cornerX);
+					right = Math.Max(right, cornerX);
+					bottom = Math.Min(bottom, cornerY);
+					top = Math.Max(top, cornerY);
 				}
 			}
-			x = minX;
-			y = minY;
-			width = maxX - minX;
-			height = maxY - minY;
-			vertexBuffer = temp;
+			x = left;
+			y = bottom;
+			width = right - left;
+			height = top - bottom;
 		}
 	}
 }

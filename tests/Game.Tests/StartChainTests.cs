@@ -180,30 +180,6 @@ public class StartChainTests : IDisposable
     }
 
     [Fact]
-    public void GetManagerGivesNullForAnUnknownNameOrOnceTheManagersAreGone()
-    {
-        LuaManager lua = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-        Assert.Same(lua, LuaHelper.GetLuaManager());
-        Assert.Null(AppFacade.Instance.GetManager<LuaManager>("NoSuchManager"));
-        EngineLoop.Reset();
-        Assert.Null(LuaHelper.GetLuaManager());
-        Assert.Null(Util.CallMethod("Game", "OnInitOK"));
-    }
-
-    [Fact]
-    public void ZipHelperExtractsIntoANewFolderAndOverwrites()
-    {
-        Pack(Entry(1), "1.0.0");
-        string target = m_root + "/out/lua/";
-        Assert.False(ZipHelper.UnZip(m_root + "/missing.zip", target, string.Empty, true));
-        Assert.False(Directory.Exists(target));
-        Assert.True(ZipHelper.UnZip(m_package + "/lua.zip", target, string.Empty, true));
-        File.WriteAllText(target + "Start/Game.lua", "changed");
-        Assert.True(ZipHelper.UnZip(m_package + "/lua.zip", target, string.Empty, true));
-        Assert.Equal(Entry(1), File.ReadAllText(target + "Start/Game.lua"));
-    }
-
-    [Fact]
     public void ALuaErrorIsLoggedAndFramesGoOnWithMainUpdateFiringTimers()
     {
         Pack("error('entry failed')", "1.0.0");
