@@ -51,7 +51,6 @@ namespace GooglePlayGames
         public ILocalUser localUser { get { return this; } }
         public bool authenticated { get; private set; }
         public string id { get { return authenticated ? Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "g" + SystemInfo.deviceUniqueIdentifier : string.Empty; } }
-        public string userName { get { return id; } }
 
         public void Authenticate(Action<bool, string> callback)
         {

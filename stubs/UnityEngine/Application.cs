@@ -18,7 +18,6 @@ namespace UnityEngine
         public delegate void LowMemoryCallback();
 
         public static event LogCallback logMessageReceived;
-        public static event LogCallback logMessageReceivedThreaded;
 
         private static bool? m_isMobile;
 
@@ -53,7 +52,6 @@ namespace UnityEngine
         {
             try
             {
-                logMessageReceivedThreaded?.Invoke(condition, stackTrace, type);
                 logMessageReceived?.Invoke(condition, stackTrace, type);
             }
             catch (Exception e)

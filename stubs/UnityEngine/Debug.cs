@@ -30,18 +30,9 @@ namespace UnityEngine
         public Logger(ILogHandler logHandler)
         {
             this.logHandler = logHandler;
-            logEnabled = true;
-            filterLogType = LogType.Log;
         }
 
         public ILogHandler logHandler { get; set; }
-        public bool logEnabled { get; set; }
-        public LogType filterLogType { get; set; }
-
-        public bool IsLogTypeAllowed(LogType logType)
-        {
-            return logEnabled && (logType == LogType.Exception || filterLogType == LogType.Exception || logType <= filterLogType);
-        }
 
         private static string GetString(object message) { return message != null ? message.ToString() : "Null"; }
 
@@ -49,26 +40,22 @@ namespace UnityEngine
 
         public void Log(LogType logType, object message, Object context)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, context, "{0}", GetString(message));
+            logHandler.LogFormat(logType, context, "{0}", GetString(message));
         }
 
         public void LogFormat(LogType logType, string format, params object[] args)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, null, format, args);
+            logHandler.LogFormat(logType, null, format, args);
         }
 
         public void LogFormat(LogType logType, Object context, string format, params object[] args)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, context, format, args);
+            logHandler.LogFormat(logType, context, format, args);
         }
 
         public void LogException(Exception exception, Object context)
         {
-            if (logEnabled)
-                logHandler.LogException(exception, context);
+            logHandler.LogException(exception, context);
         }
     }
 

@@ -9,13 +9,11 @@ namespace UnityEngine
         {
         }
 
-        // Built from the named style of the skin; only the name is kept.
+        // Built from the named style of the skin.
         public GUIStyle(string styleName)
         {
-            name = styleName;
         }
 
-        public string name { get; set; }
         public int fontSize { get; set; }
         public FontStyle fontStyle { get; set; }
     }

@@ -66,9 +66,8 @@ namespace UnityEngine
         public Component AddComponent(Type componentType)
         {
             foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                    if (t != null && GetComponent(t) == null)
-                        AddComponent(t);
+                if (req.m_Type0 != null && GetComponent(req.m_Type0) == null)
+                    AddComponent(req.m_Type0);
             if (componentType == typeof(Transform))
                 return m_transform;
             Component c = (Component)Activator.CreateInstance(componentType, true);
@@ -218,20 +217,6 @@ namespace UnityEngine
         {
             if (!Deliver(methodName, value) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            if (!Broadcast(methodName, parameter) && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-
-        private bool Broadcast(string methodName, object value)
-        {
-            bool got = Deliver(methodName, value);
-            foreach (Transform child in m_transform.Children())
-                got |= child.gameObject.Broadcast(methodName, value);
-            return got;
         }
 
         // Calls the named method on every script of this object (enabled or not); true if one had it.

@@ -4,12 +4,10 @@ namespace UnityEngine.Purchasing
     public partial class ProductDefinition
     {
         public string id { get; private set; }
-        public string storeSpecificId { get; private set; }
 
         public ProductDefinition(string id, string storeSpecificId)
         {
             this.id = id;
-            this.storeSpecificId = storeSpecificId;
         }
     }
 

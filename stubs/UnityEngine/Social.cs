@@ -6,7 +6,6 @@ namespace UnityEngine.SocialPlatforms
 {
     public interface IUserProfile
     {
-        string userName { get; }
         string id { get; }
     }
 
@@ -27,7 +26,6 @@ namespace UnityEngine.SocialPlatforms
         public ILocalUser localUser { get { return this; } }
         public bool authenticated { get; private set; }
         public string id { get { return Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "local-player"; } }
-        public string userName { get { return id; } }
 
         public void Authenticate(Action<bool, string> callback)
         {

@@ -15,7 +15,6 @@ namespace UnityEngine
         private volatile bool m_isDone;
         private byte[] m_bytes = new byte[0];
         private string m_error;
-        private long m_total = -1;
         private int m_downloaded;
 
         public WWW(string url)
@@ -40,7 +39,6 @@ namespace UnityEngine
                 {
                     using (HttpResponseMessage r = await m_client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
                     {
-                        m_total = r.Content.Headers.ContentLength ?? -1;
                         m_bytes = await Read(await r.Content.ReadAsStreamAsync());
                         if (!r.IsSuccessStatusCode)
                             m_error = (int)r.StatusCode + " " + r.ReasonPhrase;
@@ -51,7 +49,6 @@ namespace UnityEngine
                     string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? url.Substring(7) : url;
                     using (FileStream fs = File.OpenRead(path))
                     {
-                        m_total = fs.Length;
                         m_bytes = await Read(fs);
                     }
                 }
