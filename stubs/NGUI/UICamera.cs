@@ -29,7 +29,6 @@ public partial class UICamera : MonoBehaviour
     public delegate Touch GetTouchCallback(int index);
 
     public static List<MouseOrTouch> activeTouches = new List<MouseOrTouch>();
-    public static GameObject hoveredObject;
     public static OnScreenResize onScreenResize;
 
     static Dictionary<int, MouseOrTouch> mTouches = new Dictionary<int, MouseOrTouch>();
@@ -54,7 +53,6 @@ public partial class UICamera : MonoBehaviour
             {
                 m = new MouseOrTouch();
                 m.pos = t.position;
-                m.current = hoveredObject;
                 mTouches[t.fingerId] = m;
             }
             m.pos = t.position;

@@ -22,7 +22,6 @@ public partial class UIInput : MonoBehaviour
 {
     public delegate char OnValidate(string text, int charIndex, char addedChar);
 
-    public static UIInput current;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     [SerializeField] string mValue = "";
 
@@ -33,10 +32,7 @@ public partial class UIInput : MonoBehaviour
         {
             if (mValue == value) return;
             mValue = value;
-            UIInput prev = current;
-            current = this;
             EventDelegate.Execute(onChange);
-            current = prev;
         }
     }
 }

@@ -26,7 +26,6 @@ public partial class UIPanel : UIRect
     [SerializeField] Vector4 mClipRange = Vector4.zero;
     [SerializeField] Vector2 mClipOffset = Vector2.zero;
 
-    public int startingRenderQueue = 3000;
     public List<UIWidget> widgets = new List<UIWidget>();
     public List<UIDrawCall> drawCalls = new List<UIDrawCall>();
 
@@ -141,7 +140,7 @@ public partial class UIPanel : UIRect
                 dc.mainTexture = tex;
                 dc.shader = sh;
                 dc.widgetCount = 0;
-                dc.renderQueue = startingRenderQueue + count;
+                dc.renderQueue = 3000 + count;
                 ++count;
             }
             dc.widgetCount++;

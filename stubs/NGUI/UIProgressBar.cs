@@ -6,8 +6,6 @@ public partial class UIProgressBar : UIWidgetContainer
 {
     public delegate void OnDragFinished();
 
-    public static UIProgressBar current;
-
     public UIBasicSprite foregroundWidget;
     public List<EventDelegate> onChange = new List<EventDelegate>();
 
@@ -23,10 +21,7 @@ public partial class UIProgressBar : UIWidgetContainer
             if (mValue == v) return;
             mValue = v;
             if (foregroundWidget != null) foregroundWidget.fillAmount = v;
-            UIProgressBar prev = current;
-            current = this;
             EventDelegate.Execute(onChange);
-            current = prev;
         }
     }
 }

@@ -26,7 +26,6 @@ namespace UnityEngine.AI
 
         public float speed { get; set; } = 3.5f;
         public float radius { get; set; } = 0.5f;
-        public float stoppingDistance { get; set; }
         public ObstacleAvoidanceType obstacleAvoidanceType { get; set; } = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public NavMeshPath path { get; set; } = new NavMeshPath();
         public bool isStopped { get; set; }
@@ -61,7 +60,7 @@ namespace UnityEngine.AI
             if (!hasPath || isStopped) return;
             Vector3 to = m_destination - transform.position;
             float step = speed * Time.deltaTime, left = to.magnitude;
-            if (left <= stoppingDistance) return;
+            if (left <= 0) return;
             transform.position = step >= left ? m_destination : transform.position + to * (step / left);
         }
     }

@@ -5,20 +5,18 @@ namespace UnityEngine
     {
         public delegate void CameraCallback(Camera cam);
 
-        float m_aspect = -1;
+        // Unity's defaults for a new camera: vertical field of view in degrees, near plane distance.
+        const float FieldOfView = 60f, NearClipPlane = 0.3f;
 
-        public float fieldOfView { get; set; } = 60f;
-        public float nearClipPlane { get; set; } = 0.3f;
         public bool orthographic { get; set; }
         public float orthographicSize { get; set; } = 5f;
         public int cullingMask { get; set; } = -1;
-        public RenderTexture targetTexture { get; set; }
-        // Normalized viewport rectangle on the screen (or target texture).
+        // Normalized viewport rectangle on the screen.
         public Rect rect { get; set; } = new Rect(0, 0, 1, 1);
 
         Vector2 TargetSize
         {
-            get { return targetTexture != null ? new Vector2(targetTexture.width, targetTexture.height) : new Vector2(Screen.width, Screen.height); }
+            get { return new Vector2(Screen.width, Screen.height); }
         }
 
         public Rect pixelRect
@@ -40,14 +38,13 @@ namespace UnityEngine
 
         public float aspect
         {
-            get { return m_aspect > 0 ? m_aspect : (pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f); }
-            set { m_aspect = value; }
+            get { return pixelHeight > 0 ? (float)pixelWidth / pixelHeight : 1f; }
         }
 
         // Half extents of the view at the given depth in front of the camera.
         Vector2 HalfExtents(float z)
         {
-            float h = orthographic ? orthographicSize : Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * z;
+            float h = orthographic ? orthographicSize : Mathf.Tan(FieldOfView * 0.5f * Mathf.Deg2Rad) * z;
             return new Vector2(h * aspect, h);
         }
 
@@ -90,7 +87,7 @@ namespace UnityEngine
         // The ray starts on the near plane and runs through the screen point.
         public Ray ViewportPointToRay(Vector3 position)
         {
-            Vector3 near = ViewportToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+            Vector3 near = ViewportToWorldPoint(new Vector3(position.x, position.y, NearClipPlane));
             Vector3 dir = orthographic ? transform.rotation * Vector3.forward : (near - transform.position);
             return new Ray(near, dir.normalized);
         }

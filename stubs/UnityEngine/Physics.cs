@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         static List<Collider> m_all = new List<Collider>();
 
-        public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
 
         public Collider()
@@ -104,7 +103,7 @@ namespace UnityEngine
             float best = float.PositiveInfinity;
             foreach (Collider c in Collider.All)
             {
-                if (!c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (!c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 float t = c.Intersect(ray);
                 if (t >= 0 && t <= maxDistance && t < best)
                 {

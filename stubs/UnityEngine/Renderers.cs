@@ -74,8 +74,6 @@ namespace UnityEngine
         // A new line has Unity's two default points.
         Vector3[] m_positions = { Vector3.zero, Vector3.forward };
 
-        public bool useWorldSpace { get; set; } = true;
-
         // Sets up to positionCount points; the count itself is set apart, as in Unity.
         public void SetPositions(Vector3[] positions)
         {
@@ -88,7 +86,7 @@ namespace UnityEngine
             {
                 Bounds b = new Bounds(m_positions.Length > 0 ? m_positions[0] : Vector3.zero, Vector3.zero);
                 foreach (Vector3 p in m_positions) b.Encapsulate(p);
-                return useWorldSpace ? b : WorldBox(transform, b);
+                return b;
             }
         }
 
