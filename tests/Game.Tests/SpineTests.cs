@@ -83,7 +83,8 @@ public class SpineTests : IDisposable
 			removed = entries:RemoveAll(function(e) return tostring(e) == 'idle' end)
 			local names = {}
 			entries:ForEach(function(e) names[#names + 1] = tostring(e) end)
-			order = table.concat(names, ',') .. events.Count");
+			order = table.concat(names, ',') .. events.Count
+			anim = Spine.Animation.New('run', Spine.ExposedList_Spine_Timeline.New(), 2).Name");
 		Assert.Equal(8, Num(L, "wx"), 4);
 		Assert.Equal(10, Num(L, "wy"), 4);
 		Assert.Equal(180, Math.Abs(Num(L, "rot")), 3);
@@ -98,6 +99,7 @@ public class SpineTests : IDisposable
 		Assert.Equal(1, Num(L, "found"));
 		Assert.Equal(2, Num(L, "removed"));
 		Assert.Equal("walk3", L["order"]);
+		Assert.Equal("run", L["anim"]);
 	}
 
 	[Fact]
