@@ -30,18 +30,9 @@ namespace UnityEngine
         public Logger(ILogHandler logHandler)
         {
             this.logHandler = logHandler;
-            logEnabled = true;
-            filterLogType = LogType.Log;
         }
 
         public ILogHandler logHandler { get; set; }
-        public bool logEnabled { get; set; }
-        public LogType filterLogType { get; set; }
-
-        public bool IsLogTypeAllowed(LogType logType)
-        {
-            return logEnabled && (logType == LogType.Exception || filterLogType == LogType.Exception || logType <= filterLogType);
-        }
 
         private static string GetString(object message) { return message != null ? message.ToString() : "Null"; }
 
@@ -49,33 +40,29 @@ namespace UnityEngine
 
         public void Log(LogType logType, object message, Object context)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, context, "{0}", GetString(message));
+            logHandler.LogFormat(logType, context, "{0}", GetString(message));
         }
 
         public void LogFormat(LogType logType, string format, params object[] args)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, null, format, args);
+            logHandler.LogFormat(logType, null, format, args);
         }
 
         public void LogFormat(LogType logType, Object context, string format, params object[] args)
         {
-            if (IsLogTypeAllowed(logType))
-                logHandler.LogFormat(logType, context, format, args);
+            logHandler.LogFormat(logType, context, format, args);
         }
 
         public void LogException(Exception exception, Object context)
         {
-            if (logEnabled)
-                logHandler.LogException(exception, context);
+            logHandler.LogException(exception, context);
         }
     }
 
     // The engine's own handler: every line goes to stdout with its type and to Application's log events.
     internal sealed class DebugLogHandler : ILogHandler
     {
-        private static readonly object s_lock = new object();
+        private static readonly object m_lock = new object();
 
         public void LogFormat(LogType logType, Object context, string format, params object[] args)
         {
@@ -91,7 +78,7 @@ namespace UnityEngine
 
         private static void Write(string condition, string stackTrace, LogType type)
         {
-            lock (s_lock)
+            lock (m_lock)
             {
                 Console.Out.WriteLine("[" + type + "] " + condition);
                 if (type == LogType.Exception)
@@ -103,13 +90,13 @@ namespace UnityEngine
 
     public static partial class Debug
     {
-        private static readonly ILogger s_Logger = new Logger(new DebugLogHandler());
+        private static readonly ILogger m_Logger = new Logger(new DebugLogHandler());
 
-        public static ILogger unityLogger { get { return s_Logger; } }
+        public static ILogger unityLogger { get { return m_Logger; } }
 
-        public static void Log(object message) { s_Logger.Log(LogType.Log, message); }
-        public static void LogWarning(object message) { s_Logger.Log(LogType.Warning, message); }
-        public static void LogError(object message) { s_Logger.Log(LogType.Error, message); }
-        public static void LogException(Exception exception) { s_Logger.LogException(exception, null); }
+        public static void Log(object message) { m_Logger.Log(LogType.Log, message); }
+        public static void LogWarning(object message) { m_Logger.Log(LogType.Warning, message); }
+        public static void LogError(object message) { m_Logger.Log(LogType.Error, message); }
+        public static void LogException(Exception exception) { m_Logger.LogException(exception, null); }
     }
 }

@@ -6,14 +6,13 @@ namespace UnityEngine
 {
     public partial class Collider : Component
     {
-        static List<Collider> s_all = new List<Collider>();
+        static List<Collider> m_all = new List<Collider>();
 
-        public bool enabled { get; set; } = true;
         public bool isTrigger { get; set; }
 
         public Collider()
         {
-            s_all.Add(this);
+            m_all.Add(this);
         }
 
         // Colliders that still exist, for ray casts.
@@ -21,8 +20,8 @@ namespace UnityEngine
         {
             get
             {
-                s_all.RemoveAll(c => c == null);
-                return s_all;
+                m_all.RemoveAll(c => c == null);
+                return m_all;
             }
         }
 
@@ -104,7 +103,7 @@ namespace UnityEngine
             float best = float.PositiveInfinity;
             foreach (Collider c in Collider.All)
             {
-                if (!c.enabled || !c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (!c.gameObject.activeInHierarchy || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
                 float t = c.Intersect(ray);
                 if (t >= 0 && t <= maxDistance && t < best)
                 {
@@ -119,12 +118,12 @@ namespace UnityEngine
     public partial struct LayerMask
     {
         // Unity's built-in layers, then the layers this game's scenes use.
-        static string[] s_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground", "Clickable",
+        static string[] m_names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "", "Ground", "Clickable",
             "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
 
         public static int NameToLayer(string layerName)
         {
-            int i = Array.IndexOf(s_names, layerName);
+            int i = Array.IndexOf(m_names, layerName);
             return string.IsNullOrEmpty(layerName) ? -1 : i;
         }
     }

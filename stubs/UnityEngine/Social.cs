@@ -6,7 +6,6 @@ namespace UnityEngine.SocialPlatforms
 {
     public interface IUserProfile
     {
-        string userName { get; }
         string id { get; }
     }
 
@@ -27,7 +26,6 @@ namespace UnityEngine.SocialPlatforms
         public ILocalUser localUser { get { return this; } }
         public bool authenticated { get; private set; }
         public string id { get { return Environment.GetEnvironmentVariable("GAME_PLAYER_ID") ?? "local-player"; } }
-        public string userName { get { return id; } }
 
         public void Authenticate(Action<bool, string> callback)
         {
@@ -41,12 +39,12 @@ namespace UnityEngine
 {
     public static partial class Social
     {
-        static ISocialPlatform s_active;
+        static ISocialPlatform m_active;
 
         public static ISocialPlatform Active
         {
-            get { return s_active ?? (s_active = new Local()); }
-            set { s_active = value; }
+            get { return m_active ?? (m_active = new Local()); }
+            set { m_active = value; }
         }
 
         public static ILocalUser localUser { get { return Active.localUser; } }

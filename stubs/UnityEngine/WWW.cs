@@ -10,12 +10,11 @@ namespace UnityEngine
 {
     public partial class WWW : CustomYieldInstruction, IDisposable
     {
-        private static readonly HttpClient s_client = new HttpClient();
+        private static readonly HttpClient m_client = new HttpClient();
         private readonly CancellationTokenSource m_cancel = new CancellationTokenSource();
         private volatile bool m_isDone;
         private byte[] m_bytes = new byte[0];
         private string m_error;
-        private long m_total = -1;
         private int m_downloaded;
 
         public WWW(string url)
@@ -38,9 +37,8 @@ namespace UnityEngine
             {
                 if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                 {
-                    using (HttpResponseMessage r = await s_client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
+                    using (HttpResponseMessage r = await m_client.GetAsync(url, HttpCompletionOption.ResponseHeadersRead, m_cancel.Token))
                     {
-                        m_total = r.Content.Headers.ContentLength ?? -1;
                         m_bytes = await Read(await r.Content.ReadAsStreamAsync());
                         if (!r.IsSuccessStatusCode)
                             m_error = (int)r.StatusCode + " " + r.ReasonPhrase;
@@ -51,7 +49,6 @@ namespace UnityEngine
                     string path = url.StartsWith("file://", StringComparison.OrdinalIgnoreCase) ? url.Substring(7) : url;
                     using (FileStream fs = File.OpenRead(path))
                     {
-                        m_total = fs.Length;
                         m_bytes = await Read(fs);
                     }
                 }
