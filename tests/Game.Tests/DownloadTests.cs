@@ -41,9 +41,7 @@ public class DownloadTests : IDisposable
         Task.Run(ServeRequests);
         Task.Delay(60000).ContinueWith(t => m_http.Abort());
         m_down = AppFacade.Instance.AddManager<DownloadManager>(ManagerName.Download);
-        LuaManager lua = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-        lua.InitStart();
-        m_lua = lua.GetLuaState();
+        m_lua = GameLua.Start(string.Empty);
         m_lua["url"] = m_url;
         // Lua's handler keeps every event but progress as a line, and the range of the progress percent.
         m_lua.DoString(@"events = '' pmin = 0 pmax = 0

@@ -405,10 +405,7 @@ public class EditorTests : IDisposable
 	// The Lua state as the program joins it, with the wraps bound.
 	LuaState Lua(string chunk)
 	{
-		LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-		manager.InitStart();
-		m_lua = manager.GetLuaState();
-		m_lua.DoString(chunk);
+		m_lua = GameLua.Start(chunk);
 		return m_lua;
 	}
 

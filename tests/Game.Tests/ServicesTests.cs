@@ -59,15 +59,12 @@ public class ServicesTests : IDisposable
     const string GoogleReceipt = "{\"Store\":\"GooglePlay\",\"TransactionID\":\"T-1\",\"Payload\":\"{\\\"json\\\":\\\"{\\\\\\\"orderId\\\\\\\":\\\\\\\"GPA.1\\\\\\\"}\\\",\\\"signature\\\":\\\"c2ln\\\"}\"}";
     const string AppleReceipt = "{\"Store\":\"AppleAppStore\",\"TransactionID\":\"T-1\",\"Payload\":\"TUlJVA==\"}";
 
-    // The Lua state as the program joins it: LuaManager with the bindings and DelegateFactory registered.
+    // The Lua state as the program joins it, with a logger maker.
     LuaState Lua()
     {
         if (m_lua == null)
         {
-            LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-            manager.InitStart();
-            m_lua = manager.GetLuaState();
-            m_lua.DoString(@"log = ''
+            m_lua = GameLua.Start(@"log = ''
 function logger(n) return function(...)
     local t = { n }
     for i = 1, select('#', ...) do t[#t + 1] = tostring((select(i, ...))) end

@@ -217,11 +217,8 @@ public class StartChainTests : IDisposable
     {
         Pack(Entry(1), "1.0.0");
         AppFacade.Instance.AddManager<GameManager>(ManagerName.Game);
-        LuaManager manager = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-        manager.InitStart();
-        using (LuaState lua = manager.GetLuaState())
+        using (LuaState lua = GameLua.Start("calls = 0 function done() calls = calls + 1 end"))
         {
-            lua.DoString("calls = 0 function done() calls = calls + 1 end");
             LuaFunction done = lua.GetFunction("done");
             lua.DoString("game = LuaFramework.LuaHelper.GetGameManager() game:ExtractResource(done)");
             Assert.True(RunUntil(() => 1.0.Equals(lua["calls"])));

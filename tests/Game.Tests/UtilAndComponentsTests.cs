@@ -24,7 +24,6 @@ public class UtilAndComponentsTests : IDisposable
         m_luaMgr = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
         m_luaMgr.InitStart();
         m_lua = m_luaMgr.GetLuaState();
-        LuaFramework_UtilWrap.Register(m_lua);
         m_lua.DoString(@"
             Util = LuaFramework.Util
             log, got, h, hs = {}, {}, {}, {}
