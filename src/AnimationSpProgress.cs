@@ -30,9 +30,10 @@ public class AnimationSpProgress : MonoBehaviour {
         m_sp.fillAmount = m_sp.fillAmount + add;
 
         // Fill builds up in per-frame steps, so it finishes on the step that reaches or passes the
-        // end, in either direction.
+        // end, in either direction, and rests at the end.
         if (m_per >= 0 ? m_sp.fillAmount >= m_end : m_sp.fillAmount <= m_end)
         {
+            m_sp.fillAmount = m_end;
             m_isStart = false;
             if (m_onFinish != null)
             {

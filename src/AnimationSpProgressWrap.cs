@@ -7,6 +7,7 @@ public class AnimationSpProgressWrap
 	{
 		L.BeginClass(typeof(AnimationSpProgress), typeof(UnityEngine.MonoBehaviour));
 		L.RegFunction("StopMovie", StopMovie);
+		L.RegFunction("StartMovie", StartMovie);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", ToLua.op_ToString);
 		L.EndClass();
@@ -20,6 +21,26 @@ public class AnimationSpProgressWrap
 			ToLua.CheckArgsCount(L, 1);
 			AnimationSpProgress obj = (AnimationSpProgress)ToLua.CheckObject<AnimationSpProgress>(L, 1);
 			obj.StopMovie();
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int StartMovie(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 5);
+			AnimationSpProgress obj = (AnimationSpProgress)ToLua.CheckObject<AnimationSpProgress>(L, 1);
+			float start = (float)LuaDLL.luaL_checknumber(L, 2);
+			float end = (float)LuaDLL.luaL_checknumber(L, 3);
+			float time = (float)LuaDLL.luaL_checknumber(L, 4);
+			LuaFunction onFinish = (LuaFunction)ToLua.CheckObject(L, 5, typeof(LuaFunction));
+			obj.StartMovie(start, end, time, onFinish);
 			return 0;
 		}
 		catch (Exception e)

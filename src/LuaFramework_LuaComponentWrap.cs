@@ -9,6 +9,8 @@ public class LuaFramework_LuaComponentWrap
 		L.RegFunction("Bind", Bind);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", ToLua.op_ToString);
+		L.RegVar("keys", get_keys, set_keys);
+		L.RegVar("objects", get_objects, set_objects);
 		L.EndClass();
 	}
 
@@ -32,6 +34,70 @@ public class LuaFramework_LuaComponentWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_keys(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			ToLua.Push(L, ((LuaFramework.LuaComponent)o).keys);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index keys on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_keys(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			((LuaFramework.LuaComponent)o).keys = ToLua.CheckObjectArray<string>(L, 2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index keys on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_objects(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			ToLua.Push(L, ((LuaFramework.LuaComponent)o).objects);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index objects on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_objects(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			((LuaFramework.LuaComponent)o).objects = ToLua.CheckObjectArray<object>(L, 2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index objects on a nil value");
 		}
 	}
 

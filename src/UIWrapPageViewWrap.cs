@@ -12,6 +12,7 @@ public class UIWrapPageViewWrap
 		L.RegVar("OnPageRefresh", get_OnPageRefresh, set_OnPageRefresh);
 		L.RegVar("OnPageChange", get_OnPageChange, set_OnPageChange);
 		L.RegVar("CurrentPage", get_CurrentPage, null);
+		L.RegVar("MaxPage", get_MaxPage, set_MaxPage);
 		L.EndClass();
 	}
 
@@ -110,6 +111,38 @@ public class UIWrapPageViewWrap
 		catch (Exception e)
 		{
 			return LuaDLL.toluaL_exception(L, e, o, "attempt to index CurrentPage on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_MaxPage(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			LuaDLL.lua_pushinteger(L, ((UIWrapPageView)o).MaxPage);
+			return 1;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index MaxPage on a nil value");
+		}
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_MaxPage(IntPtr L)
+	{
+		object o = null;
+		try
+		{
+			o = ToLua.ToObject(L, 1);
+			((UIWrapPageView)o).MaxPage = (int)LuaDLL.luaL_checknumber(L, 2);
+			return 0;
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e, o, "attempt to index MaxPage on a nil value");
 		}
 	}
 

@@ -82,9 +82,9 @@ namespace LuaFramework
                 m_numWidth = value;
                 if (flag)
                 {
-                    // A width change refills m_curList with 4 * NumWidth lines; no colour or
-                    // position flag is passed here.
-                    ResetGrid(true, false, false);
+                    // A width change refills m_curList with 4 * NumWidth lines, so each line gets
+                    // its colour and position again.
+                    ResetGrid(true, true, true);
                 }
             }
         }

@@ -83,6 +83,14 @@ function rt.class(mt)
     mt.__index, mt.__newindex = index, newindex
     setmetatable(mt, { __index = index, __newindex = function(t, k, v) newindex(t, k, v, true) end })
 end
+function rt.array(mt, len, item)
+    mt['.get'].Length = len
+    local index = mt.__index
+    mt.__index = function(o, k)
+        if type(k) == 'number' then return item(o, k) end
+        return index(o, k)
+    end
+end
 return rt";
 
         class Frame
@@ -114,7 +122,7 @@ return rt";
         readonly Stack<Frame> m_frames = new Stack<Frame>();
         readonly List<string> m_searchPaths = new List<string>();
         string m_curName;
-        int m_rt, m_sentinel, m_ubox, m_refTable, m_objMt, m_tostring, m_eq, m_gc, m_cur;
+        int m_rt, m_sentinel, m_ubox, m_refTable, m_objMt, m_arrayMt, m_tostring, m_eq, m_gc, m_cur;
 
         public LuaState()
         {
@@ -144,6 +152,15 @@ return rt";
             lua_createtable(L, 0, 0);
             InitClass();
             m_objMt = luaL_ref(L, LUA_REGISTRYINDEX);
+            // Arrays, as in tolua: Length and 0-based element reads.
+            lua_createtable(L, 0, 0);
+            InitClass();
+            PushRt("array");
+            lua_pushvalue(L, -2);
+            PushFunction(ArrayLength, true);
+            PushFunction(ArrayItem, true, "System.Array");
+            ProtectedCall(3, 0);
+            m_arrayMt = luaL_ref(L, LUA_REGISTRYINDEX);
         }
 
         public static LuaState Get(IntPtr L)
@@ -507,6 +524,21 @@ return rt";
             return 1;
         }
 
+        static int ArrayLength(IntPtr L)
+        {
+            lua_pushnumber(L, ((Array)ToLua.ToObject(L, 1)).Length);
+            return 1;
+        }
+
+        static int ArrayItem(IntPtr L)
+        {
+            Array a = (Array)ToLua.ToObject(L, 1);
+            int i = (int)lua_tonumber(L, 2);
+            if (i < 0 || i >= a.Length) throw new LuaException("array index out of bounds: " + i + "/" + a.Length);
+            ToLua.Push(L, a.GetValue(i));
+            return 1;
+        }
+
         static int Collect(IntPtr L)
         {
             LuaState s = Get(L);
@@ -570,11 +602,12 @@ return rt";
             return ours;
         }
 
-        // Nearest registered type along the base chain, else the plain object metatable.
+        // Nearest registered type along the base chain, else the plain object metatable; arrays their own.
         int MetaFor(Type t)
         {
             int r;
             if (m_pushMt.TryGetValue(t, out r)) return r;
+            if (t.IsArray) return m_arrayMt;
             r = m_objMt;
             for (Type b = t; b != null; b = b.BaseType)
             {

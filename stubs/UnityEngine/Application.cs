@@ -23,7 +23,7 @@ namespace UnityEngine
 
         public static string streamingAssetsPath { get; set; } = FromEnv("GAME_STREAMING_ASSETS", "StreamingAssets");
         public static string persistentDataPath { get; set; } = FromEnv("GAME_PERSISTENT_DATA", "PersistentData");
-        public static string dataPath { get; set; } = FromEnv("GAME_DATA_PATH", "Assets");
+        public static string dataPath { get; set; } = "Assets";
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
         public static bool isMobilePlatform
         {

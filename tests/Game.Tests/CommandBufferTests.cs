@@ -8,15 +8,14 @@ using Xunit;
 [Collection("Engine")]
 public class CommandBufferTests : IDisposable
 {
-    readonly LuaState m_lua = new LuaState();
+    readonly LuaState m_lua;
     readonly Texture2D m_tex = new Texture2D(8, 8) { name = "src" };
     readonly Material m_mat = new Material(Shader.Find("Hidden/Blur"));
 
     public CommandBufferTests()
     {
         EngineLoop.Reset();
-        m_lua.Start();
-        UnityEngine_Rendering_CommandBufferWrap.Register(m_lua);
+        m_lua = GameLua.Start("");
         m_lua["tex"] = m_tex;
         m_lua["mat"] = m_mat;
         m_lua["rt"] = new RenderTargetIdentifier(3);

@@ -13,10 +13,7 @@ public class DelegateFactoryTests : IDisposable
 	public DelegateFactoryTests()
 	{
 		EngineLoop.Reset();
-		m_lua = new LuaState();
-		m_lua.Start();
-		DelegateFactory.Register();
-		m_lua.DoString(@"
+		m_lua = GameLua.Start(@"
 			log = {}
 			function note(s) log[#log + 1] = s end
 			function desc(a, b) return b - a end

@@ -278,20 +278,26 @@ public class EditorTests : IDisposable
 		GameObject focus = new GameObject("Focus");
 		Add<CameraManager>(new GameObject("Cam"), c => c.Target = focus.transform);
 		GridLinePlane.Init();
-		GridLinePlane lines = Add<GridLinePlane>(new GameObject("Lines"), l => l.NumWidth = 3);
+		GridLinePlane lines = Add<GridLinePlane>(new GameObject("Lines"), l => l.NumWidth = 6);
 		EngineLoop.RunFrame();
 		LineRenderer[] all = lines.GetComponentsInChildren<LineRenderer>();
 		Func<Vector3, Vector3, bool> hasLine = (a, b) => all.Any(l => l.GetPosition(0) == a && l.GetPosition(1) == b);
-		Assert.Equal(12, all.Length);
-		Assert.True(hasLine(new Vector3(1, 0, 3), new Vector3(1, 0, -3)));
-		Assert.True(hasLine(new Vector3(3, 0, -2), new Vector3(-3, 0, -2)));
+		Assert.Equal(24, all.Length);
+		Assert.True(hasLine(new Vector3(1, 0, 6), new Vector3(1, 0, -6)));
+		Assert.True(hasLine(new Vector3(6, 0, -2), new Vector3(-6, 0, -2)));
 		Assert.Equal(0.26f, all[0].sharedMaterial.GetColor("_Color").a, 3);
 
 		// The focus follows the camera manager's target, in whole cells.
 		focus.transform.position = new Vector3(5.7f, 0, -2.2f);
 		EngineLoop.RunFrames(2);
-		Assert.True(hasLine(new Vector3(6, 0, 1), new Vector3(6, 0, -5)));
-		Assert.False(hasLine(new Vector3(1, 0, 3), new Vector3(1, 0, -3)));
+		Assert.True(hasLine(new Vector3(6, 0, 4), new Vector3(6, 0, -8)));
+		Assert.False(hasLine(new Vector3(1, 0, 6), new Vector3(1, 0, -6)));
+
+		// A narrower grid redraws its lines, each 2 * width long and in the line colour.
+		lines.NumWidth = 4;
+		all = lines.GetComponentsInChildren<LineRenderer>();
+		Assert.Equal(14, all.Count(l => Vector3.Distance(l.GetPosition(0), l.GetPosition(1)) == 8 && l.sharedMaterial == GridLinePlane.GetMatByColor(lines.LineColor)));
+		Assert.True(hasLine(new Vector3(9, 0, 1), new Vector3(1, 0, 1)));
 	}
 
 	[Fact]

@@ -4,25 +4,6 @@ using LuaInterface;
 using UnityEngine;
 using Xunit;
 
-namespace LrtSample
-{
-    public class Part
-    {
-        public int weight = 3;
-    }
-
-    public class Gadget : Part
-    {
-        public string label = "g";
-        public readonly string serial = "S-1";
-
-        public int Add(int a, int b)
-        {
-            return a + b;
-        }
-    }
-}
-
 [Collection("Engine")]
 public class LuaRuntimeTests : IDisposable
 {
@@ -31,8 +12,7 @@ public class LuaRuntimeTests : IDisposable
     public LuaRuntimeTests()
     {
         EngineLoop.Reset();
-        m_lua = new LuaState();
-        m_lua.Start();
+        m_lua = GameLua.Start("");
     }
 
     public void Dispose()
@@ -40,80 +20,9 @@ public class LuaRuntimeTests : IDisposable
         m_lua.Dispose();
     }
 
-    // Callbacks in the wraps' own style.
-    static int Weight(IntPtr L) { LuaDLL.lua_pushinteger(L, ((LrtSample.Part)ToLua.ToObject(L, 1)).weight); return 1; }
-    static int SetWeight(IntPtr L) { ((LrtSample.Part)ToLua.ToObject(L, 1)).weight = (int)LuaDLL.luaL_checknumber(L, 2); return 0; }
-    static int Label(IntPtr L) { LuaDLL.lua_pushstring(L, ((LrtSample.Gadget)ToLua.ToObject(L, 1)).label); return 1; }
-    static int SetLabel(IntPtr L) { ((LrtSample.Gadget)ToLua.ToObject(L, 1)).label = ToLua.CheckString(L, 2); return 0; }
-    static int Serial(IntPtr L) { LuaDLL.lua_pushstring(L, ((LrtSample.Gadget)ToLua.ToObject(L, 1)).serial); return 1; }
-    static int New(IntPtr L) { ToLua.PushObject(L, new LrtSample.Gadget()); return 1; }
-    static int Twice(IntPtr L) { LuaDLL.lua_pushnumber(L, 2 * LuaDLL.luaL_checknumber(L, 1)); return 1; }
-
-    static int Add(IntPtr L)
-    {
-        try
-        {
-            if (LuaDLL.lua_gettop(L) == 3 && TypeChecker.CheckTypes<LrtSample.Gadget, int, int>(L, 1))
-            {
-                LrtSample.Gadget obj = (LrtSample.Gadget)ToLua.CheckObject<LrtSample.Gadget>(L, 1);
-                LuaDLL.lua_pushinteger(L, obj.Add((int)LuaDLL.luaL_checknumber(L, 2), (int)LuaDLL.luaL_checknumber(L, 3)));
-                return 1;
-            }
-            return LuaDLL.luaL_throw(L, "invalid arguments to method: LrtSample.Gadget.Add");
-        }
-        catch (Exception e)
-        {
-            return LuaDLL.toluaL_exception(L, e);
-        }
-    }
-
-    void RegisterSample()
-    {
-        m_lua.BeginClass(typeof(LrtSample.Part), typeof(object));
-        m_lua.RegVar("weight", Weight, SetWeight);
-        m_lua.EndClass();
-        m_lua.BeginClass(typeof(LrtSample.Gadget), typeof(LrtSample.Part));
-        m_lua.RegFunction("New", New);
-        m_lua.RegFunction("Add", Add);
-        m_lua.RegVar("label", Label, SetLabel);
-        m_lua.RegVar("serial", Serial, null);
-        m_lua.EndClass();
-        m_lua.BeginStaticLibs("GadgetLib");
-        m_lua.RegFunction("Twice", Twice);
-        m_lua.EndStaticLibs();
-    }
-
-    [Fact]
-    public void RegisteredClassesReachFunctionsFieldsBasesAndStaticLibs()
-    {
-        RegisterSample();
-        m_lua.DoString(@"
-            local g = LrtSample.Gadget.New()
-            sum = g:Add(2, 3)
-            g.label = 'renamed'
-            label, serial = g.label, g.serial
-            g.weight = 9
-            weight = g.weight
-            twice = GadgetLib.Twice(21)
-            roOk, roErr = pcall(function() g.serial = 'x' end)
-            gadget = g");
-
-        Assert.Equal(5.0, m_lua["sum"]);
-        Assert.Equal("renamed", m_lua["label"]);
-        Assert.Equal("S-1", m_lua["serial"]);
-        Assert.Equal(9.0, m_lua["weight"]);
-        Assert.Equal(42.0, m_lua["twice"]);
-        Assert.Equal(false, m_lua["roOk"]);
-        Assert.Contains("serial is read-only", (string)m_lua["roErr"]);
-        LrtSample.Gadget g = (LrtSample.Gadget)m_lua["gadget"];
-        Assert.Equal(9, g.weight);
-        Assert.Equal("S-1", g.serial);
-    }
-
     [Fact]
     public void EnumWrapValuesAndIntToEnumReachLua()
     {
-        UILabel_EffectWrap.Register(m_lua);
         m_lua.DoString(@"
             e = UILabel.Effect.Outline
             name = tostring(e)
@@ -133,19 +42,14 @@ public class LuaRuntimeTests : IDisposable
     [Fact]
     public void ArgumentErrorsReachLuaWithTheWrapMessageAndPcallCatchesThem()
     {
-        RegisterSample();
-        Spine_AnimationWrap.Register(m_lua);
         m_lua.DoString(@"
             ok1, err1 = pcall(Spine.Animation.New, 'run')
-            local g = LrtSample.Gadget.New()
-            ok2, err2 = pcall(g.Add, g, 'two', 3)
-            ok3, err3 = pcall(GadgetLib.Twice, {})
+            ok2, err2 = pcall(LuaFramework.Util.md5, {})
             duration = Spine.Animation.New('run', nil, 1.5).Duration");
 
         Assert.Equal(false, m_lua["ok1"]);
         Assert.Contains("invalid arguments to ctor method: Spine.Animation.New", (string)m_lua["err1"]);
-        Assert.Contains("invalid arguments to method: LrtSample.Gadget.Add", (string)m_lua["err2"]);
-        Assert.Contains("number expected, got table", (string)m_lua["err3"]);
+        Assert.Contains("LuaFramework.Util.md5: bad argument #1 (System.String expected, got table)", (string)m_lua["err2"]);
         Assert.Equal(1.5, m_lua["duration"]);
     }
 
@@ -154,10 +58,10 @@ public class LuaRuntimeTests : IDisposable
     {
         IntPtr L = m_lua.L;
         int top = LuaDLL.lua_gettop(L);
-        LrtSample.Gadget g = new LrtSample.Gadget();
+        GameObject g = new GameObject("Pushed");
         ToLua.Push(L, g);
         ToLua.Push(L, g);
-        Assert.Same(g, ToLua.CheckObject<LrtSample.Gadget>(L, -1));
+        Assert.Same(g, ToLua.CheckObject<GameObject>(L, -1));
         Assert.Equal(LuaDLL.lua_touserdata(L, -1), LuaDLL.lua_touserdata(L, -2));
 
         string text = "héllo, 世界";

@@ -230,9 +230,8 @@ public class NguiTests
         go.AddComponent<UIPanel>().baseClipRegion = new Vector4(0, 0, 300, 200);
         go.AddComponent<UIScrollView>();
         UIWrapPageView view = go.AddComponent<UIWrapPageView>();
-        view.MaxPage = maxPage;
         lua["go"] = go;
-        lua.DoString("view = go:GetComponent('UIWrapPageView') refreshed = ''\n" +
+        lua.DoString("view = go:GetComponent('UIWrapPageView') view.MaxPage = " + maxPage + " refreshed = ''\n" +
             "view.OnPageRefresh = function(root, page) refreshed = refreshed .. tostring(root):match('%S+') .. ':' .. page .. ' ' end");
         EngineLoop.RunFrame();
         return view;
@@ -271,6 +270,15 @@ public class NguiTests
         Assert.Equal(899f, pages.Find("page0").localPosition.x);
         Assert.True(pages.Find("page2").gameObject.activeSelf);
         Assert.False(pages.Find("page1").gameObject.activeSelf);
+
+        // More pages keep the view where it is; fewer than the current one send it back to its first page.
+        lua.DoString("view.MaxPage = 4");
+        EngineLoop.RunFrame();
+        Assert.Equal(3.0, lua["view.CurrentPage"]);
+        lua.DoString("view.MaxPage = 2");
+        EngineLoop.RunFrame();
+        Assert.Equal(0.0, lua["view.CurrentPage"]);
+        Assert.Equal(0f, pages.localPosition.x);
     }
 
     [Fact]
@@ -391,19 +399,20 @@ public class NguiTests
     [Fact]
     public void AnimationSpProgressFillsItsSpriteThenCallsLua()
     {
-        LuaState lua = GameLua.Start("done = 0 function onDone() done = done + 1 end");
+        LuaState lua = GameLua.Start("done = 0");
         try
         {
             GameObject go = new GameObject("Progress");
             UISprite sprite = go.AddComponent<UISprite>();
-            AnimationSpProgress anim = go.AddComponent<AnimationSpProgress>();
-            anim.StartMovie(0f, 0.5f, 0.45f, lua.GetFunction("onDone"));
+            go.AddComponent<AnimationSpProgress>();
+            lua["go"] = go;
+            lua.DoString("go:GetComponent('AnimationSpProgress'):StartMovie(0, 0.5, 0.45, function() done = done + 1 end)");
 
             EngineLoop.RunFrames(9);
             Assert.Equal(1f / 3, sprite.fillAmount, 3);
             Assert.Equal(0.0, lua["done"]);
             EngineLoop.RunFrames(20);
-            Assert.InRange(sprite.fillAmount, 0.5f, 0.54f);
+            Assert.Equal(0.5f, sprite.fillAmount);
             Assert.Equal(1.0, lua["done"]);
         }
         finally

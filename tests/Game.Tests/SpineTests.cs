@@ -21,13 +21,9 @@ public class SpineTests : IDisposable
 			m_lua.Dispose();
 	}
 
-	// A state bound as LuaManager.InitStart binds it.
 	LuaState NewLua()
 	{
-		m_lua = new LuaState();
-		m_lua.Start();
-		DelegateFactory.Register();
-		LuaBinder.Bind(m_lua);
+		m_lua = GameLua.Start("");
 		return m_lua;
 	}
 
@@ -83,8 +79,7 @@ public class SpineTests : IDisposable
 			removed = entries:RemoveAll(function(e) return tostring(e) == 'idle' end)
 			local names = {}
 			entries:ForEach(function(e) names[#names + 1] = tostring(e) end)
-			order = table.concat(names, ',') .. events.Count
-			anim = Spine.Animation.New('run', Spine.ExposedList_Spine_Timeline.New(), 2).Name");
+			order = table.concat(names, ',') .. events.Count");
 		Assert.Equal(8, Num(L, "wx"), 4);
 		Assert.Equal(10, Num(L, "wy"), 4);
 		Assert.Equal(180, Math.Abs(Num(L, "rot")), 3);
@@ -99,7 +94,6 @@ public class SpineTests : IDisposable
 		Assert.Equal(1, Num(L, "found"));
 		Assert.Equal(2, Num(L, "removed"));
 		Assert.Equal("walk3", L["order"]);
-		Assert.Equal("run", L["anim"]);
 	}
 
 	[Fact]

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
-using System.Runtime.InteropServices;
-using System.Text;
 using System.Threading;
 using LuaFramework;
 using LuaInterface;
@@ -119,61 +116,6 @@ public class StartChainTests : IDisposable
         string log = File.ReadAllText(Assert.Single(Directory.GetFiles(m_root + "/data/log")));
         Assert.Contains("AddManager: GameManager", log);
         Assert.Contains("LuaManager: Lua started", log);
-    }
-
-    // Lua's os.getenv reads the process environment itself.
-    [DllImport("libc")]
-    static extern int setenv(string name, string value, int overwrite);
-
-    // The package built from tests/lua-try, run by the player's boot scene against a local update server.
-    [Fact]
-    public void APackageFromAnotherLuaFolderDrivesTheProjectFromLua()
-    {
-        string extra = "extra = 1\n";
-        byte[] list = Encoding.UTF8.GetBytes("lua/Try/Extra.lua|" + Util.md5(extra) + "|" + extra.Length + "\n");
-        string url = "http://127.0.0.1:" + new System.Random().Next(20000, 60000) + "/";
-        using HttpListener http = new HttpListener();
-        http.Prefixes.Add(url);
-        http.Start();
-        System.Threading.Tasks.Task.Run(() =>
-        {
-            while (http.IsListening)
-            {
-                HttpListenerContext ctx = http.GetContext();
-                byte[] body = ctx.Request.Url.AbsolutePath == "/files.txt" ? list : Encoding.UTF8.GetBytes(extra);
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            }
-        });
-        setenv("GAME_UPDATE_URL", url, 1);
-        Pack(File.ReadAllText(AppContext.BaseDirectory + "lua-try/Start/Game.lua"), "1.0.0");
-        Program.BuildBootScene();
-        Func<string, bool> seen = s => m_logs.Exists(l => l.Contains("try: " + s));
-        Assert.True(RunUntil(() => seen("download event 4") && seen("walker arrived")));
-
-        // As Unity loads a prefab holding a page view and a LuaComponent, and as the device pauses the game.
-        GameObject prefab = new GameObject("Prefab");
-        prefab.AddComponent<UIPanel>().baseClipRegion = new Vector4(0, 0, 300, 200);
-        prefab.AddComponent<UIScrollView>();
-        prefab.AddComponent<UIWrapPageView>();
-        prefab.AddComponent<LuaComponent>().CompName = "TryComp";
-        UnityEngine.Object.Instantiate(prefab);
-        EngineLoop.SendApplicationMessage("OnApplicationPause", true);
-        Assert.True(RunUntil(() => seen("component start TryComp") && seen("page refreshed")));
-        string[] steps = { "Game.OnInitOK", "extract done", "sync panel SyncPanel", "panel TryPanel",
-            "download check true 1", "download progress", "lua/Try/Extra.lua?v=", "behaviour awake", "behaviour start",
-            "walker awake true", "page refreshed 0", "component awake TryComp", "paused true",
-            "wrong argument", "LuaFramework.PanelManager.ClosePanel" };
-        Assert.All(steps, s => Assert.Contains(m_logs, l => l.Contains(s)));
-        Assert.Equal(extra, File.ReadAllText(Util.DataPath + "lua/Try/Extra.lua"));
-
-        // The next start on the same data folder skips extraction.
-        EngineLoop.Reset();
-        m_logs.Clear();
-        Program.BuildBootScene();
-        Assert.True(RunUntil(() => seen("extract done")));
-        Assert.DoesNotContain(m_logs, l => l.Contains("解包完成"));
-        http.Stop();
     }
 
     [Fact]

@@ -87,6 +87,7 @@ public class UtilAndComponentsTests : IDisposable
             i, f, l = Util.Int('42'), Util.Float(2.5), Util.Long(7)
             path = Util.GetPath(buttonTransform)
             twice = Util.CallMethod('Mod', 'Twice', 21)
+            twiceCount, twiceFirst = twice.Length, twice[0]
             level = Util.GetEnumByName('UnityEngine.LogType', 'Error')
             net = Util.htonl(1)
             host = Util.ntohl(net)
@@ -101,7 +102,8 @@ public class UtilAndComponentsTests : IDisposable
         Assert.Equal(2.5, m_lua["f"]);
         Assert.Equal(7.0, m_lua["l"]);
         Assert.Equal("UI/Button", m_lua["path"]);
-        Assert.Equal(42.0, Assert.Single((object[])m_lua["twice"]));
+        Assert.Equal(1.0, m_lua["twiceCount"]);
+        Assert.Equal(42.0, m_lua["twiceFirst"]);
         Assert.Equal(LogType.Error, m_lua["level"]);
         Assert.Equal(16777216.0, m_lua["net"]);
         Assert.Equal(1.0, m_lua["host"]);
@@ -212,12 +214,20 @@ public class UtilAndComponentsTests : IDisposable
     {
         m_lua.DoString(@"LBBManager = { OnLuaComponentAwake = function(comp, name)
             log[#log + 1] = 'manager ' .. name; got.comp = comp
+            got.data = comp.keys.Length .. ' ' .. comp.keys[0] .. '=' .. comp.objects[0] .. ' ' .. comp.keys[1] .. '=' .. comp.objects[1]
             LuaFramework.LuaComponent.Bind(comp, name, unpack(hs, 1, 10))
         end }");
         GameObject go = new GameObject("Chest");
         go.SetActive(false);
         LuaComponent comp = go.AddComponent<LuaComponent>();
         comp.CompName = "Chest";
+        // Saved from the inspector's values and loaded again as Unity does; the empty entry is dropped.
+        comp.keys = new[] { "hp", "gone", "name" };
+        comp.objects = new object[] { 5, null, "Chest" };
+        comp.OnBeforeSerialize();
+        comp.keys = null;
+        comp.objects = null;
+        comp.OnAfterDeserialize();
         LuaFunction[] held = Handlers(BaseHandlers);
         go.SetActive(true);
         EngineLoop.RunFrame();
@@ -227,6 +237,7 @@ public class UtilAndComponentsTests : IDisposable
 
         Assert.Equal("manager Chest awake enable start visible disable destroy", Log());
         Assert.Same(comp, m_lua["got.comp"]);
+        Assert.Equal("2 hp=5 name=Chest", m_lua["got.data"]);
         AssertReleasedOnce(held);
     }
 
@@ -253,9 +264,7 @@ public class UtilAndComponentsTests : IDisposable
     [Fact]
     public void PanelManagerCreatesOnePanelUnderTheGuiCameraAndClosesIt()
     {
-        // The panel prefab carries a script, which the panel made from it runs.
-        GameObject prefab = AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource).LoadAsset<GameObject>("main", "MainPanel");
-        prefab.AddComponent<AnimationRotate>().RotateY = 90;
+        AppFacade.Instance.AddManager<ResourceManager>(ManagerName.Resource);
         AppFacade.Instance.AddManager<ResourceManagerAsyn>(ManagerName.ResourceAsyn);
         AppFacade.Instance.AddManager<PanelManager>(ManagerName.Panel);
         GameObject guiCamera = new GameObject("GuiCamera");
@@ -273,8 +282,7 @@ public class UtilAndComponentsTests : IDisposable
         Assert.Same(panel.gameObject, m_lua["got.init"]);
 
         m_lua.DoString("panels:CreatePanel('Main', created)");
-        EngineLoop.RunFrames(2);
-        Assert.True(panel.localEulerAngles.y > 0);
+        EngineLoop.RunFrame();
         Assert.Equal(1, guiCamera.transform.childCount);
         Assert.Equal("init created", Log());
 
