@@ -13,7 +13,6 @@ public class UtilAndComponentsTests : IDisposable
     static readonly string[] BaseHandlers = { "awake", "start", "enable", "disable", "destroy", "invisible", "visible", "clip", "enter", "exit" };
     static readonly string[] RenderHandlers = BaseHandlers.Concat(new[] { "renderimage", "prerender", "postrender", "precull" }).ToArray();
 
-    readonly LuaManager m_luaMgr;
     readonly LuaState m_lua;
 
     public UtilAndComponentsTests()
@@ -21,10 +20,7 @@ public class UtilAndComponentsTests : IDisposable
         EngineLoop.Reset();
         TallenorTimeMgr.RemoveAll();
         TallenorTimeMgr.Tick();
-        m_luaMgr = AppFacade.Instance.AddManager<LuaManager>(ManagerName.Lua);
-        m_luaMgr.InitStart();
-        m_lua = m_luaMgr.GetLuaState();
-        m_lua.DoString(@"
+        m_lua = GameLua.Start(@"
             Util = LuaFramework.Util
             log, got, h, hs = {}, {}, {}, {}
             for i, n in ipairs({ 'awake', 'start', 'enable', 'disable', 'destroy', 'invisible', 'visible', 'clip', 'enter', 'exit',
@@ -37,7 +33,7 @@ public class UtilAndComponentsTests : IDisposable
     public void Dispose()
     {
         EngineLoop.Reset();
-        m_luaMgr.Close();
+        m_lua.Dispose();
     }
 
     // The named Lua handlers; each call counts one more hold on the same LuaFunction.
