@@ -69,6 +69,7 @@ public class AnimationRotate : AnimationBase {
         targetRotateY = orgRotateY + RotateY;
         targetRotateZ = orgRotateZ + RotateZ;
         rotateState = true;
+        timeCount = 0;
         this.enabled = true;
     }
 
@@ -86,6 +87,7 @@ public class AnimationRotate : AnimationBase {
         targetRotateY = m_oriEulerAngle.y;
         targetRotateZ = m_oriEulerAngle.z;
         rotateState = true;
+        timeCount = 0;
         this.enabled = true;
     }
 

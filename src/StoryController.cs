@@ -14,7 +14,7 @@ public class StoryController : MonoBehaviour {
     bool m_isJumpToEvent;
 
     List<AnimationEvent> m_evtList = new List<AnimationEvent>();
-    int m_nextEventIndex = 1;
+    int m_nextEventIndex = 0;
 
     /// <summary>
     /// Read in Awake: when it is false there, the animation fields stay unset, and Update and

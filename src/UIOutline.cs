@@ -314,16 +314,16 @@ public class UIOutline : UIBasicSprite
         // Each Fill reads drawingDimensions, so setting mFillOffset before each call shifts that
         // copy.
         mFillOffset = Vector2.left * mOutlineSize;
-        Fill(verts, uvs, cols, outer, outer);
+        Fill(verts, uvs, cols, rect, outer);
 
         mFillOffset = Vector2.right * mOutlineSize;
-        Fill(verts, uvs, cols, outer, outer);
+        Fill(verts, uvs, cols, rect, outer);
 
         mFillOffset = Vector2.up * mOutlineSize;
-        Fill(verts, uvs, cols, outer, outer);
+        Fill(verts, uvs, cols, rect, outer);
 
         mFillOffset = Vector2.down * mOutlineSize;
-        Fill(verts, uvs, cols, outer, outer);
+        Fill(verts, uvs, cols, rect, outer);
 
         // Reset so that drawingDimensions read outside OnFill carry no offset.
         mFillOffset = Vector2.zero;

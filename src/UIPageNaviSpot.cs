@@ -65,7 +65,7 @@ public class UIPageNaviSpot : MonoBehaviour {
 		// The pivot shifts the whole track, e.g. a centre pivot starts it at minus half the total
 		// offset.
 		position.x -= totalOffset.x * pivotOffset.x;
-		position.y += totalOffset.y * pivotOffset.y;
+		position.y -= totalOffset.y * pivotOffset.y;
 
 		cachedTrans.localPosition = position;
 	}

@@ -230,10 +230,9 @@ public class UIWrapPageView : MonoBehaviour {
 		// Projects how far the remaining momentum would carry the panel, scaled by momentumFactor.
 		Vector3 offset = NGUIMath.SpringDampen(ref momentum, 9f, 2f)*momentumFactor;
 
-		// Positive travel is capped at half a page before rounding to the nearest page; negative
-		// travel is not capped.
-		currentOffset.x -= Mathf.Min ( 0.5f*PageWidth, offset.x);
-		currentOffset.y -= Mathf.Min ( 0.5f*PageHeight, offset.y);
+		// Travel is capped at half a page either way before rounding to the nearest page.
+		currentOffset.x -= Mathf.Clamp ( offset.x, -0.5f*PageWidth, 0.5f*PageWidth);
+		currentOffset.y -= Mathf.Clamp ( offset.y, -0.5f*PageHeight, 0.5f*PageHeight);
 
 		int nextPage = GetPage (currentOffset, true);
 		

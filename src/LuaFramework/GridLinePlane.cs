@@ -243,13 +243,18 @@ namespace LuaFramework
                 line = m_curList[i + m_numWidth];
                 setMatAndPos(line, center.x + m_numWidth, center.z + i,   center.x - m_numWidth, center.z + i);
                 // The lines at i = 0 are drawn only in the first two blocks, so with width 100,
-                // 400 lines exist and 398 are placed.
+                // 400 lines exist, 398 are placed and the two spare ones are hidden.
                 if (i > 0)
                 {
                     line = m_curList[i + m_numWidth * 2];
                     setMatAndPos(line, center.x - i, center.z + m_numWidth,  center.x - i, center.z - m_numWidth);
                     line = m_curList[i + m_numWidth * 3];
                     setMatAndPos(line, center.x + m_numWidth, center.z - i,  center.x - m_numWidth, center.z - i);
+                }
+                else
+                {
+                    m_curList[m_numWidth * 2].gameObject.SetActive(false);
+                    m_curList[m_numWidth * 3].gameObject.SetActive(false);
                 }
             }
 

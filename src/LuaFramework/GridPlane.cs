@@ -109,8 +109,8 @@ namespace LuaFramework
         private void ResetGrid()
         {
             transform.localScale = new Vector3(m_numWidth, 1, m_numHeight);
-            // Integer division: a width of 5 puts the centre at 2, not 2.5.
-            transform.localPosition = new Vector3(NumWidth / 2,0, NumHeight / 2);
+            // The centre sits mid-grid: a width of 5 puts it at 2.5.
+            transform.localPosition = new Vector3(NumWidth / 2f,0, NumHeight / 2f);
             if (m_isColorChange)
             {
                 //set Mat

@@ -29,9 +29,6 @@ namespace LuaFramework
         private LogMgr()
         {
             m_handler = new CustomLogHandler();
-            // The stack is captured once here, so GetStacksInfo returns the frames from the time
-            // CreateInst ran.
-            m_trace = new StackTrace(true);
             m_loger = new UnityEngine.Logger(m_handler);
             BuglyAgent.RegisterLogCallback(LogCallback);
             Inst = this;
@@ -44,6 +41,7 @@ namespace LuaFramework
         public static string GetStacksInfo()
         {
             m_builder.Length = 0;
+            m_trace = new StackTrace(true);
             StackFrame[] frames = m_trace.GetFrames();
             // The first two frames are skipped.
             for (int index = 2; index < frames.Length; index++)

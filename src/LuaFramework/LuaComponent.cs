@@ -200,7 +200,7 @@ namespace LuaFramework
                 bw.Write((byte)SerializeType.UnityObject);
                 bw.Write(uList.Count - 1);
             }
-            else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
+            else if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
                 bw.Write((byte)SerializeType.Array);
                 System.Collections.IList list = (System.Collections.IList)o;

@@ -429,7 +429,7 @@ namespace LuaFramework
         Camera m_mainCamera;
         /// <summary>
         /// Raycasts only against the Ground layer, within 100 units. A miss leaves
-        /// hitInfo.transform null and nothing is added. The hit is truncated to a cell, and
+        /// hitInfo.transform null and nothing is added. The hit is floored to a cell, and
         /// EnterList skips a cell it already holds.
         /// </summary>
         public void AddEnterGrid()
@@ -447,8 +447,8 @@ namespace LuaFramework
             if (hitInfo.transform != null)
             {
                 Vector3 pos = hitInfo.point;
-                int x = (int)pos.x;
-                int z = (int)pos.z;
+                int x = Mathf.FloorToInt(pos.x);
+                int z = Mathf.FloorToInt(pos.z);
                 m_sparseGridRenderer.AddGrid(x, z);
                 Vector2 posInFloat = new Vector2(x, z);
                 if (m_info.EnterList.IndexOf(posInFloat) == -1)
@@ -476,8 +476,8 @@ namespace LuaFramework
             if (hitInfo.transform != null)
             {
                 Vector3 pos = hitInfo.point;
-                int x = (int)pos.x;
-                int z = (int)pos.z;
+                int x = Mathf.FloorToInt(pos.x);
+                int z = Mathf.FloorToInt(pos.z);
                 m_sparseGridRenderer.RemoveGrid(x, z);
                 Vector2 posInFloat = new Vector2(x, z);
                 if (m_info.EnterList.IndexOf(posInFloat) != -1)

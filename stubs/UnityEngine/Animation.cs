@@ -214,6 +214,8 @@ namespace UnityEngine
     {
         List<Keyframe> m_keys = new List<Keyframe>();
 
+        public AnimationCurve(params Keyframe[] keys) { m_keys.AddRange(keys); }
+
         // Hermite interpolation between neighbouring keys using their tangents (a straight line
         // when the tangents follow the slope); constant before the first and after the last key.
         public float Evaluate(float time)

@@ -268,11 +268,11 @@ public class EditorTests : IDisposable
 	{
 		GridPlane plane = Add<GridPlane>(new GameObject("Plane"));
 		EngineLoop.RunFrame();
-		plane.NumWidth = 4;
-		plane.NumHeight = 2;
-		Assert.Equal(new Vector3(4, 1, 2), plane.transform.localScale);
-		Assert.Equal(new Vector3(2, 0, 1), plane.transform.localPosition);
-		Assert.Equal(new Vector2(4, 2), plane.GetComponentInChildren<Renderer>().sharedMaterial.mainTextureScale);
+		plane.NumWidth = 5;
+		plane.NumHeight = 3;
+		Assert.Equal(new Vector3(5, 1, 3), plane.transform.localScale);
+		Assert.Equal(new Vector3(2.5f, 0, 1.5f), plane.transform.localPosition);
+		Assert.Equal(new Vector2(5, 3), plane.GetComponentInChildren<Renderer>().sharedMaterial.mainTextureScale);
 
 		Program.RegisterAssets();
 		GameObject focus = new GameObject("Focus");
@@ -282,7 +282,7 @@ public class EditorTests : IDisposable
 		EngineLoop.RunFrame();
 		LineRenderer[] all = lines.GetComponentsInChildren<LineRenderer>();
 		Func<Vector3, Vector3, bool> hasLine = (a, b) => all.Any(l => l.GetPosition(0) == a && l.GetPosition(1) == b);
-		Assert.Equal(24, all.Length);
+		Assert.Equal(22, all.Length);
 		Assert.True(hasLine(new Vector3(1, 0, 6), new Vector3(1, 0, -6)));
 		Assert.True(hasLine(new Vector3(6, 0, -2), new Vector3(-6, 0, -2)));
 		Assert.Equal(0.26f, all[0].sharedMaterial.GetColor("_Color").a, 3);
@@ -293,10 +293,12 @@ public class EditorTests : IDisposable
 		Assert.True(hasLine(new Vector3(6, 0, 4), new Vector3(6, 0, -8)));
 		Assert.False(hasLine(new Vector3(1, 0, 6), new Vector3(1, 0, -6)));
 
-		// A narrower grid redraws its lines, each 2 * width long and in the line colour.
+		// A narrower grid redraws its lines, each 2 * width long and in the line colour; no spare
+		// line stays drawn.
 		lines.NumWidth = 4;
 		all = lines.GetComponentsInChildren<LineRenderer>();
-		Assert.Equal(14, all.Count(l => Vector3.Distance(l.GetPosition(0), l.GetPosition(1)) == 8 && l.sharedMaterial == GridLinePlane.GetMatByColor(lines.LineColor)));
+		Assert.Equal(14, all.Length);
+		Assert.All(all, l => Assert.True(Vector3.Distance(l.GetPosition(0), l.GetPosition(1)) == 8 && l.sharedMaterial == GridLinePlane.GetMatByColor(lines.LineColor)));
 		Assert.True(hasLine(new Vector3(9, 0, 1), new Vector3(1, 0, 1)));
 	}
 
@@ -351,6 +353,12 @@ public class EditorTests : IDisposable
 		Assert.Equal("BuildingPrefabs/Model/Bed", item.GetModel().name);
 		Assert.Equal(new[] { new Vector3(0.5f, 0, 0.5f), new Vector3(1.5f, 0, 0.5f) }, Cells(grid));
 		Assert.Equal(new[] { new Vector3(0.5f, 0, -0.5f) }, Cells(item.transform.Find("EnterGrid")));
+		// The entrance below the footprint is the cell under the mouse, (0, -1).
+		PointAt(cam, 0.5f, -0.5f);
+		item.RemoveEnterGrid();
+		Assert.Empty(info.DynamicItemInfo.EnterList);
+		item.AddEnterGrid();
+		Assert.Equal(new[] { new Vector2(0, -1) }, info.DynamicItemInfo.EnterList);
 
 		// A forced drag follows the mouse cell by cell while the button is held: onto another
 		// placement it shows red; released on a free spot, the item is kept there.

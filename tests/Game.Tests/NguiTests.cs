@@ -65,6 +65,7 @@ public class NguiTests
         outline.width = 100;
         outline.height = 50;
         outline.mainTexture = new Texture2D(100, 50);
+        outline.border = new Vector4(10, 0, 10, 0);
         EngineLoop.RunFrame();
 
         Vector3[] v = outline.geometry.verts.ToArray();
@@ -73,6 +74,13 @@ public class NguiTests
         Assert.Equal(new Vector3(-48, -25), v[4]);
         Assert.Equal(new Vector3(-50, -23), v[8]);
         Assert.Equal(new Vector3(-50, -27), v[12]);
+        // A Simple outline samples the whole texture in every copy, whatever its border.
+        Vector2[] uv = outline.geometry.uvs.ToArray();
+        for (int i = 0; i < 16; i += 4)
+        {
+            Assert.Equal(new Vector2(0, 0), uv[i]);
+            Assert.Equal(new Vector2(1, 1), uv[i + 2]);
+        }
         Assert.Equal(new Vector4(-50, -25, 50, 25), outline.drawingDimensions);
         Assert.Same(outline.mainTexture, outline.drawCall.mainTexture);
     }
@@ -251,10 +259,12 @@ public class NguiTests
         Assert.Equal(2.0, lua["view.CurrentPage"]);
         Assert.Equal("page0:3 page2:2 ", lua["refreshed"]);
 
+        // A flick projecting 700 further travels half a page at most, then snaps to the nearest page.
+        scroll.currentMomentum = new Vector3(-3150, 0, 0);
         scroll.onDragFinished();
         EngineLoop.RunFrames(30);
-        Assert.Equal(-600f, view.transform.localPosition.x, 2);
-        Assert.Equal(600f, view.Panel.clipOffset.x, 2);
+        Assert.Equal(-900f, view.transform.localPosition.x, 2);
+        Assert.Equal(900f, view.Panel.clipOffset.x, 2);
     }
 
     [Fact]
@@ -263,11 +273,22 @@ public class NguiTests
         using LuaState lua = GameLua.Start("");
         Transform pages = PageView(lua, 3).transform;
         Assert.False(pages.Find("page2").gameObject.activeSelf);
+        // A spot set 20 up a page runs a track centred on its rest point, as x does.
+        GameObject spot = new GameObject("Spot");
+        spot.SetActive(false);
+        UIPageNaviSpot navi = spot.AddComponent<UIPageNaviSpot>();
+        SetField(navi, "wrapPage", pages.GetComponent<UIWrapPageView>());
+        SetField(navi, "pivot", UIWidget.Pivot.Center);
+        SetField(navi, "offset", new Vector3(0, 20, 0));
+        spot.SetActive(true);
+        EngineLoop.RunFrame();
+        Assert.Equal(-30f, spot.transform.localPosition.y, 2);
 
         lua.DoString("view:SetPage(3, false)");
         EngineLoop.RunFrame();
         Assert.Equal(3.0, lua["view.CurrentPage"]);
         Assert.Equal(899f, pages.Find("page0").localPosition.x);
+        Assert.Equal(30f, spot.transform.localPosition.y, 2);
         Assert.True(pages.Find("page2").gameObject.activeSelf);
         Assert.False(pages.Find("page1").gameObject.activeSelf);
 

@@ -89,6 +89,14 @@ public class SceneTests : IDisposable
 		EngineLoop.RunFrames(30);
 		Assert.Equal(90f, go.transform.localEulerAngles.y, 2);
 
+		// Stopped and played again, the turn starts from rest and takes its speed in seconds.
+		rotate.Stop();
+		rotate.BeginPlay();
+		EngineLoop.RunFrames(15);
+		Assert.InRange(go.transform.localEulerAngles.y, 30f, 60f);
+		EngineLoop.RunFrames(30);
+		Assert.Equal(90f, go.transform.localEulerAngles.y, 2);
+
 		rotate.RevertPlay();
 		EngineLoop.RunFrames(15);
 		Assert.InRange(go.transform.localEulerAngles.y, 30f, 60f);
@@ -162,6 +170,88 @@ public class SceneTests : IDisposable
 		play.BeginPlay();
 		play.Stop();
 		Assert.False(anim.isPlaying);
+	}
+
+	// A story clip with events at 1 s 'a', 3 s '' (a pause in test mode) and 5 s 'b'.
+	static Animation Story()
+	{
+		AnimationClip clip = new AnimationClip { name = "story", length = 6 };
+		clip.AddEvent(new AnimationEvent { time = 5, functionName = "ClickEvent", stringParameter = "b" });
+		clip.AddEvent(new AnimationEvent { time = 1, functionName = "ClickEvent", stringParameter = "a" });
+		clip.AddEvent(new AnimationEvent { time = 3, functionName = "ClickEvent", stringParameter = "" });
+		GameObject go = new GameObject("Story");
+		go.SetActive(false);
+		go.AddComponent<Animation>().clip = clip;
+		go.AddComponent<StoryController>();
+		go.SetActive(true);
+		return go.GetComponent<Animation>();
+	}
+
+	[Fact]
+	public void StoryController_PassesEventsToLua_AndInTestModeAClickJumpsToTheNextEvent()
+	{
+		Lua("said = {}").DoString(@"StoryController.IsTest = false
+			StoryController.SetEventCallBack(function(p) said[#said + 1] = '[' .. p .. ']' end)");
+		Story();
+		EngineLoop.RunFrames(200);
+		m_lua.DoString("said = table.concat(said)");
+		Assert.Equal("[a][][b]", m_lua["said"]);
+
+		// In test mode a click before the first event jumps there.
+		StoryController.IsTest = true;
+		AnimationState state = Story()["story"];
+		EngineLoop.RunFrames(6);
+		Input.SetMouseButton(0, true);
+		Input.SetMouseButton(0, false);
+		EngineLoop.RunFrame();
+		Assert.InRange(state.time, 1f, 1.1f);
+	}
+
+	// The curve is shared through its asset; the evaluater maps 0..SpanTime onto Start..End.
+	[Fact]
+	public void AnimationCurveEvaluater_FollowsTheSharedCurveAndHoldsPastItsSpan()
+	{
+		AnimationCurveRef shared = new AnimationCurveRef { curve = new AnimationCurve(new Keyframe { time = 0, value = 0 }, new Keyframe { time = 1, value = 1 }) };
+		AnimationCurveEvaluater eval = Add<AnimationCurveEvaluater>(new GameObject("Fade"), e =>
+		{
+			e.StartValue = 10;
+			e.EndValue = 20;
+			e.SpanTime = 2;
+			e.Curve = shared.curve;
+		});
+		Assert.Equal(10f, eval.Evaluate(0));
+		Assert.Equal(15f, eval.Evaluate(1), 3);
+		Assert.Equal(20f, eval.Evaluate(5));
+	}
+
+	// The editor's Rebuild menu item, run twice: the old dots go and each segment is dotted every
+	// Gap from start to end, the segment's y as z.
+	[Fact]
+	public void MultiSegmentRenderer_RebuildDotsEachSegmentEveryGap()
+	{
+		GameObject path = new GameObject("Path");
+		Transform root = Child(path.transform, "root").transform;
+		GameObject dot = new GameObject("Dot");
+		dot.SetActive(false);
+		MultiSegmentRenderer dots = path.AddComponent<MultiSegmentRenderer>();
+		dots.tpl = dot;
+		dots.Gap = 0.5f;
+		dots.segmentList = new[]
+		{
+			new SegmentInfo { start = new Vector2(0, 0), end = new Vector2(0, -1) },
+			new SegmentInfo { start = new Vector2(2, 2), end = new Vector2(1, 2) },
+		};
+		path.SendMessage("Rebuild");
+		path.SendMessage("Rebuild");
+
+		Vector3[] expected = { new Vector3(0, 0.01f, 0), new Vector3(0, 0.01f, -0.5f), new Vector3(0, 0.01f, -1),
+			new Vector3(2, 0.01f, 2), new Vector3(1.5f, 0.01f, 2), new Vector3(1, 0.01f, 2) };
+		Assert.Equal(expected.Length, root.childCount);
+		for (int i = 0; i < expected.Length; i++)
+		{
+			Assert.Equal(expected[i], root.GetChild(i).localPosition);
+			Assert.True(root.GetChild(i).gameObject.activeSelf);
+		}
 	}
 
 	// Job -> step -> actions, with the places the actions name under the same root.
@@ -291,10 +381,18 @@ public class SceneTests : IDisposable
 
 		m_lua.DoString("door:AddUser(9)");
 		door.SendMessage("OnTriggerEnter", Character("9"));
+		Assert.True(IsOpenAfterFrames(leaf));
 		m_lua.DoString("door:ClearAllUser()");
 		Assert.False(leaf.GetComponent<AnimationRotate>().enabled);
 		door.SendMessage("OnTriggerExit", Character("9"));
 		Assert.False(IsOpenAfterFrames(leaf));
+
+		// Entered again, the door turns open from shut instead of snapping open.
+		m_lua.DoString("door:AddUser(9)");
+		door.SendMessage("OnTriggerEnter", Character("9"));
+		EngineLoop.RunFrames(2);
+		Assert.InRange(leaf.localEulerAngles.y, 1f, 45f);
+		Assert.True(IsOpenAfterFrames(leaf));
 	}
 
 	[Fact]

@@ -109,6 +109,9 @@ public class UtilAndComponentsTests : IDisposable
 
         button.SendMessage("OnClick");
         Assert.Same(button, m_lua["clicked"]);
+        // The stack is taken when asked, so it lists the method that ran the Lua call.
+        string StackOfNestedCall() { m_lua.DoString("stack = Util.GetStacksInfo()"); return (string)m_lua["stack"]; }
+        Assert.Contains("StackOfNestedCall", StackOfNestedCall());
 
         Tick(30);
         double ticks = (double)m_lua["ticks"];
@@ -211,19 +214,24 @@ public class UtilAndComponentsTests : IDisposable
         m_lua.DoString(@"LBBManager = { OnLuaComponentAwake = function(comp, name)
             log[#log + 1] = 'manager ' .. name; got.comp = comp
             got.data = comp.keys.Length .. ' ' .. comp.keys[0] .. '=' .. comp.objects[0] .. ' ' .. comp.keys[1] .. '=' .. comp.objects[1]
+                .. ' ' .. comp.keys[2] .. '=' .. comp.objects[2][0] .. ',' .. comp.objects[2][1]
             LuaFramework.LuaComponent.Bind(comp, name, unpack(hs, 1, 10))
         end }");
         GameObject go = new GameObject("Chest");
         go.SetActive(false);
         LuaComponent comp = go.AddComponent<LuaComponent>();
         comp.CompName = "Chest";
-        // Saved from the inspector's values and loaded again as Unity does; the empty entry is dropped.
-        comp.keys = new[] { "hp", "gone", "name" };
-        comp.objects = new object[] { 5, null, "Chest" };
-        comp.OnBeforeSerialize();
-        comp.keys = null;
-        comp.objects = null;
-        comp.OnAfterDeserialize();
+        // Saved from the inspector's values and loaded again as Unity does, twice; the empty entry
+        // is dropped and the list comes back as an array.
+        comp.keys = new[] { "hp", "gone", "name", "ids" };
+        comp.objects = new object[] { 5, null, "Chest", new System.Collections.Generic.List<int> { 1, 2 } };
+        for (int i = 0; i < 2; i++)
+        {
+            comp.OnBeforeSerialize();
+            comp.keys = null;
+            comp.objects = null;
+            comp.OnAfterDeserialize();
+        }
         LuaFunction[] held = Handlers(BaseHandlers);
         go.SetActive(true);
         EngineLoop.RunFrame();
@@ -233,7 +241,7 @@ public class UtilAndComponentsTests : IDisposable
 
         Assert.Equal("manager Chest awake enable start visible disable destroy", Log());
         Assert.Same(comp, m_lua["got.comp"]);
-        Assert.Equal("2 hp=5 name=Chest", m_lua["got.data"]);
+        Assert.Equal("3 hp=5 name=Chest ids=1,2", m_lua["got.data"]);
         AssertReleasedOnce(held);
     }
 
