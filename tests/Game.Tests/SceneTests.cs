@@ -180,11 +180,10 @@ public class SceneTests : IDisposable
 		clip.AddEvent(new AnimationEvent { time = 1, functionName = "ClickEvent", stringParameter = "a" });
 		clip.AddEvent(new AnimationEvent { time = 3, functionName = "ClickEvent", stringParameter = "" });
 		GameObject go = new GameObject("Story");
-		go.SetActive(false);
-		go.AddComponent<Animation>().clip = clip;
-		go.AddComponent<StoryController>();
-		go.SetActive(true);
-		return go.GetComponent<Animation>();
+		Animation anim = go.AddComponent<Animation>();
+		anim.clip = clip;
+		Add<StoryController>(go);
+		return anim;
 	}
 
 	[Fact]
