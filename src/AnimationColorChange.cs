@@ -34,6 +34,12 @@ public class AnimationColorChange : AnimationBase {
             m_renderer = this.GetComponent<MeshRenderer>();
         }
 
+        if (timeCount >= colorArray.Length * changeTime)
+        {
+            index = 0;
+            timeCount = 0;
+        }
+
         m_isStart = true;
 
         if (m_renderer.material.HasProperty("_Color"))
