@@ -86,6 +86,7 @@ public class CustomUIDrawcall : MonoBehaviour
             if (mCacheList.IndexOf(dc) != -1)
             {
                 dc.gameObject.SetActive(false);
+                return;
             }
 
             // Once the pool is full, returned objects are destroyed instead of being kept.
