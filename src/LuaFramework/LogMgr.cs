@@ -259,7 +259,7 @@ namespace LuaFramework
                 Debug.unityLogger.LogException(exception, context);
             if (m_logList.Count > MAX_CACHE_NUM)
                 return;
-            string logContent = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff") + string.Format("[Exception Frame{0}] {1}\n{2}", Time.frameCount, exception.Message, LogMgr.GetStacksInfo());
+            string logContent = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss,fff") + string.Format("[Exception Frame{0}] {1}\n{2}", Time.frameCount, exception.Message, exception.StackTrace);
             lock (m_locker)
             {
                 m_logList.Enqueue(logContent);
