@@ -41,8 +41,8 @@ namespace LuaFramework
         }
 
         /// <summary>
-        /// When a handler is bound, it is responsible for writing destination. Nothing here copies
-        /// source across.
+        /// When a handler is bound, it is responsible for writing destination. Otherwise source is
+        /// copied across.
         /// </summary>
         void OnRenderImage(RenderTexture source, RenderTexture destination)
         {
@@ -54,6 +54,10 @@ namespace LuaFramework
                 func.Push(destination);
                 func.PCall();
                 func.EndPCall();
+            }
+            else
+            {
+                Graphics.Blit(source, destination);
             }
         }
 
