@@ -133,6 +133,7 @@ namespace LuaFramework
         {
             Vector2 deltaPos = wordPos - m_dragStartMousePos;
             m_dragCurSelfPos = m_dragStartSelfPos + deltaPos;
+            m_dragCurSelfPos = new Vector2(Mathf.Round(m_dragCurSelfPos.x), Mathf.Round(m_dragCurSelfPos.y));
             this.transform.localPosition = new Vector3(m_dragCurSelfPos.x, 0, m_dragCurSelfPos.y);
 
             // Starts valid and any single bad cell makes it invalid, but every cell is still
@@ -143,8 +144,7 @@ namespace LuaFramework
             {
                 for (int j = 0; j < m_info.ZSize; j++)
                 {
-                    // The int cast truncates toward zero, so 2.7 maps to cell 2 and -0.5 to cell
-                    // 0.
+                    // The position is snapped to whole cells above, so the int cast is exact.
                     int indexX = (int)m_dragCurSelfPos.x + i;
                     int indexZ = (int)m_dragCurSelfPos.y + j;
                     // A cell must lie in one of the allowed regions and outside other placements.
