@@ -46,6 +46,7 @@ namespace LuaFramework
                 return null;
 
             SceneItem inst = null;
+            m_pool.RemoveAll(pooled => pooled == null);
             if (m_pool.Count > 0)
             {
                 int lastIndex = m_pool.Count - 1;
