@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System;
 using System.Reflection;
@@ -34,7 +35,7 @@ namespace LuaFramework
             if (t == typeof(int) || t == typeof(float) || t == typeof(short) || t == typeof(double) || t == typeof(byte)
                 || t == typeof(sbyte) || t == typeof(ushort) || t == typeof(uint))
             {
-                return item.ToString();
+                return Convert.ToString(item, CultureInfo.InvariantCulture);
             }
             else if (t == typeof(string))
             {
@@ -43,12 +44,12 @@ namespace LuaFramework
             else if (t == typeof(Vector2))
             {
                 Vector2 v = (Vector2)item;
-                return "{" + v.x + "," + v.y + "}";
+                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "}";
             }
             else if (t == typeof(Vector3))
             {
                 Vector3 v = (Vector3)item;
-                return "{" + v.x + "," + v.y + "," + v.z + "}";
+                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "," + v.z.ToString(CultureInfo.InvariantCulture) + "}";
             }
 
             return item.ToString();
@@ -64,21 +65,21 @@ namespace LuaFramework
             if (info.FieldType == typeof(int) || info.FieldType == typeof(float) || info.FieldType == typeof(short) || info.FieldType == typeof(double) || info.FieldType == typeof(byte)
                 || info.FieldType == typeof(sbyte) || info.FieldType == typeof(ushort) || info.FieldType == typeof(uint))
             {
-                return info.GetValue(item).ToString();
+                return Convert.ToString(info.GetValue(item), CultureInfo.InvariantCulture);
             }
             else if (info.FieldType == typeof(string))
             {
-                return "\"" + info.GetValue(item).ToString() + "\"";
+                return "\"" + info.GetValue(item).ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r") + "\"";
             }
             else if (info.FieldType == typeof(Vector2))
             {
                 Vector2 v = (Vector2)info.GetValue(item);
-                return "{" + v.x + "," + v.y + "}";
+                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "}";
             }
             else if (info.FieldType == typeof(Vector3))
             {
                 Vector3 v = (Vector3)info.GetValue(item);
-                return "{" + v.x + "," + v.y + "," + v.z + "}";
+                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "," + v.z.ToString(CultureInfo.InvariantCulture) + "}";
             }
 
             // Generic Type, Not Nested
@@ -146,9 +147,14 @@ namespace LuaFramework
                         str += "\"" + keyValue.Key.ToString() + "\"";
                     }
                     str += "]";
+                    if (t2 == typeof(int))
+                    {
+                        str += " = " + SetializeBaseValue(t2, keyValue.Value) + ",\n";
+                        continue;
+                    }
                     str += " = {";
 
-                    // The value is always written as a nested table of its public fields.
+                    // Any other value is written as a nested table of its public fields.
                     FieldInfo[] fieldInfo = keyValue.Value.GetType().GetFields();
                     foreach (var f in fieldInfo)
                     {
