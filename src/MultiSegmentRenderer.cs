@@ -54,6 +54,11 @@ public class SegmentInfo
 
         m_objs = new List<GameObject>();
 
+        if (gap == 0)
+        {
+            return;
+        }
+
         if (start.x == end.x)
         {
             float y = Mathf.Abs(start.y - end.y);
@@ -65,7 +70,7 @@ public class SegmentInfo
             while (true)
             {
                 // Places points at start, start + gap and so on, up to end inclusive; 0 to 3 with
-                // gap 1 gives 0, 1, 2, 3. Gap must be positive, or the loop never leaves the
+                // gap 1 gives 0, 1, 2, 3. A zero gap places nothing, as it would never leave the
                 // range.
                 _y = start.y + j * step * gap;
 
