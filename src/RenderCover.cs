@@ -52,6 +52,11 @@ public class RenderCover : MonoBehaviour
             return;
         }
 
+        if (tempUIWidget.drawCall == null)
+        {
+            return;
+        }
+
         // Writes sharedMaterial, so every renderer using this material gets the same queue.
         render.sharedMaterial.renderQueue = tempUIWidget.drawCall.renderQueue + 1;
     }
