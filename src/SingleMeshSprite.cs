@@ -103,6 +103,7 @@ public class SingleMeshSprite : UISprite
         // The index pattern depends only on vertex count, so triangles are reassigned only when
         // the count changes.
         var swapIndices = vertexCount != mMesh.vertexCount;
+        if (swapIndices) mMesh.Clear();
         mMesh.vertices = mVerts.ToArray();
         mMesh.colors32 = mCols.ToArray();
         mMesh.uv = mUvs.ToArray();
