@@ -158,7 +158,7 @@ public class TallenorGrayController
             {
                 return grayAtlas;
             }
-            else
+            else if (grayAtlas != null)
             {
                 GameObject.DestroyImmediate(grayAtlas.gameObject);
             }
