@@ -217,7 +217,7 @@ public class UIDumplicatorManager : MonoBehaviour
 		{
 			if (a.material == null)
 			{
-				return -1;
+				return b.material == null ? 0 : -1;
 			}
 
 			if (b.material == null)
