@@ -97,6 +97,12 @@ public class UISpriteSpecial : UISprite
             return varienAtlas;
         }
 
+        if (effectType != EffectType.None)
+        {
+            // Build shadow variants from the original, which is kept under None.
+            atlas = GetAtlasVarient(atlas, EffectType.None);
+        }
+
         varienAtlas = CreateAtlasVarient(atlas, effectType);
 
         varienAtlas.name = atlas.name.Replace("(clone)", string.Empty);
