@@ -101,6 +101,9 @@ public class UIWrapPageView : MonoBehaviour {
 				if(started && currentPage > maxPage) {
 					Recenter (this.minPage,false);
 				}
+				if (started) {
+					WrapPages (true);
+				}
 			}
 		}
 	}
@@ -268,10 +271,10 @@ public class UIWrapPageView : MonoBehaviour {
 			// 对于单页切换，将中心页置于中间，其余两侧。
 			if (page - currentPage > 1) 
 			{
-				newPageIndex = page - 3;
+				newPageIndex = page - 3 * ((page - currentPage + 1) / 3);
 			} else if(page - currentPage < -1) 
 			{
-				newPageIndex = page + 3;
+				newPageIndex = page + 3 * ((currentPage - page + 1) / 3);
 			}
 
 			if (forceRefresh || page != newPageIndex) 
