@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using CultureInfo = System.Globalization.CultureInfo;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -399,6 +400,11 @@ public class EditorTests : IDisposable
 		item.RemoveEnterGrid();
 		Assert.DoesNotContain(new Vector2(3, 1), info.DynamicItemInfo.EnterList);
 		Assert.Single(Cells(item.transform.Find("EnterGrid")));
+
+		// Pooled, then gone with its parent on a scene change, an item is made anew.
+		SceneItemFactory.Instance.ReturnItem(item);
+		GameObject.DestroyImmediate(item.transform.parent.gameObject);
+		Assert.True(SceneItemFactory.Instance.CreateItem(info.UID) != null);
 	}
 
 	[Fact]
@@ -571,6 +577,27 @@ public class EditorTests : IDisposable
 		Assert.Equal(new[] { 2, 7 }, read.PlaceDic[2].TestRegionArr);
 		Assert.Equal("Hall", read.RegionDic[2].Desc);
 		Assert.False(SerializeUtil.WriteSceneConfigData(null));
+
+		// Written under a comma-decimal culture, with a quote in a name, the files read back whole.
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		hall.Desc = "Hall \"A\"";
+		Item(5, "Lamp", 1, 1).ModelPos = new Vector3(0.5f, 0, 0);
+		try
+		{
+			scene.SaveAllData();
+			Assert.True(ItemMgr.Instance.SaveItemDatas());
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
+		Assert.True(SerializeUtil.ReadSceneConfigData(read = new SceneInfo()));
+		Assert.Contains(new Vector2(0.5f, 3), read.LayerDic[SceneLayer.Move].SolidSet);
+		Assert.Equal("Hall \"A\"", read.RegionDic[2].Desc);
+		ItemMgr items = Fresh<ItemMgr>();
+		Assert.True(items.LoadItemDatas());
+		Assert.Equal(new Vector3(0.5f, 0, 0), items.GetItemInfo(5).ModelPos);
 	}
 
 	[Fact]

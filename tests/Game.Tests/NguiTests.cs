@@ -139,6 +139,10 @@ public class NguiTests
         b.effectType = UISpriteSpecial.EffectType.SolidShadow;
         b.atlas = atlas;
         Assert.Same(a.atlas, b.atlas);
+
+        // Set back to None, it draws the plain atlas again.
+        a.effectType = UISpriteSpecial.EffectType.None;
+        Assert.Same(atlas, a.atlas);
     }
 
     [Fact]
@@ -163,6 +167,11 @@ public class NguiTests
         Assert.Equal((Color32)Color.red, mesh.colors32[0]);
         Assert.Equal(5, dc.GetComponent<MeshRenderer>().sortingOrder);
         Assert.Equal("Custom/Effect", dc.GetComponent<MeshRenderer>().sharedMaterial.shader.name);
+
+        // Returned to the pool twice, a drawcall still goes to one owner only.
+        CustomUIDrawcall.DrawcallSpawner.CacheOne(dc);
+        CustomUIDrawcall.DrawcallSpawner.CacheOne(dc);
+        Assert.NotSame(CustomUIDrawcall.DrawcallSpawner.CrateOne(effect, 0), CustomUIDrawcall.DrawcallSpawner.CrateOne(effect, 0));
     }
 
     [Fact]
@@ -265,6 +274,11 @@ public class NguiTests
         EngineLoop.RunFrames(30);
         Assert.Equal(-900f, view.transform.localPosition.x, 2);
         Assert.Equal(900f, view.Panel.clipOffset.x, 2);
+
+        // A jump of six pages brings every root round to the new page and its neighbours.
+        lua.DoString("view.MaxPage = 9 refreshed = '' view:SetPage(9, false)");
+        EngineLoop.RunFrame();
+        Assert.Equal("page0:9 page2:8 ", lua["refreshed"]);
     }
 
     [Fact]
@@ -296,6 +310,7 @@ public class NguiTests
         lua.DoString("view.MaxPage = 4");
         EngineLoop.RunFrame();
         Assert.Equal(3.0, lua["view.CurrentPage"]);
+        Assert.True(pages.Find("page1").gameObject.activeSelf);
         lua.DoString("view.MaxPage = 2");
         EngineLoop.RunFrame();
         Assert.Equal(0.0, lua["view.CurrentPage"]);

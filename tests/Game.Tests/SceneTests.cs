@@ -124,6 +124,13 @@ public class SceneTests : IDisposable
 		Assert.Equal(Color.green, mat.color);
 		EngineLoop.RunFrames(15);
 		Assert.Equal(Color.blue, mat.color);
+
+		// Played again once over, it starts from the first colour.
+		EngineLoop.RunFrames(15);
+		go.GetComponent<AnimationColorChange>().BeginPlay();
+		Assert.Equal(Color.red, mat.color);
+		EngineLoop.RunFrames(20);
+		Assert.Equal(Color.green, mat.color);
 	}
 
 	[Fact]
