@@ -83,7 +83,7 @@ end end");
 
     string LuaLogText { get { return (string)m_lua["log"]; } }
 
-    // ---- issue 9: PlayFab ----
+    // ---- PlayFab ----
 
     [Fact]
     public void PlayerDeliversPlayFabRepliesToLuaWithTheReturnedSessions()
@@ -251,7 +251,7 @@ end }";
         Assert.Equal(499, apple.PurchasePrice);
     }
 
-    // ---- issue 10: ads, sign-in, attribution, push, fonts ----
+    // ---- ads, sign-in, attribution, push, fonts ----
 
     GoogleMobAdStartUp LoadedAd()
     {
