@@ -52,7 +52,6 @@ public partial class UICamera : MonoBehaviour
             if (!mTouches.TryGetValue(t.fingerId, out m) || t.phase == TouchPhase.Began)
             {
                 m = new MouseOrTouch();
-                m.pos = t.position;
                 mTouches[t.fingerId] = m;
             }
             m.pos = t.position;

@@ -41,9 +41,9 @@ namespace UnityEngine
             RefreshTree();
         }
 
-        // Sends Awake/OnEnable/OnDisable to the behaviours of this hierarchy whose state changed.
         internal static int m_building;
 
+        // Sends Awake/OnEnable/OnDisable to the behaviours of this hierarchy whose state changed.
         internal void RefreshTree()
         {
             if (m_building > 0)

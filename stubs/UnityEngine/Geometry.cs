@@ -1,4 +1,4 @@
-// Stand-in for UnityEngine's Color, Color32, Rect, Bounds, Ray and Plane (engine not rebuilt).
+// Stand-in for UnityEngine's Color, Color32, Rect, Bounds and Ray (engine not rebuilt).
 using System;
 
 namespace UnityEngine

@@ -81,15 +81,15 @@ public class DownloadTests : IDisposable
                     ctx.Response.Close();
                     continue;
                 }
-                int half = name == m_stalled ? body.Length / 2 : body.Length;
+                int firstPart = name == m_stalled ? body.Length / 2 : body.Length;
                 ctx.Response.ContentLength64 = body.Length;
-                ctx.Response.OutputStream.Write(body, 0, half);
+                ctx.Response.OutputStream.Write(body, 0, firstPart);
                 ctx.Response.OutputStream.Flush();
-                if (half < body.Length)
+                if (firstPart < body.Length)
                 {
                     m_release.Wait(10000);
                 }
-                ctx.Response.OutputStream.Write(body, half, body.Length - half);
+                ctx.Response.OutputStream.Write(body, firstPart, body.Length - firstPart);
                 ctx.Response.Close();
             }
             catch (Exception)

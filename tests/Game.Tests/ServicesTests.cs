@@ -40,7 +40,7 @@ public class ServicesTests : IDisposable
         EngineLoop.Reset();
     }
 
-    // The response handler as PlayFabManager wires it, recording "type:session" and errors.
+    // The response handler as PlayFabManager wires it, recording "type:session:json" and errors.
     PlayFabResponseHandler Handler()
     {
         var handler = new PlayFabResponseHandler();
