@@ -23,9 +23,9 @@ public class AnimationRotate : AnimationBase {
     private float targetRotateX = 0;
     private float targetRotateY = 0;
     private float targetRotateZ = 0;
-    private float tempRotateX = 0;
-    private float tempRotateY = 0;
-    private float tempRotateZ = 0;
+    private float lastRotateX = 0;
+    private float lastRotateY = 0;
+    private float lastRotateZ = 0;
     private float orgRotateX = 0;
     private float orgRotateY = 0;
     private float orgRotateZ = 0;
@@ -103,17 +103,17 @@ public class AnimationRotate : AnimationBase {
     /// </summary>
     public void SetRotation()
     {
-        if (tempRotateX != RotateX || tempRotateY != RotateY || tempRotateZ != RotateZ)
+        if (lastRotateX != RotateX || lastRotateY != RotateY || lastRotateZ != RotateZ)
         {
             timeCount = 0;
         }
-        tempRotateX = RotateX;
-        tempRotateY = RotateY;
-        tempRotateZ = RotateZ;
+        lastRotateX = RotateX;
+        lastRotateY = RotateY;
+        lastRotateZ = RotateZ;
 
-        targetRotateX = orgRotateX + tempRotateX;
-        targetRotateY = orgRotateY + tempRotateY;
-        targetRotateZ = orgRotateZ + tempRotateZ;
+        targetRotateX = orgRotateX + lastRotateX;
+        targetRotateY = orgRotateY + lastRotateY;
+        targetRotateZ = orgRotateZ + lastRotateZ;
     }
 	
 	void Update () {

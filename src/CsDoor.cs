@@ -3,17 +3,17 @@ using System.Collections.Generic;
 using LuaFramework;
 
 /// <summary>
-/// m_dic holds characters registered through AddUser, and m_triggerDic holds characters inside the
-/// trigger. The door opens for characters in both sets and reverts when m_enterCount reaches zero.
+/// m_registeredUsers holds characters registered through AddUser, and m_usersInTrigger holds
+/// characters inside the trigger. The door opens for characters in both sets and reverts when m_enterCount reaches zero.
 /// </summary>
 public class CsDoor : MonoBehaviour
 {
     /// <summary>
     /// 记录玩家标识
     /// </summary>
-    private HashSet<int> m_dic =new HashSet<int>();
+    private HashSet<int> m_registeredUsers =new HashSet<int>();
 
-    private HashSet<int> m_triggerDic = new HashSet<int>();
+    private HashSet<int> m_usersInTrigger = new HashSet<int>();
 
     private AnimationMove m_move;
     private AnimationRotate m_rotate;
@@ -51,12 +51,12 @@ public class CsDoor : MonoBehaviour
     /// <param name="charaUID"></param>
     public void AddUser(int charaUID)
     {
-        if (!this.m_dic.Contains(charaUID))
+        if (!this.m_registeredUsers.Contains(charaUID))
         {
-            this.m_dic.Add(charaUID);
+            this.m_registeredUsers.Add(charaUID);
             // A character already standing in the trigger when registered opens the door
             // immediately.
-            if (this.m_triggerDic.Contains(charaUID))
+            if (this.m_usersInTrigger.Contains(charaUID))
             {
                 if (this.m_move)
                 {
@@ -76,12 +76,12 @@ public class CsDoor : MonoBehaviour
     /// <param name="charaUID"></param>
     public void RemoveUser(int charaUID)
     {
-        if (this.m_dic.Contains(charaUID))
+        if (this.m_registeredUsers.Contains(charaUID))
         {
-            this.m_dic.Remove(charaUID);
-            if (this.m_triggerDic.Contains(charaUID))
+            this.m_registeredUsers.Remove(charaUID);
+            if (this.m_usersInTrigger.Contains(charaUID))
             {
-                this.m_triggerDic.Remove(charaUID);
+                this.m_usersInTrigger.Remove(charaUID);
                 this.m_enterCount--;
                 // The count is clamped back to 0 so extra decrements cannot leave it negative.
                 if (m_enterCount <= 0)
@@ -105,8 +105,8 @@ public class CsDoor : MonoBehaviour
     public void ClearAllUser()
     {
         // Stops the animations where they are instead of reverting them.
-        this.m_dic.Clear();
-        this.m_triggerDic.Clear();
+        this.m_registeredUsers.Clear();
+        this.m_usersInTrigger.Clear();
         this.m_enterCount = 0;
         if (this.m_move)
         {
@@ -129,14 +129,14 @@ public class CsDoor : MonoBehaviour
         {
             return;
         }
-        if (!this.m_triggerDic.Contains(charaUID))
+        if (!this.m_usersInTrigger.Contains(charaUID))
         {
-            this.m_triggerDic.Add(charaUID);
+            this.m_usersInTrigger.Add(charaUID);
         }
 
         // Unregistered characters are still recorded above, so a later AddUser can open the door
         // for them.
-        if (this.m_dic.Contains(charaUID))
+        if (this.m_registeredUsers.Contains(charaUID))
         {
             if (this.m_move)
             {
@@ -156,11 +156,11 @@ public class CsDoor : MonoBehaviour
         int charaUID = 0;
         int.TryParse(other.gameObject.name, out charaUID);
         if (charaUID == 0) { return; }
-        if (this.m_triggerDic.Contains(charaUID))
+        if (this.m_usersInTrigger.Contains(charaUID))
         {
-            this.m_triggerDic.Remove(charaUID);
+            this.m_usersInTrigger.Remove(charaUID);
         }
-        if (this.m_dic.Contains(charaUID))
+        if (this.m_registeredUsers.Contains(charaUID))
         {
             this.m_enterCount--;
             if (m_enterCount <= 0)

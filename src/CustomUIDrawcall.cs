@@ -141,7 +141,7 @@ public class CustomUIDrawcall : MonoBehaviour
     /// Index buffers are shared by every drawcall. The quad index pattern depends on the index
     /// count alone.
     /// </summary>
-    private static List<int[]> mCache = new List<int[]>(10);
+    private static List<int[]> mCache = new List<int[]>(maxIndexBufferCache);
     private const int maxIndexBufferCache = 10;
 
     public delegate void OnWillRendererCallback(CustomUIDrawcall dc);
@@ -241,7 +241,7 @@ public class CustomUIDrawcall : MonoBehaviour
             {
                 // Each quad of 4 vertices needs 6 indices. For example, 8 vertices give 12.
                 int indCount = (len >> 1) * 3;
-                bool avoidIndice = mIndices == null || !(mIndices.Length == indCount);
+                bool rebuildIndices = mIndices == null || !(mIndices.Length == indCount);
                 // If the backing arrays differ in capacity, they cannot be handed to the mesh
                 // together, so trimmed copies are used and the bounds are recomputed.
                 bool needUpdateBounds = (uvs.buffer.Length != verts.buffer.Length) || cols.buffer.Length != verts.buffer.Length
@@ -255,7 +255,7 @@ public class CustomUIDrawcall : MonoBehaviour
                     if (needUpdateBounds || mMesh.vertexCount != verts.size)
                     {
                         mMesh.Clear();
-                        avoidIndice = true;
+                        rebuildIndices = true;
                     }
                     mMesh.vertices = verts.ToArray();
                     mMesh.uv = uvs.ToArray();
@@ -270,7 +270,7 @@ public class CustomUIDrawcall : MonoBehaviour
                     if (mMesh.vertexCount != verts.buffer.Length)
                     {
                         mMesh.Clear();
-                        avoidIndice = true;
+                        rebuildIndices = true;
                     }
                     // The backing arrays are passed directly to avoid a copy. Slots beyond size
                     // are uploaded but no index refers to them.
@@ -283,7 +283,7 @@ public class CustomUIDrawcall : MonoBehaviour
                     }
                 }
 
-                if (avoidIndice)
+                if (rebuildIndices)
                 {
                     mIndices = GenerateCachedIndexBuffer(len, indCount);
                     mMesh.triangles = mIndices;

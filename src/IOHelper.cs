@@ -174,8 +174,8 @@ public class IOHelper
         string[] files = Directory.GetFiles(src);
         for (int i = 0; i < files.Length; i++)
         {
-            string input = des + Path.GetFileName(files[i]);
-            File.Copy(files[i], input, true);
+            string destFile = des + Path.GetFileName(files[i]);
+            File.Copy(files[i], destFile, true);
         }
 
         string[] dirs = Directory.GetDirectories(src);

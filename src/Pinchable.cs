@@ -62,12 +62,12 @@ public class Pinchable : InputHandler
 
             var bounds = NGUIMath.CalculateRelativeWidgetBounds(root, boundsRoot);
 
-            var root2 = NGUITools.FindInParents<UIRoot>(transform.gameObject);
+            var uiRoot = NGUITools.FindInParents<UIRoot>(transform.gameObject);
             var width = camera.pixelWidth;
             var height = camera.pixelHeight;
 
-            var size = new Vector2(width * root2.pixelSizeAdjustment / bounds.size.x,
-                height * root2.pixelSizeAdjustment / bounds.size.y);
+            var size = new Vector2(width * uiRoot.pixelSizeAdjustment / bounds.size.x,
+                height * uiRoot.pixelSizeAdjustment / bounds.size.y);
 
             minScale = Mathf.Max(size.x, size.y);
             maxScale = 1;
@@ -183,15 +183,15 @@ public class Pinchable : InputHandler
         if (raycastRoot == null)
             return true;
 
-        var pos = UICamera.activeTouches;
+        var touches = UICamera.activeTouches;
         // More than two touches never count as a pinch. Each touch must hit a widget under
         // raycastRoot, or pass the raycast when no widget was hit.
-        if (pos.Count > 2)
+        if (touches.Count > 2)
             return false;
 
-        for (var i = 0; i < pos.Count; ++i)
+        for (var i = 0; i < touches.Count; ++i)
         {
-            var touch = pos[i];
+            var touch = touches[i];
             if (touch.current != null)
             {
                 if (!NGUITools.IsChild(raycastRoot, touch.current.transform))

@@ -10,11 +10,11 @@ public class RenderCover : MonoBehaviour
 
     private Renderer[] renderers;
 
-    private UIWidget tempUIWidget;
+    private UIWidget parentWidget;
 
     void Start()
     {
-        tempUIWidget = transform.GetComponentInParent<UIWidget>();
+        parentWidget = transform.GetComponentInParent<UIWidget>();
         particles = GetComponentsInChildren<ParticleSystem>();
         renderers = GetComponentsInChildren<Renderer>();
     }
@@ -46,18 +46,18 @@ public class RenderCover : MonoBehaviour
             return;
         }
 
-        if (tempUIWidget == null)
+        if (parentWidget == null)
         {
             Debug.LogWarning("Parents do not has UIWidget component.");
             return;
         }
 
-        if (tempUIWidget.drawCall == null)
+        if (parentWidget.drawCall == null)
         {
             return;
         }
 
         // Writes sharedMaterial, so every renderer using this material gets the same queue.
-        render.sharedMaterial.renderQueue = tempUIWidget.drawCall.renderQueue + 1;
+        render.sharedMaterial.renderQueue = parentWidget.drawCall.renderQueue + 1;
     }
 }

@@ -49,19 +49,19 @@ public class ScaleConstrainGroup : MonoBehaviour {
 	{
 		Vector3 scale = cachedTransform.localScale;
 		for (int i = 0; i < children.Length; i++) {
-			Transform tmp = children [i];
-			Vector3 scaleTmp = Vector3.one;
+			Transform child = children [i];
+			Vector3 childScale = Vector3.one;
 			if (scale.x != 0 && scale.x < minScale.x) {
-				scaleTmp.x = minScale.x / scale.x;
+				childScale.x = minScale.x / scale.x;
 			} else if (scale.x != 0 && scale.x > maxScale.x) {
-				scaleTmp.x = maxScale.x / scale.x;
+				childScale.x = maxScale.x / scale.x;
 			}
 			if (scale.y != 0 && scale.y < minScale.y) {
-				scaleTmp.y = minScale.y / scale.y;
+				childScale.y = minScale.y / scale.y;
 			} else if (scale.y != 0 && scale.y > maxScale.y) {
-				scaleTmp.y = maxScale.y  / scale.y;
+				childScale.y = maxScale.y  / scale.y;
 			}
-			tmp.localScale = scaleTmp;
+			child.localScale = childScale;
 		}
 	}
 }

@@ -52,11 +52,11 @@ public class ScreenRegionBox : MonoBehaviour {
 		rect = new Rect( localPosition - size * 0.5f, size );
 
 		// Every object tagged RegionBox is notified after each change. Receivers are optional.
-		GameObject[] subStrips = GameObject.FindGameObjectsWithTag("RegionBox");
+		GameObject[] regionBoxes = GameObject.FindGameObjectsWithTag("RegionBox");
 
-		for(int i=0;i<subStrips.Length;i++)
+		for(int i=0;i<regionBoxes.Length;i++)
 		{
-			subStrips[i].SendMessage("OnRegionBoxChange",SendMessageOptions.DontRequireReceiver);
+			regionBoxes[i].SendMessage("OnRegionBoxChange",SendMessageOptions.DontRequireReceiver);
 		}
 	}
 }

@@ -36,48 +36,48 @@ public class ScrollByPage : MonoBehaviour {
 
 		Vector4 panel_vec = scroll.panel.finalClipRegion;
 		Bounds bounds = scroll.bounds;
-		float fix_x = 0f;
-		float fix_y = 0f;
+		float minPos = 0f;
+		float maxPos = 0f;
 		float target_value = 0f;
 		Vector3 position = scroll.transform.localPosition;
 
 		Vector3 axis = Vector3.zero;
 
 		if(dir == Direction.UP || dir == Direction.Down) {
-			fix_x = 0f;
-			fix_y = bounds.size.y - panel_vec.w;
+			minPos = 0f;
+			maxPos = bounds.size.y - panel_vec.w;
 			// Lower limit is 0 and upper is content minus panel height, never below 0; e.g.
 			// content 1000, panel 300 gives range 0 to 700.
-			fix_y = fix_y < fix_x ? fix_x : fix_y;
+			maxPos = maxPos < minPos ? minPos : maxPos;
 			axis = new Vector3(0f, 1f, 0f);
 			target_value = panel_vec.w;
 		} else {
-			fix_x = panel_vec.z - bounds.size.x;
-			fix_y = 0f;
+			minPos = panel_vec.z - bounds.size.x;
+			maxPos = 0f;
 			// Limits here are panel width minus content width (never above 0) up to 0.
-			fix_x = fix_x > fix_y ? fix_y : fix_x;
+			minPos = minPos > maxPos ? maxPos : minPos;
 			axis = new Vector3(1f, 0f, 0f);
 			target_value = panel_vec.z;
 		}
 
-		float dt = 0f;
+		float sign = 0f;
 		// Left and Down push the local position positive, Up and Right negative.
 		if(dir == Direction.Left || dir == Direction.Down) {
-			dt = 1f;
+			sign = 1f;
 		} else {
-			dt = -1f;
+			sign = -1f;
 		}
-		target_value = target_value * dt;
+		target_value = target_value * sign;
 
 		position = position + (target_value * axis);
 
-		if(Vector3.Dot(position, axis) < fix_x) {
+		if(Vector3.Dot(position, axis) < minPos) {
 			// Clamp along the axis only; ProjectOnPlane keeps the other coordinates.
-			position = fix_x * axis + Vector3.ProjectOnPlane(position, axis);
+			position = minPos * axis + Vector3.ProjectOnPlane(position, axis);
 		}
 
-		if(Vector3.Dot(position, axis) > fix_y) {
-			position = fix_y * axis + Vector3.ProjectOnPlane(position, axis);
+		if(Vector3.Dot(position, axis) > maxPos) {
+			position = maxPos * axis + Vector3.ProjectOnPlane(position, axis);
 		}
 
 		SpringPanel.Begin(scroll.gameObject, position, strength);

@@ -47,16 +47,16 @@ public class TallenorGrayController
     {
         // Passing true also collects inactive children.
         UISprite[] sprs = targetObj.GetComponentsInChildren<UISprite>(true);
-        UITexture[] texts = targetObj.GetComponentsInChildren<UITexture>(true);
+        UITexture[] textures = targetObj.GetComponentsInChildren<UITexture>(true);
 
         for (int i = 0; i < sprs.Length; i++)
         {
             this.ChangeUISpriteToGray(sprs[i], gray);
         }
 
-        for (int i = 0; i < texts.Length; i++)
+        for (int i = 0; i < textures.Length; i++)
         {
-            this.ChangeUITextureToGary(texts[i], gray);
+            this.ChangeUITextureToGary(textures[i], gray);
         }
     }
 

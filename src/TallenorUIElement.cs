@@ -38,7 +38,7 @@ public class TallenorUIElement : MonoBehaviour
     /// </summary>
     public void SetTag(string tag)
     {
-        string tmp = UITag;
+        string previousTag = UITag;
         // Assigned before the call, so Lua reads the new tag on the element and gets the old one
         // as the argument.
         UITag = tag;
@@ -48,7 +48,7 @@ public class TallenorUIElement : MonoBehaviour
             m_cb.BeginPCall();
             m_cb.Push(1);
             m_cb.Push(this);
-            m_cb.Push(tmp);
+            m_cb.Push(previousTag);
             m_cb.PCall();
             m_cb.EndPCall();
         }

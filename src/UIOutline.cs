@@ -287,15 +287,15 @@ public class UIOutline : UIBasicSprite
         // rects go back to UV.
         Rect rect = new Rect(mRect.x * tex.width, mRect.y * tex.height, tex.width * mRect.width, tex.height * mRect.height);
 
-        Rect outer = rect;
+        Rect inner = rect;
         Vector4 b = border;
         float texWidth = 1f / tex.width;
         float texHeight = 1f / tex.height;
 
-        outer.xMin += b.x;
-        outer.yMin += b.y;
-        outer.xMax -= b.z;
-        outer.yMax -= b.w;
+        inner.xMin += b.x;
+        inner.yMin += b.y;
+        inner.xMax -= b.z;
+        inner.yMax -= b.w;
 
         // Texture coordinates
         rect.xMin *= texWidth;
@@ -303,10 +303,10 @@ public class UIOutline : UIBasicSprite
         rect.yMin *= texHeight;
         rect.yMax *= texHeight;
 
-        outer.xMin *= texWidth;
-        outer.xMax *= texWidth;
-        outer.yMin *= texHeight;
-        outer.yMax *= texHeight;
+        inner.xMin *= texWidth;
+        inner.xMax *= texWidth;
+        inner.yMin *= texHeight;
+        inner.yMax *= texHeight;
 
         // start marks where this widget's vertices begin, and is passed to onPostFill.
         int start = verts.size;
@@ -314,16 +314,16 @@ public class UIOutline : UIBasicSprite
         // Each Fill reads drawingDimensions, so setting mFillOffset before each call shifts that
         // copy.
         mFillOffset = Vector2.left * mOutlineSize;
-        Fill(verts, uvs, cols, rect, outer);
+        Fill(verts, uvs, cols, rect, inner);
 
         mFillOffset = Vector2.right * mOutlineSize;
-        Fill(verts, uvs, cols, rect, outer);
+        Fill(verts, uvs, cols, rect, inner);
 
         mFillOffset = Vector2.up * mOutlineSize;
-        Fill(verts, uvs, cols, rect, outer);
+        Fill(verts, uvs, cols, rect, inner);
 
         mFillOffset = Vector2.down * mOutlineSize;
-        Fill(verts, uvs, cols, rect, outer);
+        Fill(verts, uvs, cols, rect, inner);
 
         // Reset so that drawingDimensions read outside OnFill carry no offset.
         mFillOffset = Vector2.zero;
