@@ -285,8 +285,8 @@ namespace LuaFramework
                     File.WriteAllBytes(copyVersionDesPath, www3.bytes);
                     // installVersionFile.txt is written last. HasExtracted requires it, so an
                     // extraction cut short is redone on the next launch.
-                    string filesText2 = dataPath + "installVersionFile.txt";
-                    File.WriteAllBytes(filesText2, www3.bytes);
+                    string installVersionFilePath = dataPath + "installVersionFile.txt";
+                    File.WriteAllBytes(installVersionFilePath, www3.bytes);
 
                 }
                 yield return 0;

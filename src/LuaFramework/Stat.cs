@@ -74,11 +74,11 @@ namespace LuaFramework
         void AddOneLog(int cur, string txt)
         {
             int x = 30;
-            int y = 30;
+            int h = 30;
             int w = UnityEngine.Screen.width / 2;
             // Entries stack 30 px apart, starting at 30, e.g. index 2 sits at y 90.
-            int h = 30 + cur * y;
-            if (GUI.Button(new Rect(x, h, w, y), txt, customButton))
+            int y = 30 + cur * h;
+            if (GUI.Button(new Rect(x, y, w, h), txt, customButton))
             {
                 // Clicking any entry flips the detail view and loads its text, so clicking another
                 // entry while one is open closes the view.

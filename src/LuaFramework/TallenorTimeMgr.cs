@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace LuaFramework {
     public class TallenorTimeMgr {
-        static float m_seconds = 0;
+        static float m_milliseconds = 0;
         static ulong m_unTick;
         static List<AbsTimerData> _doList = new List<AbsTimerData>();
         static uint m_nNextTimerId = 0;
@@ -129,8 +129,8 @@ namespace LuaFramework {
         }
 
         public static void Tick() {
-            m_seconds = (int)(Time.realtimeSinceStartup * 1000f);
-            m_unTick = (ulong)m_seconds;
+            m_milliseconds = (int)(Time.realtimeSinceStartup * 1000f);
+            m_unTick = (ulong)m_milliseconds;
             _doList.Clear();
             lock (m_queueLock) {
                 for (var i = m_queue.Count - 1; i >= 0; --i) {
