@@ -63,7 +63,6 @@ public class AnimationSimpleMove : AnimationBase {
             m_passTime += Time.deltaTime;
             // E.g. Speed 2 with 1 s elapsed puts Target halfway.
             Target.localPosition = m_begin + (m_target - m_begin) * m_passTime / Speed;
-            Vector3 pos = Target.localPosition;
 
             // Up to one frame of overshoot is corrected by snapping to the end point.
             if (m_passTime > Speed)

@@ -30,7 +30,7 @@ public class SegmentInfo
 
     void CreatePoint(float x, float z, GameObject tpl, Transform parent)
     {
-        GameObject go = GameObject.Instantiate(tpl) as GameObject;
+        GameObject go = GameObject.Instantiate(tpl);
         go.SetActive(true);
         go.transform.parent = parent;
         // The segment's y becomes local z, lifted 0.01 above the plane.

@@ -25,7 +25,7 @@ public class StartUpCommand : ControllerCommand
         // registered.
         if (gameMgr != null)
 		{
-            AppView app = gameMgr.AddComponent<AppView>();
+            gameMgr.AddComponent<AppView>();
         }
 
         //-----------------关联命令-----------------

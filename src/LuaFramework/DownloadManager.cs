@@ -400,7 +400,7 @@ namespace LuaFramework
 
             if (mTotalDownloadedBytes > mLastTotalDownloadedBytes)
             {
-                mLastChangeProgressTime = GetTimeStamp(); ;
+                mLastChangeProgressTime = GetTimeStamp();
             }
             
             //取小数

@@ -44,10 +44,8 @@ namespace LuaFramework
             }
             m_isInit = true;
 
-            var load1 = Resources.Load("CustomModels/Grid/gridTip");
-            var load2 = Resources.Load("CustomModels/Grid/gridTopTip");
-            GameObject tpl1 = load1 as GameObject;
-            GameObject tpl2 = load2 as GameObject;
+            GameObject tpl1 = Resources.Load("CustomModels/Grid/gridTip") as GameObject;
+            GameObject tpl2 = Resources.Load("CustomModels/Grid/gridTopTip") as GameObject;
             if (tpl1 == null || tpl2 == null)
             {
                 // m_isInit is already true here, so a failed load is not retried and the
@@ -119,7 +117,7 @@ namespace LuaFramework
         /// </summary>
         public GameObject NewOne(GridType type = GridType.Normal)
         {
-            var list = m_allPool[type] as List<GameObject>;
+            var list = m_allPool[type];
             if (list.Count > 0)
             {
                 int i = list.Count - 1;
@@ -149,7 +147,7 @@ namespace LuaFramework
         //回收
         public void ReturnToPool(GameObject obj, GridType type = GridType.Normal)
         {
-            var list = m_allPool[type] as List<GameObject>;
+            var list = m_allPool[type];
             list.Add(obj);
             obj.transform.parent = PoolParent;
             obj.SetActive(false);

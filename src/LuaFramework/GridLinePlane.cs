@@ -101,8 +101,7 @@ namespace LuaFramework
             }
             m_isInit = true;
 
-            var load = Resources.Load("CustomModels/Grid/line");
-            m_tpl = load as GameObject;
+            m_tpl = Resources.Load("CustomModels/Grid/line") as GameObject;
             if(m_tpl == null)
             {
                 Debug.LogError("GridLinePlane Tpl is not Init");

@@ -66,7 +66,6 @@ namespace LuaFramework
             if (m_info != null && m_info.OnPreRender != null)
             {
                 var func = m_info.OnPreRender;
-                func = m_info.OnPreRender;
                 func.BeginPCall();
                 func.PCall();
                 func.EndPCall();

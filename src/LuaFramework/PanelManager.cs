@@ -45,7 +45,7 @@ namespace LuaFramework {
 
                     GameObject prefab = objs[0] as GameObject;
                     if (prefab == null) return;
-                    GameObject go = Instantiate(prefab) as GameObject;
+                    GameObject go = Instantiate(prefab);
                     go.name = assetName.Substring(0, 1).ToUpper() + assetName.Substring(1);
                     // SetParent keeps the world position, so scale and position are reset
                     // afterwards, relative to the camera.
@@ -66,7 +66,7 @@ namespace LuaFramework {
                 GameObject prefab = ResManager.LoadAsset<GameObject>(name, assetName);
                 if (prefab == null) return;
 
-                GameObject go = Instantiate(prefab) as GameObject;
+                GameObject go = Instantiate(prefab);
                 go.name = assetName.Substring(0, 1).ToUpper() + assetName.Substring(1);
                 go.transform.SetParent(Parent);
                 go.transform.localScale = Vector3.one;

@@ -216,7 +216,7 @@ namespace LuaFramework
                 // rotated, which is why Rotate applies before calling this.
                 if (m_placeInfo.Rotate != 0)
                 {
-                    this.m_modelParent.transform.localEulerAngles = new Vector3(0, (int)m_placeInfo.Rotate, 0);
+                    this.m_modelParent.transform.localEulerAngles = new Vector3(0, m_placeInfo.Rotate, 0);
                     if (m_placeInfo.Rotate == 90)
                     {
                         this.m_modelParent.transform.localPosition = new Vector3(0, 0, m_placeInfo.DynamicItemInfo.ZSize);

@@ -59,7 +59,7 @@ namespace LuaFramework
             else
             {
                 // New instances go under the shared parent, at its origin with unit scale.
-                GameObject tplInst = (GameObject)GameObject.Instantiate(m_tpl);
+                GameObject tplInst = GameObject.Instantiate(m_tpl);
                 tplInst.transform.parent = ParentTransform;
                 tplInst.transform.localScale = Vector3.one;
                 tplInst.transform.localPosition = Vector3.zero;
