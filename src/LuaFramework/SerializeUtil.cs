@@ -39,7 +39,7 @@ namespace LuaFramework
             }
             else if (t == typeof(string))
             {
-                return "\"" + item.ToString() + "\"";
+                return "\"" + item.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r") + "\"";
             }
             else if (t == typeof(Vector2))
             {
@@ -63,23 +63,10 @@ namespace LuaFramework
         {
             // base type
             if (info.FieldType == typeof(int) || info.FieldType == typeof(float) || info.FieldType == typeof(short) || info.FieldType == typeof(double) || info.FieldType == typeof(byte)
-                || info.FieldType == typeof(sbyte) || info.FieldType == typeof(ushort) || info.FieldType == typeof(uint))
+                || info.FieldType == typeof(sbyte) || info.FieldType == typeof(ushort) || info.FieldType == typeof(uint)
+                || info.FieldType == typeof(string) || info.FieldType == typeof(Vector2) || info.FieldType == typeof(Vector3))
             {
-                return Convert.ToString(info.GetValue(item), CultureInfo.InvariantCulture);
-            }
-            else if (info.FieldType == typeof(string))
-            {
-                return "\"" + info.GetValue(item).ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r") + "\"";
-            }
-            else if (info.FieldType == typeof(Vector2))
-            {
-                Vector2 v = (Vector2)info.GetValue(item);
-                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "}";
-            }
-            else if (info.FieldType == typeof(Vector3))
-            {
-                Vector3 v = (Vector3)info.GetValue(item);
-                return "{" + v.x.ToString(CultureInfo.InvariantCulture) + "," + v.y.ToString(CultureInfo.InvariantCulture) + "," + v.z.ToString(CultureInfo.InvariantCulture) + "}";
+                return SetializeBaseValue(info.FieldType, info.GetValue(item));
             }
 
             // Generic Type, Not Nested
