@@ -4,7 +4,8 @@ using LuaFramework;
 
 /// <summary>
 /// m_registeredUsers holds characters registered through AddUser, and m_usersInTrigger holds
-/// characters inside the trigger. The door opens for characters in both sets and reverts when m_enterCount reaches zero.
+/// characters inside the trigger. The door opens for characters in both sets and reverts when
+/// m_enterCount reaches zero.
 /// </summary>
 public class CsDoor : MonoBehaviour
 {
