@@ -108,6 +108,11 @@ namespace LuaFramework
 
         private void ResetGrid()
         {
+            // Before Start there is no material yet; Start applies the size and colour set so far.
+            if (m_mat == null)
+            {
+                return;
+            }
             transform.localScale = new Vector3(m_numWidth, 1, m_numHeight);
             // The centre sits mid-grid: a width of 5 puts it at 2.5.
             transform.localPosition = new Vector3(NumWidth / 2f,0, NumHeight / 2f);

@@ -267,9 +267,10 @@ public class EditorTests : IDisposable
 	[Fact]
 	public void GridPlanes_TileAndFollowFocus()
 	{
+		// Set before Start has run, then after.
 		GridPlane plane = Add<GridPlane>(new GameObject("Plane"));
-		EngineLoop.RunFrame();
 		plane.NumWidth = 5;
+		EngineLoop.RunFrame();
 		plane.NumHeight = 3;
 		Assert.Equal(new Vector3(5, 1, 3), plane.transform.localScale);
 		Assert.Equal(new Vector3(2.5f, 0, 1.5f), plane.transform.localPosition);
